@@ -1,0 +1,6 @@
+using Pelmeto.Utils;
+
+namespace Pelmeto {
+	public class HttpQuery : HttpPytU {
+	}
+}

@@ -1,0 +1,11 @@
+using Pelmeto.Utils;
+
+namespace Pelmeto
+{
+    /// <summary>
+    /// Adds nothing to MatmaU; it exposes MatmaU under the Pelmeto namespace.
+    /// </summary>
+    public class Matma : Pelmeto.Utils.MatmaU
+    {
+    }
+}
