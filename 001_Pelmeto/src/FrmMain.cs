@@ -6,6 +6,7 @@ using DevExpress.Utils;
 using System.IO;
 using DevExpress.XtraEditors.Controls;
 using System.Text.RegularExpressions;
+using Pelmeto.Utils;
 
 namespace Pelmeto
 {

@@ -49,7 +49,7 @@ namespace Pelmeto {
 		/// </summary>
 		/// <returns>dane licencyjne w postaci zmiennej string</returns>
 		public static string DaneLicencyjneDoklejka() {
-			string sql="SELECT * FROM "+LabelCatalog.MenuItem.QPBRUstawienia+" WHERE "+LabelCatalog.AppSettings.Id+" = 1";
+			string sql="SELECT * FROM "+LabelCatalog.MenuItem.QPBRUstawienia+" WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 			DataRow rowUst=MsSqlU.ExeComToDataRow(sql);
 			return DaneLicencyjneDoklejka(rowUst);
 		}
@@ -68,8 +68,8 @@ namespace Pelmeto {
 				if (nrL.Length>0) nrD=nrL;
 			}
 
-			string miejsc=rowUst[LabelCatalog.AppSettings.LicenseCity.ToString()].ToString();
-			string kod=rowUst[LabelCatalog.AppSettings.LicensePostalCode.ToString()].ToString();
+			string miejsc=rowUst[LabelCatalog.AppSettings.UsLicMiejsc.ToString()].ToString();
+			string kod=rowUst[LabelCatalog.AppSettings.UsLicKodPt.ToString()].ToString();
 			if (miejsc.Length>0) {
 				if (kod.Length>0) miejsc=miejsc+" "+kod;
 			} else {
@@ -83,14 +83,14 @@ namespace Pelmeto {
 			}
 			if (ulica.Length>0) ulica=", "+ulica;
 
-			string nrL2= SzyfrHaslaU.OdKoduj(rowUst[LabelCatalog.AppSettings.LicenseNumber.ToString()].ToString());
+			string nrL2= SzyfrHaslaU.OdKoduj(rowUst[LabelCatalog.AppSettings.UsLicNr.ToString()].ToString());
 			string nr=int.Parse(nrL2).ToString("X"); 
 			if (nr.Substring(3,3)=="000") nr+=" (testowa)";
  
-			string nip=rowUst[LabelCatalog.AppSettings.LicenseNip.ToString()].ToString();
+			string nip=rowUst[LabelCatalog.AppSettings.UsLicNip.ToString()].ToString();
 			if (nip.Length>0) nip=", NIP: "+nip;
 	
-			string nazwa=rowUst[LabelCatalog.AppSettings.LicenseName.ToString()].ToString();
+			string nazwa=rowUst[LabelCatalog.AppSettings.UsLicNazwa.ToString()].ToString();
 			if (nazwa.Length==0) nazwa="brak danych";
 			else {
 				nazwa=nazwa+ulica+miejsc+nip;
@@ -126,7 +126,7 @@ namespace Pelmeto {
 		public static string WarunekOkresowZawieszeniaPd(string idPodmiotu, DateTime okresOd, DateTime okresDo) {
 			string where=" ("+
                       "SELECT "+
-                      "COUNT ("+LabelCatalog.SuspensionPeriod.Id+") FROM "+LabelCatalog.MenuItem.QPBRPdOkresyZawieszenia+" WHERE "+
+                      "COUNT ("+LabelCatalog.SuspensionPeriod.OzId+") FROM "+LabelCatalog.MenuItem.QPBRPdOkresyZawieszenia+" WHERE "+
                       LabelCatalog.SuspensionPeriod.OzDataOd+" <= "+ConvertUtils.d(okresOd)+" "+
                       "AND "+LabelCatalog.SuspensionPeriod.OzDataDo+" >= "+ConvertUtils.d(okresOd)+" "+
                       "AND "+LabelCatalog.SuspensionPeriod.OzDataOd+" <= "+ConvertUtils.d(okresDo)+" "+
@@ -162,12 +162,12 @@ namespace Pelmeto {
 			int.TryParse(id, out idPd);
 			string sql="SELECT "+
 			LabelCatalog.Company.City+" AS 'Miejsc', "+
-			LabelCatalog.Company.Name+" AS 'Nazwa', "+
+			LabelCatalog.Company.PdNazwa+" AS 'Nazwa', "+
 			LabelCatalog.Company.PostalCode+" AS 'KodPt', "+
 			LabelCatalog.Company.HouseNumber+" AS 'NrDomu', "+
 			LabelCatalog.Company.PdNrLokalu+" AS 'NrLokalu', "+
 			LabelCatalog.Company.PdUlica+" AS 'Ulica', "+
-			LabelCatalog.Company.Nip+" AS 'NIP' FROM "+LabelCatalog.MenuItem.QPBRPodmioty+" WHERE "+LabelCatalog.Company.Id+" = "+idPd;
+			LabelCatalog.Company.Nip+" AS 'NIP' FROM "+LabelCatalog.MenuItem.QPBRPodmioty+" WHERE "+LabelCatalog.Company.PdId+" = "+idPd;
 			DataRow row=MsSqlU.ExeComToDataRow(sql);
 			string adres=row["Ulica"]+" "+row["NrDomu"]+(row["NrLokalu"].ToString().Length>0?"/"+row["NrLokalu"]:"")+", "+row["KodPt"]+" "+row["Miejsc"]??"";
 			return row["Nazwa"].ToString()+", adres: "+adres+", NIP: "+row["Nip"].ToString();
@@ -220,21 +220,21 @@ namespace Pelmeto {
 				string odp=HttpPytU.Wykonaj("http://www.updates.example/version.php","id=1","POST");
 				MatchCollection mCol=System.Text.RegularExpressions.Regex.Matches(odp,@"Program: (?<program>\d\.\d\.\d);");
 				if (mCol.Count>0) {
-					string sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsVerAktul+" = '"+mCol[0].Groups["program"].Value+"', "+LabelCatalog.AppSettings.UsVerDataAktul+" = GETDATE() WHERE "+LabelCatalog.AppSettings.Id+" = 1";
+					string sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsVerAktul+" = '"+mCol[0].Groups["program"].Value+"', "+LabelCatalog.AppSettings.UsVerDataAktul+" = GETDATE() WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 					MsSqlU.ExeCom(sql);
 				}
 				//urzędy skarbowe
 				odp=HttpPytU.Wykonaj("http://www.updates.example/version.php","id=301","POST");
 				mCol=System.Text.RegularExpressions.Regex.Matches(odp,@"\d{8}");
 				if (mCol.Count>0) {
-					string sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataUrzSkarbAkt+" = "+mCol[0].Value+" WHERE "+LabelCatalog.AppSettings.Id+" = 1";
+					string sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataUrzSkarbAkt+" = "+mCol[0].Value+" WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 					MsSqlU.ExeCom(sql);
 				}
 				//termin płatności
 				odp=HttpPytU.Wykonaj("http://www.updates.example/version.php","id=302","POST");
 				mCol=System.Text.RegularExpressions.Regex.Matches(odp,@"\d{8}");
 				if (mCol.Count>0) {
-					string sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataTermPlatnAkt+" = "+mCol[0].Value+" WHERE "+LabelCatalog.AppSettings.Id+" = 1";
+					string sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataTermPlatnAkt+" = "+mCol[0].Value+" WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 					MsSqlU.ExeCom(sql);
 				}
 
@@ -338,7 +338,7 @@ namespace Pelmeto {
 								SqlBulkCopy bulkCopy=new SqlBulkCopy(MsSqlU.Connection);
 								bulkCopy.DestinationTableName=LabelCatalog.MenuItem.QPBRTerminyPlatnosci.ToString();
 								bulkCopy.WriteToServer(reader);
-								sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataTermPlatnTek+" = "+mCol[0].Groups["data"].Value+" WHERE "+LabelCatalog.AppSettings.Id+" = 1";
+								sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataTermPlatnTek+" = "+mCol[0].Groups["data"].Value+" WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 								MsSqlU.ExeCom(sql);
 								MsgU.InfoStandart("Dane terminów płatności zaktualizowane pomyślnie");
 								return mCol[0].Groups["data"].Value;
@@ -379,7 +379,7 @@ namespace Pelmeto {
 								SqlBulkCopy bulkCopy=new SqlBulkCopy(MsSqlU.Connection);
 								bulkCopy.DestinationTableName=LabelCatalog.MenuItem.QPBROdsetkiKarne.ToString();
 								bulkCopy.WriteToServer(reader);
-								sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataOdsetkiTek+" = "+mCol[0].Groups["data"].Value+" WHERE "+LabelCatalog.AppSettings.Id+" = 1";
+								sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataOdsetkiTek+" = "+mCol[0].Groups["data"].Value+" WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 								MsSqlU.ExeCom(sql);
 								MsgU.InfoStandart("Dane odsetek karnych ustawowych zaktualizowane pomyślnie");
 								return mCol[0].Groups["data"].Value;

@@ -27,16 +27,16 @@ namespace Pelmeto
             logi.AppendLine();
             foreach (DataRow rowPodmiot in rowsPodmiot)
             {
-                string info = "Podmiot " + ((licznik = licznik + 1) / 2 + 1) + " z " + rowsPodmiot.Count + " - " + rowPodmiot[LabelCatalog.Company.Name.ToString()].ToString();
+                string info = "Podmiot " + ((licznik = licznik + 1) / 2 + 1) + " z " + rowsPodmiot.Count + " - " + rowPodmiot[LabelCatalog.Company.PdNazwa.ToString()].ToString();
                 try
                 {
                     worker.ReportProgress((licznik * 50) / rowsPodmiot.Count,info);
                     logi.AppendLine(Pelmeto.Utils.LogiU.cPocz + info);
-                    WynikiEwidKsieg wynikEwid = IlosciEwidKsieg((int)rowPodmiot[LabelCatalog.Company.Id.ToString()], okresOd, okresDo);
+                    WynikiEwidKsieg wynikEwid = IlosciEwidKsieg((int)rowPodmiot[LabelCatalog.Company.PdId.ToString()], okresOd, okresDo);
                     if (wynikEwid.ok)
                     {
-                        string com = "SELECT " + LabelCatalog.AccountingRecord.Id + " FROM " + LabelCatalog.MenuItem.QPBREwidKsieg
-                            + " WHERE (" + LabelCatalog.AccountingRecord.EkIdPodmiotu + " = " + rowPodmiot[LabelCatalog.Company.Id.ToString()] + ") AND ("
+                        string com = "SELECT " + LabelCatalog.AccountingRecord.EkId + " FROM " + LabelCatalog.MenuItem.QPBREwidKsieg
+                            + " WHERE (" + LabelCatalog.AccountingRecord.EkIdPodmiotu + " = " + rowPodmiot[LabelCatalog.Company.PdId.ToString()] + ") AND ("
                             + LabelCatalog.AccountingRecord.EkDataOd + " = " + ConvertUtils.d(okresOd) + ")" + " AND ("
                             + LabelCatalog.AccountingRecord.EkDataDo + " = " + ConvertUtils.d(okresDo) + ")";
                         DataTable tabelka = MsSqlU.ExeComToDataTable(com);
@@ -58,7 +58,7 @@ namespace Pelmeto
                                 + LabelCatalog.AccountingRecord.EkLimitRachUbZdrow + ", " + LabelCatalog.AccountingRecord.EkLimitRachunek + ", " + LabelCatalog.AccountingRecord.EkLimitUmCp + ", "
                                 + LabelCatalog.AccountingRecord.EkLimitUmPrace + ", " + LabelCatalog.AccountingRecord.EkLimitVatSprzed + ", " + LabelCatalog.AccountingRecord.EkLimitVatZakup + ", "
                                 + LabelCatalog.AccountingRecord.EkLimitWyplata + ") VALUES ("
-                                + rowPodmiot[LabelCatalog.Company.Id.ToString()] + ", " + ConvertUtils.d(okresOd) + ", " + ConvertUtils.d(okresDo) + ", "
+                                + rowPodmiot[LabelCatalog.Company.PdId.ToString()] + ", " + ConvertUtils.d(okresOd) + ", " + ConvertUtils.d(okresDo) + ", "
                                 + wynikEwid.tabWart[1] + ", " + wynikEwid.tabWart[0] + ", "
                                 + wynikEwid.tabWart[2] + ", " + wynikEwid.tabWart[3] + ", "
                                 + wynikEwid.tabWart[4] + ", " + wynikEwid.tabWart[5] + ", "
@@ -149,15 +149,15 @@ namespace Pelmeto
                                 + LabelCatalog.AccountingRecord.EkLimitVatSprzed + " = " + rowPodmiot[LabelCatalog.Company.PdLimitVatSprzed.ToString()] + ", "
                                 + LabelCatalog.AccountingRecord.EkLimitVatZakup + " = " + rowPodmiot[LabelCatalog.Company.PdLimitVatZakup.ToString()] + ", "
                                 + LabelCatalog.AccountingRecord.EkLimitWyplata + " = " + rowPodmiot[LabelCatalog.Company.PdLimitWyplata.ToString()]
-                                + " WHERE " + LabelCatalog.AccountingRecord.Id + " = " + tabelka.Rows[0][LabelCatalog.AccountingRecord.Id.ToString()];
-                            if (MsSql.ExecuteLogged(com, LabelCatalog.MenuItem.QPBREwidKsieg, eOperacje.Edytuj, tabelka.Rows[0][LabelCatalog.AccountingRecord.Id.ToString()].ToString()))
+                                + " WHERE " + LabelCatalog.AccountingRecord.EkId + " = " + tabelka.Rows[0][LabelCatalog.AccountingRecord.EkId.ToString()];
+                            if (MsSql.ExecuteLogged(com, LabelCatalog.MenuItem.QPBREwidKsieg, eOperacje.Edytuj, tabelka.Rows[0][LabelCatalog.AccountingRecord.EkId.ToString()].ToString()))
                             {
-                                logi.AppendLine(LogiU.cLista + "Zaktualizowano: Identyfikator Ewidencji księgowej " + tabelka.Rows[0][LabelCatalog.AccountingRecord.Id.ToString()]);
+                                logi.AppendLine(LogiU.cLista + "Zaktualizowano: Identyfikator Ewidencji księgowej " + tabelka.Rows[0][LabelCatalog.AccountingRecord.EkId.ToString()]);
                                 worker.ReportProgress(((licznik = licznik + 1) * 50) / rowsPodmiot.Count, info + Environment.NewLine + "Zaktualizowano");
                                 licznikZakt++;
                             }
                             else
-                                throw new Exception("Błąd przy aktualizaji rekordu Ewidencji ksęgowej o id " + tabelka.Rows[0][LabelCatalog.AccountingRecord.Id.ToString()]);
+                                throw new Exception("Błąd przy aktualizaji rekordu Ewidencji ksęgowej o id " + tabelka.Rows[0][LabelCatalog.AccountingRecord.EkId.ToString()]);
                         }
                     }
                     else
@@ -419,7 +419,7 @@ namespace Pelmeto
                 if (typPodmiotu == eTypPodmiotu.Podmiot) idPodBaza = idPodmiotu;
                 else
                 {
-                    com = "SELECT " + LabelCatalog.Partner.WsIdPodmiotu + " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE " + LabelCatalog.Partner.Id + " = " + idPodmiotu;
+                    com = "SELECT " + LabelCatalog.Partner.WsIdPodmiotu + " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE " + LabelCatalog.Partner.WsId + " = " + idPodmiotu;
                     idPodBaza = MsSqlU.ExeComToInt(com);
                 }
                 com = "SELECT PdBd FROM QPBRPodmioty WHERE PdId = " + idPodBaza;
@@ -446,7 +446,7 @@ namespace Pelmeto
                         + ", " + LabelCatalog.Company.Pit8arTax
                         + ", " + LabelCatalog.Company.Cit2Tax
                         + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty
-                        + " WHERE " + LabelCatalog.Company.Id + " = " + idPodmiotu;
+                        + " WHERE " + LabelCatalog.Company.PdId + " = " + idPodmiotu;
                     DataRow podmiot = MsSqlU.ExeComToDataRow(com);
 
                     //VAT
@@ -947,12 +947,12 @@ namespace Pelmeto
                 else
                 {
                     com = "SELECT "
-                        + LabelCatalog.Partner.PitTax
-                        + ", " + LabelCatalog.Partner.PitType
+                        + LabelCatalog.Partner.WsPit
+                        + ", " + LabelCatalog.Partner.WsTypPit
                         + ", " + LabelCatalog.Partner.WsPesel
                         + ", " + LabelCatalog.Partner.WsOkresRozl
                         + " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy
-                        + " WHERE " + LabelCatalog.Partner.Id + " = " + idPodmiotu;
+                        + " WHERE " + LabelCatalog.Partner.WsId + " = " + idPodmiotu;
                     DataRow wspolnik = MsSqlU.ExeComToDataRow(com);
                     com = "SELECT dekl_Pole.dp_Wartosc AS Kasa, dekl_Pole.dp_NrPola, dekl__Ewid.de_idWzorca"
                    + " FROM dekl_Pole INNER JOIN dekl__Ewid ON dekl_Pole.dp_IdDeklaracji = dekl__Ewid.de_Id"
@@ -967,9 +967,9 @@ namespace Pelmeto
 
                     bool wartM = ((eOkresRozl)wspolnik[LabelCatalog.Partner.WsOkresRozl.ToString()] == eOkresRozl.Miesieczny);
                     //PIT-5
-                    if ((bool)wspolnik[LabelCatalog.Partner.PitTax.ToString()])
+                    if ((bool)wspolnik[LabelCatalog.Partner.WsPit.ToString()])
                     {
-                        if ((eRodzPit)wspolnik[LabelCatalog.Partner.PitType.ToString()] == eRodzPit.Pit5)
+                        if ((eRodzPit)wspolnik[LabelCatalog.Partner.WsTypPit.ToString()] == eRodzPit.Pit5)
                         {
                             if (okresOd.Year < 2013)
                             {
@@ -1018,7 +1018,7 @@ namespace Pelmeto
                         }
                         //PIT-5L
 
-                        if ((eRodzPit)wspolnik[LabelCatalog.Partner.PitType.ToString()] == eRodzPit.Pit5L)
+                        if ((eRodzPit)wspolnik[LabelCatalog.Partner.WsTypPit.ToString()] == eRodzPit.Pit5L)
                         {
                             if (okresOd.Year < 2013)
                             {
@@ -1070,7 +1070,7 @@ namespace Pelmeto
 
 
 
-                        if ((eRodzPit)wspolnik[LabelCatalog.Partner.PitType.ToString()] == eRodzPit.Ryczalt)
+                        if ((eRodzPit)wspolnik[LabelCatalog.Partner.WsTypPit.ToString()] == eRodzPit.Ryczalt)
                         {
                             //wyliczanie dla MSSql
                             if (okresOd.Year < 2012)
@@ -1220,7 +1220,7 @@ namespace Pelmeto
             //połącznie ma być via MSSql
             else
             {
-                com = "SELECT * FROM " + LabelCatalog.MenuItem.QPBRUstawienia + " WHERE " + LabelCatalog.AppSettings.Id + " = 1";
+                com = "SELECT * FROM " + LabelCatalog.MenuItem.QPBRUstawienia + " WHERE " + LabelCatalog.AppSettings.UsId + " = 1";
                 DataRow konf = MsSqlU.ExeComToDataRow(com);
                 if (konf[LabelCatalog.AppSettings.UsZusMsSerwer.ToString()].ToString().Length < 1)
                 {
@@ -1287,9 +1287,9 @@ namespace Pelmeto
                     OleDbConnection connect = new OleDbConnection(source);
                     connect.Open();
                     if (typPodmiotu == eTypPodmiotu.Podmiot)
-                        com = "SELECT " + LabelCatalog.Company.ZusPayerName + " AS 'NazwaZus', " + LabelCatalog.Company.Name + " AS 'NazwaPodmiotu' FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE PdId = " + int.Parse(idPodmiotu, CultureInfo.InvariantCulture);
+                        com = "SELECT " + LabelCatalog.Company.ZusPayerName + " AS 'NazwaZus', " + LabelCatalog.Company.PdNazwa + " AS 'NazwaPodmiotu' FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE PdId = " + int.Parse(idPodmiotu, CultureInfo.InvariantCulture);
                     else
-                        com = "SELECT " + LabelCatalog.Partner.ZusPayerName + " AS 'NazwaZus', WsNazwisko + ' ' + WsImie + ' (' + (SELECT PdNazwa FROM QPBRPodmioty WHERE WsIdPodmiotu = PdId)" +
+                        com = "SELECT " + LabelCatalog.Partner.WsNazwaZUS + " AS 'NazwaZus', WsNazwisko + ' ' + WsImie + ' (' + (SELECT PdNazwa FROM QPBRPodmioty WHERE WsIdPodmiotu = PdId)" +
                             " + ')' AS 'NazwaPodmiotu' FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE WsId = " + int.Parse(idPodmiotu, CultureInfo.InvariantCulture);
                     DataRow nazwy = MsSqlU.ExeComToDataRow(com);
                     if (nazwy["NazwaZus"].ToString().Length == 0)
@@ -1367,9 +1367,9 @@ namespace Pelmeto
                     if (connect.State == ConnectionState.Open)
                     {
                         if (typPodmiotu == eTypPodmiotu.Podmiot)
-                            com = "SELECT " + LabelCatalog.Company.ZusPayerName + " AS 'NazwaZus', " + LabelCatalog.Company.Name + " AS 'NazwaPodmiotu' FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE PdId = " + int.Parse(idPodmiotu, CultureInfo.InvariantCulture);
+                            com = "SELECT " + LabelCatalog.Company.ZusPayerName + " AS 'NazwaZus', " + LabelCatalog.Company.PdNazwa + " AS 'NazwaPodmiotu' FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE PdId = " + int.Parse(idPodmiotu, CultureInfo.InvariantCulture);
                         else
-                            com = "SELECT " + LabelCatalog.Partner.ZusPayerName + " AS 'NazwaZus', WsNazwisko + ' ' + WsImie + ' (' + (SELECT PdNazwa FROM QPBRPodmioty WHERE WsIdPodmiotu = PdId)" +
+                            com = "SELECT " + LabelCatalog.Partner.WsNazwaZUS + " AS 'NazwaZus', WsNazwisko + ' ' + WsImie + ' (' + (SELECT PdNazwa FROM QPBRPodmioty WHERE WsIdPodmiotu = PdId)" +
                                 " + ')' AS 'NazwaPodmiotu' FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE WsId = " + int.Parse(idPodmiotu, CultureInfo.InvariantCulture);
                         DataRow nazwy = MsSqlU.ExeComToDataRow(com);
                         if (nazwy["NazwaZus"].ToString().Length == 0)
@@ -1610,38 +1610,38 @@ namespace Pelmeto
                         if (tykalaj > 0)
                         {
                             sCom = "UPDATE " + LabelCatalog.MenuItem.QPBRWspolnicy + " SET "
-                                + LabelCatalog.Partner.LastName + " = " + ConvertUtils.s(tabInsert.Rows[i]["pw_Nazwisko"])
+                                + LabelCatalog.Partner.WsNazwisko + " = " + ConvertUtils.s(tabInsert.Rows[i]["pw_Nazwisko"])
                                 + ", " + LabelCatalog.Partner.WsImie + " = " + ConvertUtils.s(tabInsert.Rows[i]["pw_Imie"])
                                 + ", " + LabelCatalog.Partner.WsImie2 + " = " + ConvertUtils.s(tabInsert.Rows[i]["pw_Imie2"])
                                 + ", " + LabelCatalog.Partner.WsUlica + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_Ulica"])
                                 + ", " + LabelCatalog.Partner.WsNrDomu + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_NrDomu"])
                                 + ", " + LabelCatalog.Partner.WsNrLokalu + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_NrLokalu"])
-                                + ", " + LabelCatalog.Partner.PostalCode + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_Kod"])
-                                + ", " + LabelCatalog.Partner.City + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_Miejscowosc"])
-                                + ", " + LabelCatalog.Partner.MobilePhone1 + " = " + ConvertUtils.s(tTelKom1)
-                                + ", " + LabelCatalog.Partner.MobilePhone2 + " = " + ConvertUtils.s(tTelKom2)
-                                + ", " + LabelCatalog.Partner.PostOffice + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_Poczta"])
+                                + ", " + LabelCatalog.Partner.WsKodPt + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_Kod"])
+                                + ", " + LabelCatalog.Partner.WsMiejsc + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_Miejscowosc"])
+                                + ", " + LabelCatalog.Partner.WsTelKom1 + " = " + ConvertUtils.s(tTelKom1)
+                                + ", " + LabelCatalog.Partner.WsTelKom2 + " = " + ConvertUtils.s(tTelKom2)
+                                + ", " + LabelCatalog.Partner.WsPoczta + " = " + ConvertUtils.s(tabInsert.Rows[i]["adr_Poczta"])
                                 + ", " + LabelCatalog.Partner.WsPesel + " = " + ConvertUtils.s(tabInsert.Rows[i]["pw_Pesel"])
-                                + ", " + LabelCatalog.Partner.Nip + " = " + ConvertUtils.s(tabInsert.Rows[i]["pw_NIP"])
-                                + ", " + LabelCatalog.Partner.Share + " = " + ConvertUtils.m(tabInsert.Rows[i]["pw_Udzial"])
+                                + ", " + LabelCatalog.Partner.WsNip + " = " + ConvertUtils.s(tabInsert.Rows[i]["pw_NIP"])
+                                + ", " + LabelCatalog.Partner.WsUdzial + " = " + ConvertUtils.m(tabInsert.Rows[i]["pw_Udzial"])
                                 + (tabInsert.Rows[i]["sus_Kod"].ToString().Length == 0 ? ", WsUsPIT = '(brak)'" : ", WsUsPIT = " + ConvertUtils.s(tabInsert.Rows[i]["sus_Kod"]))
                                 + ", WsEmail1 = " + ConvertUtils.s(tabInsert.Rows[i]["pw_Email"])
-                                + ", " + LabelCatalog.Partner.PitTax + " = 1"
-                               + (typKsieg == 2 ? (", " + LabelCatalog.Partner.PitType + " = " + (byte)eRodzPit.Pit5L) : tabInsert.Rows[i]["pwr_Wartosc"].ToString() == "0" ? (", " + LabelCatalog.Partner.PitType + " = " + (byte)eRodzPit.Pit5) : (", " + LabelCatalog.Partner.PitType + " = " + (byte)eRodzPit.Ryczalt))
+                                + ", " + LabelCatalog.Partner.WsPit + " = 1"
+                               + (typKsieg == 2 ? (", " + LabelCatalog.Partner.WsTypPit + " = " + (byte)eRodzPit.Pit5L) : tabInsert.Rows[i]["pwr_Wartosc"].ToString() == "0" ? (", " + LabelCatalog.Partner.WsTypPit + " = " + (byte)eRodzPit.Pit5) : (", " + LabelCatalog.Partner.WsTypPit + " = " + (byte)eRodzPit.Ryczalt))
                                 + ", " + LabelCatalog.Partner.WsOkresRozl + " = " + ConvertUtils.i(tabInsert.Rows[i]["pwr_Platnosc"])
                                 + ", " + LabelCatalog.Partner.WsRachBankZUS + " = " + ConvertUtils.s(sbanki)
                                 + ", " + LabelCatalog.Partner.WsRachBankUS + " = " + ConvertUtils.s(sbankiUs)
-                                + " WHERE " + LabelCatalog.Partner.Id + " = " + tykalaj;
+                                + " WHERE " + LabelCatalog.Partner.WsId + " = " + tykalaj;
                             MsSql.ExecuteLogged(sCom, LabelCatalog.MenuItem.QPBRWspolnicy, eOperacje.Edytuj, tykalaj.ToString());
                         }
                         //nowy wpis
                         else
                         {
-                            sCom = @"INSERT INTO QPBRWspolnicy(" + LabelCatalog.Partner.WsIdPodmiotu + ", " + LabelCatalog.Partner.WsSymbol + ", " + LabelCatalog.Partner.Active + ", " + LabelCatalog.Partner.LastName + "," +
+                            sCom = @"INSERT INTO QPBRWspolnicy(" + LabelCatalog.Partner.WsIdPodmiotu + ", " + LabelCatalog.Partner.WsSymbol + ", " + LabelCatalog.Partner.WsAktywny + ", " + LabelCatalog.Partner.WsNazwisko + "," +
                      LabelCatalog.Partner.WsImie + ", " + LabelCatalog.Partner.WsImie2 + ", " + LabelCatalog.Partner.WsUlica + ", " + LabelCatalog.Partner.WsNrDomu + ", " + LabelCatalog.Partner.WsNrLokalu + "," +
-                     LabelCatalog.Partner.PostalCode + ", " + LabelCatalog.Partner.City + ", " + LabelCatalog.Partner.MobilePhone1 + ", " + LabelCatalog.Partner.MobilePhone2 + ", " + LabelCatalog.Partner.PostOffice + "," +
-                     LabelCatalog.Partner.WsPesel + ", " + LabelCatalog.Partner.Nip + ", " + LabelCatalog.Partner.Share + ", " + LabelCatalog.Partner.ZusPayerName + ", " + LabelCatalog.Partner.WsUSPIT + ", " + LabelCatalog.Partner.WsEmail1 + "," +
-                     LabelCatalog.Partner.PitTax + ", " + LabelCatalog.Partner.PitType + ", " + LabelCatalog.Partner.WsOkresRozl + ", " + LabelCatalog.Partner.WsRachBankZUS + ", " + LabelCatalog.Partner.WsRachBankUS + ") VALUES(" +
+                     LabelCatalog.Partner.WsKodPt + ", " + LabelCatalog.Partner.WsMiejsc + ", " + LabelCatalog.Partner.WsTelKom1 + ", " + LabelCatalog.Partner.WsTelKom2 + ", " + LabelCatalog.Partner.WsPoczta + "," +
+                     LabelCatalog.Partner.WsPesel + ", " + LabelCatalog.Partner.WsNip + ", " + LabelCatalog.Partner.WsUdzial + ", " + LabelCatalog.Partner.WsNazwaZUS + ", " + LabelCatalog.Partner.WsUSPIT + ", " + LabelCatalog.Partner.WsEmail1 + "," +
+                     LabelCatalog.Partner.WsPit + ", " + LabelCatalog.Partner.WsTypPit + ", " + LabelCatalog.Partner.WsOkresRozl + ", " + LabelCatalog.Partner.WsRachBankZUS + ", " + LabelCatalog.Partner.WsRachBankUS + ") VALUES(" +
                      idPodmiotu + ", " + ConvertUtils.s(symbol) + ", 1, " + ConvertUtils.s(tabInsert.Rows[i]["pw_Nazwisko"])
                      + ", " + ConvertUtils.s(tabInsert.Rows[i]["pw_Imie"]) + ", " + ConvertUtils.s(tabInsert.Rows[i]["pw_Imie2"])
                      + ", " + ConvertUtils.s(tabInsert.Rows[i]["adr_Ulica"]) + ", " + ConvertUtils.s(tabInsert.Rows[i]["adr_NrDomu"])
@@ -1667,7 +1667,7 @@ namespace Pelmeto
         private static string  ZnajdWolnyNumerSymbolu(string symbol,int numer)
         {
             //nazwa jest zajeta 
-            string com = "SELECT " + LabelCatalog.Partner.Id + " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE " + LabelCatalog.Partner.WsSymbol + " = '" + (symbol + (numer>0?"_"+numer:"")).Replace("'", "''") + "'";
+            string com = "SELECT " + LabelCatalog.Partner.WsId + " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE " + LabelCatalog.Partner.WsSymbol + " = '" + (symbol + (numer>0?"_"+numer:"")).Replace("'", "''") + "'";
             DataTable tab = MsSqlU.ExeComToDataTable(com);
             if (tab.Rows.Count == 0) return (numer>0?symbol + "_" + numer:symbol);
             numer++;

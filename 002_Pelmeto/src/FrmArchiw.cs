@@ -53,7 +53,7 @@ namespace Pelmeto
             {
                 // Saves the folder for the logged-in user on every close, including Cancel and
                 // before validation. Any failure is swallowed so that closing is never blocked.
-                string com = "UPDATE " + tec.MenuItem.QPBRPersonel + " SET  " + tec.Employee.PrSciezkaArchiw + " = " + ConvertUtils.s(txtKatArchiw.Text) + " WHERE " + tec.Employee.Id + " = " + AppGlobals.IdZalogowany;
+                string com = "UPDATE " + tec.MenuItem.QPBRPersonel + " SET  " + tec.Employee.PrSciezkaArchiw + " = " + ConvertUtils.s(txtKatArchiw.Text) + " WHERE " + tec.Employee.PrId + " = " + AppGlobals.IdZalogowany;
                 MsSqlU.ExeCom(com);
             }
             catch { }
@@ -157,7 +157,7 @@ namespace Pelmeto
         {
             try
             {
-                string com = "SELECT " + tec.Employee.PrSciezkaArchiw + " FROM " + tec.MenuItem.QPBRPersonel + " WHERE " + tec.Employee.Id + " = " + AppGlobals.IdZalogowany;
+                string com = "SELECT " + tec.Employee.PrSciezkaArchiw + " FROM " + tec.MenuItem.QPBRPersonel + " WHERE " + tec.Employee.PrId + " = " + AppGlobals.IdZalogowany;
                 DataRow row1 = MsSqlU.ExeComToDataRow(com);
                 // If there is no row, the folder field stays empty. Errors while loading are
                 // ignored.

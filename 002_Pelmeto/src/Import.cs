@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using Pelmeto.Utils;
+using ExcelDataReader;
 
 namespace Pelmeto
 {
@@ -386,7 +387,7 @@ namespace Pelmeto
 
             eTypImp type = eTypImp.Podatki;
             int wierszPocz = (int)rowSzablon[LabelCatalog.ImportTemplate.SiFirstRow.ToString()];
-            string comm = "SELECT * FROM " + LabelCatalog.MenuItem.QPBRUstawienia + " WHERE " + LabelCatalog.AppSettings.Id + " = 1";
+            string comm = "SELECT * FROM " + LabelCatalog.MenuItem.QPBRUstawienia + " WHERE " + LabelCatalog.AppSettings.UsId + " = 1";
             System.Data.DataRow rowUstawienia = MsSqlU.ExeComToDataRow(comm);
 
             char delmiter = EnumLabels.GetChar((EnumLabels.ePlikOgranicznik)rowSzablon[LabelCatalog.ImportTemplate.SiOgranicznik.ToString()]);
@@ -409,14 +410,14 @@ namespace Pelmeto
             if (fileName.EndsWith(".xlsx"))
             {
                 FileStream stream = File.Open(fileName, FileMode.Open, FileAccess.Read);
-                Excel.IExcelDataReader excelReader = Excel.ExcelReaderFactory.CreateOpenXmlReader(stream);
+                ExcelDataReader.IExcelDataReader excelReader = ExcelDataReader.ExcelReaderFactory.CreateOpenXmlReader(stream);
                 dataSet = excelReader.AsDataSet();
                 excelReader.Close();
             }
             else if (fileName.EndsWith(".xls"))
             {
                 FileStream stream = File.Open(fileName, FileMode.Open, FileAccess.Read);
-                Excel.IExcelDataReader excelReader = Excel.ExcelReaderFactory.CreateBinaryReader(stream);
+                ExcelDataReader.IExcelDataReader excelReader = ExcelDataReader.ExcelReaderFactory.CreateBinaryReader(stream);
                 dataSet = excelReader.AsDataSet();
                 excelReader.Close();
             }
@@ -518,16 +519,16 @@ namespace Pelmeto
                             // on the type already read in this row.
                             if (typPodmiotu == eTypPodmiotu.Podmiot)
                             {
-                                comm = "SELECT " + LabelCatalog.Company.Id + " AS 'Id', * FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Company.PdSymbol + " = " + ConvertUtils.s(symbol);
+                                comm = "SELECT " + LabelCatalog.Company.PdId + " AS 'Id', * FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Company.PdSymbol + " = " + ConvertUtils.s(symbol);
                             }
                             else
                             {
-                                comm = "SELECT " + LabelCatalog.Partner.Id + " AS 'Id', * FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE " + LabelCatalog.Partner.WsSymbol + " = " + ConvertUtils.s(symbol);
+                                comm = "SELECT " + LabelCatalog.Partner.WsId + " AS 'Id', * FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " WHERE " + LabelCatalog.Partner.WsSymbol + " = " + ConvertUtils.s(symbol);
                             }
                             rowObiekt = MsSqlU.ExeComToDataRow(comm);
                             if (rowObiekt != null)
                             {
-                                comm = "SELECT " + LabelCatalog.TaxCalculation.Id + " FROM " + LabelCatalog.MenuItem.QPBRWartosc + " WHERE " + LabelCatalog.TaxCalculation.CompanyType + " = " + ((int)typPodmiotu) + " AND " + LabelCatalog.TaxCalculation.WrIdPodmiotu + " = " + rowObiekt["Id"] + 
+                                comm = "SELECT " + LabelCatalog.TaxCalculation.WrId + " FROM " + LabelCatalog.MenuItem.QPBRWartosc + " WHERE " + LabelCatalog.TaxCalculation.CompanyType + " = " + ((int)typPodmiotu) + " AND " + LabelCatalog.TaxCalculation.WrIdPodmiotu + " = " + rowObiekt["Id"] + 
                                     " AND " + LabelCatalog.TaxCalculation.WrOkresOd + " = " + ConvertUtils.d(dateOd) + " AND "+LabelCatalog.TaxCalculation.WrOkresDo+" = "+ConvertUtils.d(dateDo);
                                 idWartosc = MsSqlU.ExeComToInt(comm);
 
@@ -545,7 +546,7 @@ namespace Pelmeto
                                         // The new id is taken as the table's highest Id, which
                                         // assumes that no other insert lands between this insert
                                         // and the read.
-                                        comm = "SELECT MAX(" + LabelCatalog.TaxCalculation.Id + ") FROM " + LabelCatalog.MenuItem.QPBRWartosc;
+                                        comm = "SELECT MAX(" + LabelCatalog.TaxCalculation.WrId + ") FROM " + LabelCatalog.MenuItem.QPBRWartosc;
                                         idWartosc = MsSqlU.ExeComToInt(comm);
                                     }
                                 }
@@ -599,7 +600,7 @@ namespace Pelmeto
                         comWart = comWart + ", " + GetPoleWr(eItem) + " = " + ConvertUtils.u(val2);
                     }
                     // The UPDATE touches only the value record resolved from Symbol in this row.
-                    comWart = comWart + " WHERE " + LabelCatalog.TaxCalculation.Id + " = " + idWartosc;
+                    comWart = comWart + " WHERE " + LabelCatalog.TaxCalculation.WrId + " = " + idWartosc;
 
                     #region Wykonywanie poleceń sql
                     string msg = string.Empty;
@@ -674,7 +675,7 @@ namespace Pelmeto
             {
                 switch (impPodatki)
                 {
-                    case eImpPodatki.Pitz: case eImpPodatki.Pitw: wynik = (bool)row[LabelCatalog.Partner.PitTax.ToString()]; break;
+                    case eImpPodatki.Pitz: case eImpPodatki.Pitw: wynik = (bool)row[LabelCatalog.Partner.WsPit.ToString()]; break;
                     case eImpPodatki.Pit4: case eImpPodatki.Pit8ar: 
                     case eImpPodatki.Cit2z: case eImpPodatki.Cit2w:
                     case eImpPodatki.Vatz: case eImpPodatki.Vatw: 

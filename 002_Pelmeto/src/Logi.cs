@@ -116,14 +116,14 @@ namespace Pelmeto
         {
             // Column aliases use the display labels, and the rows below are read through the same
             // labels.
-            string s = "SELECT " + LabelCatalog.Employee.Id +         " AS '" + LabelCatalog.Get(LabelCatalog.Employee.Id) + "', "
+            string s = "SELECT " + LabelCatalog.Employee.PrId +         " AS '" + LabelCatalog.Get(LabelCatalog.Employee.PrId) + "', "
                                  + LabelCatalog.Employee.PrImie +     " AS '" + LabelCatalog.Get(LabelCatalog.Employee.PrImie) + "', "
-                                 + LabelCatalog.Employee.LastName +   " AS '" + LabelCatalog.Get(LabelCatalog.Employee.LastName) + "'"
-                     + " FROM " + LabelCatalog.MenuItem.QPBRPersonel + " WHERE " + LabelCatalog.Employee.Id + " = " + AppGlobals.IdZalogowany;
+                                 + LabelCatalog.Employee.PrNazwisko +   " AS '" + LabelCatalog.Get(LabelCatalog.Employee.PrNazwisko) + "'"
+                     + " FROM " + LabelCatalog.MenuItem.QPBRPersonel + " WHERE " + LabelCatalog.Employee.PrId + " = " + AppGlobals.IdZalogowany;
             System.Data.DataTable dt = new DataTable();
             MsSql.ExeComToDataTable(s, dt);
             // Throws when no employee matches IdZalogowany, because row 0 is read without a check.
-            string raz = "Użytkownik programu: " + dt.Rows[0][LabelCatalog.Get(LabelCatalog.Employee.LastName)].ToString() + " " +
+            string raz = "Użytkownik programu: " + dt.Rows[0][LabelCatalog.Get(LabelCatalog.Employee.PrNazwisko)].ToString() + " " +
                                                    dt.Rows[0][LabelCatalog.Get(LabelCatalog.Employee.PrImie)].ToString();
 
             return Naglowek(temat, raz);
@@ -137,7 +137,7 @@ namespace Pelmeto
             {
                 // The clear date is stamped only when the delete succeeded; the settings row has
                 // id 1.
-                s = "UPDATE " + LabelCatalog.MenuItem.QPBRUstawienia + " SET " + LabelCatalog.AppSettings.UsLogiDataKas + " = GETDATE() WHERE " + LabelCatalog.AppSettings.Id + " = 1";
+                s = "UPDATE " + LabelCatalog.MenuItem.QPBRUstawienia + " SET " + LabelCatalog.AppSettings.UsLogiDataKas + " = GETDATE() WHERE " + LabelCatalog.AppSettings.UsId + " = 1";
                 MsSql.ExecuteLogged(s, LabelCatalog.MenuItem.QPBRUstawienia, eOperacje.Edytuj, "1");
             }
         }

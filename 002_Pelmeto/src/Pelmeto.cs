@@ -138,7 +138,7 @@ namespace Pelmeto
 		
 		/// <summary>
 		/// Returns the name of the key column for the table behind a menu item, as text. For most
-		/// items this is "Id", taken from the enum member's name. Renaming an Id member therefore
+		/// items this is the table code and "Id" (PdId, WsId, ...), taken from the enum member's name. Renaming an Id member therefore
 		/// changes the returned identifier.
 		/// </summary>
 		public static string GetId(MenuItem e)
@@ -146,101 +146,101 @@ namespace Pelmeto
 			switch (e)
 			{
 				case MenuItem.QPBRWartosc:
-					return LabelCatalog.TaxCalculation.Id.ToString();
+					return LabelCatalog.TaxCalculation.WrId.ToString();
 					
 				case MenuItem.QPBRPodmioty:
-					return LabelCatalog.Company.Id.ToString();
+					return LabelCatalog.Company.PdId.ToString();
 					
 				case MenuItem.QPBRWspolnicy:
-					return LabelCatalog.Partner.Id.ToString();
+					return LabelCatalog.Partner.WsId.ToString();
 					
 				case MenuItem.QPBRPersonel:
-					return LabelCatalog.Employee.Id.ToString();
+					return LabelCatalog.Employee.PrId.ToString();
 					
 				case MenuItem.QPBRUrzedySkarbowe:
-					return LabelCatalog.TaxOffice.Id.ToString();
+					return LabelCatalog.TaxOffice.SkId.ToString();
 					
 				case MenuItem.QPBRWiadomosci:
-					return LabelCatalog.Message.Id.ToString();
+					return LabelCatalog.Message.WiId.ToString();
 					
 				case MenuItem.QPBRUstawienia:
-					return LabelCatalog.AppSettings.Id.ToString();
+					return LabelCatalog.AppSettings.UsId.ToString();
 					
 				case MenuItem.QPBRDokDost:
-					return LabelCatalog.DeliveredDocument.Id.ToString();
+					return LabelCatalog.DeliveredDocument.DdId.ToString();
 				
 				case MenuItem.QPBRDokBrak:
-					return LabelCatalog.MissingDocument.Id.ToString();
+					return LabelCatalog.MissingDocument.DbId.ToString();
 					
 				case MenuItem.QPBRSzablony:
-					return LabelCatalog.MessageTemplate.Id.ToString();
+					return LabelCatalog.MessageTemplate.SzId.ToString();
 					
 				case MenuItem.DocumentNotes:
-					return LabelCatalog.DocumentNoteRecord.Id.ToString();
+					return LabelCatalog.DocumentNoteRecord.UdId.ToString();
 					
 				case MenuItem.DocumentNoteDetails:
-					return LabelCatalog.DocumentNoteDetail.Id.ToString();
+					return LabelCatalog.DocumentNoteDetail.UscId.ToString();
 					
 				// This table's key member is UsbId, so this item returns "UsbId" rather than "Id".
 				case MenuItem.QPBRUwagiDokSzabl:
 					return LabelCatalog.DocumentNoteTemplateItem.UsbId.ToString();
 					
 				case MenuItem.QPBROperacje:
-					return LabelCatalog.OperationLog.Id.ToString();
+					return LabelCatalog.OperationLog.OpId.ToString();
 					
 				case MenuItem.QPBREwidKsieg:
-					return LabelCatalog.AccountingRecord.Id.ToString();
+					return LabelCatalog.AccountingRecord.EkId.ToString();
 					
 				case MenuItem.QPBREwidDodatk:
-					return LabelCatalog.AdditionalActivityRecord.Id.ToString();
+					return LabelCatalog.AdditionalActivityRecord.EdId.ToString();
 					
 				case MenuItem.QPBREwidDodatkSzabl:
-					return LabelCatalog.AdditionalActivityTemplate.Id.ToString();
+					return LabelCatalog.AdditionalActivityTemplate.EdsId.ToString();
 					
 				case MenuItem.ZusContributions:
-					return LabelCatalog.ZusContribution.Id.ToString();
+					return LabelCatalog.ZusContribution.ZsId.ToString();
 					
 				case MenuItem.PartnerZusContributions:
-					return LabelCatalog.PartnerContribution.Id.ToString();
+					return LabelCatalog.PartnerContribution.WzId.ToString();
 					
 				case MenuItem.QPBRTerminyPlatnosci:
-					return LabelCatalog.TaxPayment.Id.ToString();
+					return LabelCatalog.TaxPayment.TpId.ToString();
 					
 				case MenuItem.QPBREwidProc:
-					return LabelCatalog.ProcessRecord.Id.ToString();
+					return LabelCatalog.ProcessRecord.EpId.ToString();
 					
 				case MenuItem.QPBREwidProcSl:
-					return LabelCatalog.ProcessDictionaryItem.Id.ToString();
+					return LabelCatalog.ProcessDictionaryItem.EpsId.ToString();
 					
 				case MenuItem.QPBREwidProcUst:
-					return LabelCatalog.ProcessSetting.Id.ToString();
+					return LabelCatalog.ProcessSetting.EpuId.ToString();
 					
 				case MenuItem.QPBREwidProcItem:
-					return LabelCatalog.ProcessEntry.Id.ToString();
+					return LabelCatalog.ProcessEntry.EpiId.ToString();
 					
 				case MenuItem.QPBRKartaInfoSl:
-					return LabelCatalog.InfoCardDictionaryItem.Id.ToString();
+					return LabelCatalog.InfoCardDictionaryItem.KisId.ToString();
 					
 				case MenuItem.QPBRKartaInfoItem:
-					return LabelCatalog.InfoCardItem.Id.ToString();
+					return LabelCatalog.InfoCardItem.KiiId.ToString();
 					
 				case MenuItem.AutoSend:
-					return LabelCatalog.AutoSendSchedule.Id.ToString();
+					return LabelCatalog.AutoSendSchedule.AwId.ToString();
 					
 				case MenuItem.QPBRPdOkresyZawieszenia:
-					return LabelCatalog.SuspensionPeriod.Id.ToString();
+					return LabelCatalog.SuspensionPeriod.OzId.ToString();
 					
 				case MenuItem.QPBRSzablImp:
-					return LabelCatalog.ImportTemplate.Id.ToString();
+					return LabelCatalog.ImportTemplate.SiId.ToString();
 					
 				case MenuItem.QPBRSzablImpItem:
-					return LabelCatalog.ImportTemplateItem.Id.ToString();
+					return LabelCatalog.ImportTemplateItem.SiiId.ToString();
 					
 				case MenuItem.QPBRInstytucje:
-					return LabelCatalog.Institution.Id.ToString();
+					return LabelCatalog.Institution.ItId.ToString();
 					
 				case MenuItem.QPBRPdPelnomocnictwa:
-					return LabelCatalog.PowerOfAttorney.Id.ToString();
+					return LabelCatalog.PowerOfAttorney.PlId.ToString();
 					
 				// Menu items with no key table listed above, such as QPBRUstawieniaSms or
 				// QPBRKomunikaty, get an empty identifier.
@@ -256,7 +256,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum AutoSendSchedule
 		{
-			Id,
+			AwId,
 			AwTerminOd,
 			AwTerminDo,
 			ScheduleType,
@@ -276,7 +276,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case AutoSendSchedule.Id:
+				case AutoSendSchedule.AwId:
 					return "Id";
 					
 				case AutoSendSchedule.AwTerminOd:
@@ -317,7 +317,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum PartnerContribution
 		{
-			Id,
+			WzId,
 			PartnerId,
 			MainPartnerId,
 			WzOkresOd,
@@ -341,7 +341,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case PartnerContribution.Id:
+				case PartnerContribution.WzId:
 					return "Id";
 				
 				case PartnerContribution.PartnerId:
@@ -394,7 +394,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum ZusAccount
 		{
-			Id,
+			UiId,
 			UiKontoZus1,
 			UiKontoZus2,
 			UiKontoZus3,
@@ -405,7 +405,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case ZusAccount.Id:
+				case ZusAccount.UiId:
 					return "Id";
 					
 				case ZusAccount.UiKontoZus1:
@@ -427,7 +427,7 @@ namespace Pelmeto
 		
 		public enum InternalMessage
 		{
-			Id,
+			KoId,
 			KoIdPracownika,
 			KoNadawca,
 			KoData,
@@ -443,7 +443,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case InternalMessage.Id:
+				case InternalMessage.KoId:
 					return "Id";
 					
 				case InternalMessage.KoIdPracownika:
@@ -471,7 +471,7 @@ namespace Pelmeto
 		
 		public enum ZusContribution
 		{
-			Id,
+			ZsId,
 			ZsOkresOd,
 			PeriodTo,
 			ZsSpoleczne,
@@ -491,7 +491,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case ZusContribution.Id:
+				case ZusContribution.ZsId:
 					return "Id";
 					
 				case ZusContribution.ZsOkresOd:
@@ -533,7 +533,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum AccountingRecord
 		{
-			Id,
+			EkId,
 			EkIdPodmiotu,
 			EkDataOd,
 			EkDataDo,
@@ -607,7 +607,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case AccountingRecord.Id:
+				case AccountingRecord.EkId:
 					return "Id";
 					
 				case AccountingRecord.EkIdPodmiotu:
@@ -800,7 +800,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum ErrorRecord
 		{
-			Id,
+			SbId,
 			SbNumer,
 			SbOpis,
 			Name
@@ -810,7 +810,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case ErrorRecord.Id:
+				case ErrorRecord.SbId:
 					return "Id";
 					
 				case ErrorRecord.Name:
@@ -832,7 +832,7 @@ namespace Pelmeto
 	/// </summary>
 	public enum AdditionalActivityRecord
 		{
-			Id,
+			EdId,
 			EdIdPodmiotu,
 			EdDataOd,
 			EdDataDo,
@@ -848,7 +848,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case AdditionalActivityRecord.Id:
+				case AdditionalActivityRecord.EdId:
 					return "Id";
 					
 				case AdditionalActivityRecord.EdIdPodmiotu:
@@ -885,7 +885,7 @@ namespace Pelmeto
 		
 		public enum AdditionalActivityTemplate
 		{
-			Id,
+			EdsId,
 			EdsSzablon
 		}
 		
@@ -897,7 +897,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case AdditionalActivityTemplate.Id:
+				case AdditionalActivityTemplate.EdsId:
 					return "Id";
 					
 				case AdditionalActivityTemplate.EdsSzablon:
@@ -1003,7 +1003,7 @@ namespace Pelmeto
 		
 		public enum OperationLog
 		{
-			Id,
+			OpId,
 			OpIdPersonel,
 			OpDataGodz,
 			OpOperacja,
@@ -1020,7 +1020,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case OperationLog.Id:
+				case OperationLog.OpId:
 					return "Id";
 					
 				case OperationLog.OpIdPersonel:
@@ -1056,7 +1056,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum TaxCalculation
 		{
-			Id,
+			WrId,
 			WrIdPodmiotu,
 			CompanyType,
 			WrOkresOd,
@@ -1110,7 +1110,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case TaxCalculation.Id:
+				case TaxCalculation.WrId:
 					return "Id";
 					
 				case TaxCalculation.WrIdPodmiotu:
@@ -1227,7 +1227,7 @@ namespace Pelmeto
 		
 		public enum TaxOffice
 		{
-			Id,
+			SkId,
 			Name,
 			SkUlica,
 			SkNrDomu,
@@ -1248,7 +1248,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case TaxOffice.Id:
+				case TaxOffice.SkId:
 					return "Numer urzędu";
 					
 				case TaxOffice.Name:
@@ -1291,9 +1291,9 @@ namespace Pelmeto
 		
 		public enum Employee
 		{
-			Id,
+			PrId,
 			PrImie,
-			LastName,
+			PrNazwisko,
 			PrHaslo,
 			PrMailUser,
 			PrMailPass,
@@ -1319,13 +1319,13 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case Employee.Id:
+				case Employee.PrId:
 					return "Id";
 					
 				case Employee.PrImie:
 					return "Imię";
 					
-				case Employee.LastName:
+				case Employee.PrNazwisko:
 					return "Nazwisko";
 					
 				case Employee.PrHaslo:
@@ -1363,7 +1363,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum Company
 		{
-			Id,
+			PdId,
 			ContractorId,
 			MonthlyServiceFee,
 			PdTypKsiegowosci,
@@ -1400,15 +1400,15 @@ namespace Pelmeto
 			CalcCivilContract,
 			PdLiczycUmPrace,
 			
-			Active,
-			LinkedToAccountingSystem,
+			PdAktywny,
+			PdPowFK,
 			PdSerwer,
 			PdAutenty,
 			PdLogin,
 			PdHaslo,
-			DatabaseName,
+			PdBd,
 			PdSymbol,
-			Name,
+			PdNazwa,
 			PdUlica,
 			HouseNumber,
 			PdNrLokalu,
@@ -1456,16 +1456,16 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case Company.Id:
+				case Company.PdId:
 					return "Id";
 					
 				case Company.PdSymbol:
 					return "Symbol";
 					
-				case Company.Active:
+				case Company.PdAktywny:
 					return "Aktywny";
 					
-				case Company.LinkedToAccountingSystem:
+				case Company.PdPowFK:
 					return "Podmiot powiązany z systemem FK";
 					
 				case Company.PdSerwer:
@@ -1480,10 +1480,10 @@ namespace Pelmeto
 				case Company.PdHaslo:
 					return "Hasło";
 					
-				case Company.DatabaseName:
+				case Company.PdBd:
 					return "Nazwa bazy danych";
 					
-				case Company.Name:
+				case Company.PdNazwa:
 					return "Nazwa podmiotu";
 					
 				case Company.PdUlica:
@@ -1629,7 +1629,7 @@ namespace Pelmeto
 		}
 		
 		public enum TaxPayment {
-			Id,
+			TpId,
 			TpTypPodatku,
 			Kind,
 			TpOkresOd,
@@ -1644,7 +1644,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case TaxPayment.Id:
+				case TaxPayment.TpId:
 					return "Id";
 					
 				case TaxPayment.TpTypPodatku:
@@ -1669,37 +1669,37 @@ namespace Pelmeto
 		
 		public enum Partner
 		{
-			Id,
+			WsId,
 			WsIdPodmiotu,
 			WsSymbol,
-			Active,
-			LastName,
+			WsAktywny,
+			WsNazwisko,
 			WsImie,
 			WsImie2,
 			WsUlica,
 			WsNrDomu,
 			WsNrLokalu,
-			PostalCode,
-			City,
-			PostOffice,
+			WsKodPt,
+			WsMiejsc,
+			WsPoczta,
 			WsPesel,
-			Nip,
-			Share,
-			ZusPayerName,
+			WsNip,
+			WsUdzial,
+			WsNazwaZUS,
 			WsRachBankZUS,
 			WsRachBankUS,
 			WsUSPIT,
-			MobilePhone1,
-			MobilePhone2,
+			WsTelKom1,
+			WsTelKom2,
 			WsEmail1,
 			WsEmail2,
 			WsOkresRozl,
-			PitTax,
-			PitType,
-			AttachZusDocuments,
+			WsPit,
+			WsTypPit,
+			WsDzus,
 			WsDrmua,
 			WsDpit,
-			SkipZus52FromAccounting
+			WsPobZus52
 		}
 
 		/// <summary>
@@ -1709,7 +1709,7 @@ namespace Pelmeto
 		{
 			switch (e)
 			{
-				case Partner.Id:
+				case Partner.WsId:
 					return "Id";
 					
 				case Partner.WsIdPodmiotu:
@@ -1718,10 +1718,10 @@ namespace Pelmeto
 				case Partner.WsSymbol:
 					return "Symbol";
 					
-				case Partner.Active:
+				case Partner.WsAktywny:
 					return "Aktywny";
 					
-				case Partner.LastName:
+				case Partner.WsNazwisko:
 					return "Nazwisko";
 					
 				case Partner.WsImie:
@@ -1739,34 +1739,34 @@ namespace Pelmeto
 				case Partner.WsNrLokalu:
 					return "Nr lokalu";
 					
-				case Partner.PostalCode:
+				case Partner.WsKodPt:
 					return "Kod pocztowy";
 					
-				case Partner.City:
+				case Partner.WsMiejsc:
 					return "Miejscowość";
 					
-				case Partner.PostOffice:
+				case Partner.WsPoczta:
 					return "Poczta";
 					
 				case Partner.WsPesel:
 					return "PESEL";
 					
-				case Partner.Nip:
+				case Partner.WsNip:
 					return "NIP";
 					
-				case Partner.Share:
+				case Partner.WsUdzial:
 					return "Udział";
 					
-				case Partner.ZusPayerName:
+				case Partner.WsNazwaZUS:
 					return "Nazwa platnika ZUS";
 					
 				case Partner.WsUSPIT:
 					return "Urząd skarbowy PIT";
 					
-				case Partner.MobilePhone1:
+				case Partner.WsTelKom1:
 					return "Tel. komórkowy 1";
 					
-				case Partner.MobilePhone2:
+				case Partner.WsTelKom2:
 					return "Tel. komórkowy 2";
 					
 				case Partner.WsEmail1:
@@ -1778,13 +1778,13 @@ namespace Pelmeto
 				case Partner.WsOkresRozl:
 					return "Okres rozliczeń PIT";
 					
-				case Partner.PitTax:
+				case Partner.WsPit:
 					return "Podatek PIT";
 					
-				case Partner.PitType:
+				case Partner.WsTypPit:
 					return "Typ podatku PIT";
 					
-				case Partner.AttachZusDocuments:
+				case Partner.WsDzus:
 					return "Dołączać dokumenty rozliczeniowe ZUS";
 					
 				case Partner.WsDrmua:
@@ -1793,7 +1793,7 @@ namespace Pelmeto
 				case Partner.WsDpit:
 					return "Dołączać deklarację PIT";
 				
-				case Partner.SkipZus52FromAccounting:
+				case Partner.WsPobZus52:
 					return "Nie pobierać wartości składek ZUS (52 - zdrowotne) z systemów FK";
 
 				case Partner.WsRachBankZUS:
@@ -1933,9 +1933,9 @@ namespace Pelmeto
 		
 		public enum Message
 		{
-			Id,
+			WiId,
 			WiIdPodmiotu,
-			CompanyType,
+			WiTyp,
 			WiTypWiad,
 			WiEmailOdbiorcy,
 			WiEmailNadawcy,
@@ -1965,13 +1965,13 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case Message.Id:
+				case Message.WiId:
 					return "Id";
 					
 				case Message.WiIdPodmiotu:
 					return "Nazwa podmiotu";
 					
-				case Message.CompanyType:
+				case Message.WiTyp:
 					return "Typ podmiotu";
 					
 				case Message.WiTypWiad:
@@ -2035,7 +2035,7 @@ namespace Pelmeto
 		
 		public enum MessageTemplate
 		{
-			Id,
+			SzId,
 			SzTypWiad,
 			TargetType,
 			Name,
@@ -2066,7 +2066,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case MessageTemplate.Id:
+				case MessageTemplate.SzId:
 					return "Id";
 					
 				case MessageTemplate.SzTypWiad:
@@ -2136,7 +2136,7 @@ namespace Pelmeto
 		
 		public enum DeliveredDocument
 		{
-			Id,
+			DdId,
 			DdIdPodmiotu,
 			DdOkresOd,
 			DdOkresDo,
@@ -2151,7 +2151,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case DeliveredDocument.Id:
+				case DeliveredDocument.DdId:
 					return "Id";
 					
 				case DeliveredDocument.DdIdPodmiotu:
@@ -2179,7 +2179,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum MissingDocument
 		{
-			Id,
+			DbId,
 			Type,
 			DbIdPodmiotu,
 			DbOkresOd,
@@ -2190,7 +2190,7 @@ namespace Pelmeto
 		
 		public enum DocumentNoteRecord
 		{
-			Id,
+			UdId,
 			CompanyType,
 			UdIdPodmiotu,
 			UdOkresOd,
@@ -2202,7 +2202,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case DocumentNoteRecord.Id:
+				case DocumentNoteRecord.UdId:
 					return "Id";
 					
 				case DocumentNoteRecord.CompanyType:
@@ -2227,7 +2227,7 @@ namespace Pelmeto
 		
 		public enum DocumentNoteDetail
 		{
-			Id,
+			UscId,
 			NoteId,
 			UscZrealizowano,
 			UscOpisUwagi
@@ -2237,7 +2237,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case DocumentNoteDetail.Id:
+				case DocumentNoteDetail.UscId:
 					return "Id";
 					
 				case DocumentNoteDetail.NoteId:
@@ -2265,7 +2265,7 @@ namespace Pelmeto
 
 		public enum InterestRate
 		{
-			Id,
+			OkId,
 			OkDataOd,
 			OkStopa
 		}
@@ -2274,7 +2274,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case InterestRate.Id:
+				case InterestRate.OkId:
 					return "Id";
 					
 				case InterestRate.OkDataOd:
@@ -2290,7 +2290,7 @@ namespace Pelmeto
 
 		public enum ProcessDictionaryItem
 		{
-			Id,
+			EpsId,
 			Name,
 			EpsRealiz,
 			EpsTypPodmiotu,
@@ -2304,7 +2304,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case ProcessDictionaryItem.Id:
+				case ProcessDictionaryItem.EpsId:
 					return "Id";
 					
 				case ProcessDictionaryItem.Name:
@@ -2323,7 +2323,7 @@ namespace Pelmeto
 		
 		public enum ProcessRecord
 		{
-			Id,
+			EpId,
 			EpTypPodmiotu,
 			EpIdPodmiotu,
 			EpRealiz,
@@ -2335,7 +2335,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case ProcessRecord.Id:
+				case ProcessRecord.EpId:
 					return "Id";
 					
 				case ProcessRecord.EpTypPodmiotu:
@@ -2360,7 +2360,7 @@ namespace Pelmeto
 		
 		public enum ProcessSetting
 		{
-			Id,
+			EpuId,
 			EpuTypPodmiotu,
 			EpuIdPodmiotu,
 			EpuIdProcSl,
@@ -2371,7 +2371,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case ProcessSetting.Id:
+				case ProcessSetting.EpuId:
 					return "Id";
 					
 				case ProcessSetting.EpuTypPodmiotu:
@@ -2393,7 +2393,7 @@ namespace Pelmeto
 			
 		public enum ProcessEntry
 		{
-			Id,
+			EpiId,
 			EpiIdEwidProc,
 			EpiIdProcSl,
 			EpiIsRealiz,
@@ -2405,7 +2405,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case ProcessEntry.Id:
+				case ProcessEntry.EpiId:
 					return "Id";
 					
 				case ProcessEntry.EpiIdEwidProc:
@@ -2430,7 +2430,7 @@ namespace Pelmeto
 		
 		public enum InfoCardDictionaryItem
 		{
-			Id,
+			KisId,
 			KisTypPodmiotu,
 			ParameterName
 		}
@@ -2439,7 +2439,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case InfoCardDictionaryItem.Id:
+				case InfoCardDictionaryItem.KisId:
 					return "Id";
 					
 				case InfoCardDictionaryItem.KisTypPodmiotu:
@@ -2455,7 +2455,7 @@ namespace Pelmeto
 		
 		public enum InfoCardItem
 		{
-			Id,
+			KiiId,
 			KiiTypPodmiotu,
 			KiiIdPodmiotu,
 			KiiIdSlownik,
@@ -2466,7 +2466,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case InfoCardItem.Id:
+				case InfoCardItem.KiiId:
 					return "Id";
 					
 				case InfoCardItem.KiiTypPodmiotu:
@@ -2488,7 +2488,7 @@ namespace Pelmeto
 		
 		public enum SuspensionPeriod
 		{
-			Id,
+			OzId,
 			OzIdPodmiotu,
 			OzDataOd,
 			OzDataDo
@@ -2498,7 +2498,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case SuspensionPeriod.Id:
+				case SuspensionPeriod.OzId:
 					return "Id";
 					
 				case SuspensionPeriod.OzIdPodmiotu:
@@ -2517,7 +2517,7 @@ namespace Pelmeto
 		
 		public enum ImportTemplate
 		{
-			Id,
+			SiId,
 			Name,
 			ImportType,
 			SiFirstRow,
@@ -2534,7 +2534,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case ImportTemplate.Id:
+				case ImportTemplate.SiId:
 					return "Id";
 					
 				case ImportTemplate.Name:
@@ -2550,7 +2550,7 @@ namespace Pelmeto
 		
 		public enum ImportTemplateItem
 		{
-			Id,
+			SiiId,
 			SiiIdSzablonu,
 			SiiIdPola,
 			SiiCol1,
@@ -2570,7 +2570,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case ImportTemplateItem.Id:
+				case ImportTemplateItem.SiiId:
 					return "Id";
 					
 				case ImportTemplateItem.SiiIdSzablonu:
@@ -2607,7 +2607,7 @@ namespace Pelmeto
 		
 		public enum Institution
 		{
-			Id,
+			ItId,
 			Name,
 			ItUlica,
 			ItNrDomu,
@@ -2621,7 +2621,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case Institution.Id:
+				case Institution.ItId:
 					return "Id";
 					
 				case Institution.Name:
@@ -2652,7 +2652,7 @@ namespace Pelmeto
 		
 		public enum PowerOfAttorney
 		{
-			Id,
+			PlId,
 			PlIdPodmiotu,
 			InstitutionId,
 			PlDataPelnomocnictwa,
@@ -2666,7 +2666,7 @@ namespace Pelmeto
 		{
 			switch (item)
 			{
-				case PowerOfAttorney.Id:
+				case PowerOfAttorney.PlId:
 					return "Id";
 					
 				case PowerOfAttorney.PlIdPodmiotu:
@@ -2700,7 +2700,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum UserLayout
 		{
-			Id,
+			PaId,
 			PaIdPersonel,
 			PaIdWidoku,
 			PaLook1,
@@ -2716,7 +2716,7 @@ namespace Pelmeto
 		
 		public enum EmployeeCompanyLink
 		{
-			Id,
+			PrpdId,
 			PrpdIdPersonel,
 			PrpdIdPodmiotu
 		}
@@ -2737,7 +2737,7 @@ namespace Pelmeto
 		/// </summary>
 		public enum AppSettings
 		{
-			Id,
+			UsId,
 			CategoryFullPayroll,
 			CategoryCashPayroll,
 			CategoryPit,
@@ -2750,8 +2750,8 @@ namespace Pelmeto
 			CategoryZus,
 			UsKatVatue,
 			UsPrzyjazneOkresy,
-			LicenseKey,
-			LicenseNumber,
+			UsLicKlucz,
+			UsLicNr,
 			UsVersja,
 			UsVerDataAktul,
 			UsVerAktul,
@@ -2806,23 +2806,23 @@ namespace Pelmeto
 			UsSmsPoleod,
 			UsSmsOperator,
 			UsSmsApiId,
-			LicenseName,
+			UsLicNazwa,
 			UsLicUlica,
 			UsLicNrDomu,
 			UsLicNrLokalu,
-			LicensePostalCode,
-			LicenseCity,
-			LicensePostOffice,
+			UsLicKodPt,
+			UsLicMiejsc,
+			UsLicPoczta,
 			UsLicRegon,
-			LicenseNip,
+			UsLicNip,
 			UsLicEmail,
-			LicensePhone,
+			UsLicTel,
 			UsMyUser,
 			UsMyPass,
 			UsMyHost,
 			UsMyPort,
 			UsMyBase,
-			ZusAccessPath,
+			UsZusAcsSciezka,
 			UsZusAcsHaslo,
 			UsZusMsSerwer,
 			UsZusMsLogin,

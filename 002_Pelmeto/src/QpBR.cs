@@ -26,6 +26,8 @@ public enum eFaktury
 	/// </summary>
 	PoczLista = 0,  KonecLista = 1,  SaldoBiezace = 2,  SumaPierwotna = 3,  SumaPozostala = 4,  SumaOdsetekUst = 5,  SumaOdsetekUmow = 6,
 	Nr = 7,  Data = 8,  Termin = 9,  Spoznienie = 10,  KwotaPierwotna = 11,  KwotaPozostala = 12,  OdsetkiUstawowe = 13,  OdsetkiUmowne = 14,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Rozrachunek = 15,  Odsetki = 16,
 }
 
 public enum SqlFunctions
@@ -37,6 +39,8 @@ public enum eIdentyfDekl
 {
 	NazwaTab = 0,  OkresVat = 1,  OkresCit = 2,  OkresPit4 = 3,  OkresPit = 4,  OkresZus = 5,  SymbVat = 6,
 	SymbPit = 7,  SymbCit2 = 8,  SymbPit4 = 9,  SymbPit8ar = 10,  TypWplatyZus = 11,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Deleg_ZUS = TypWplatyZus,  Delk_Glowne = OkresVat,  Delk_Glowne_CountLinie = OkresZus,  IdentyfikatorPodmiotu = NazwaTab,  Symbol_PodatkuDochodowego = SymbVat,  TPR = OkresZus,  VAT_R = OkresPit,
 }
 
 public enum eImpKontrahent
@@ -107,6 +111,8 @@ public enum eImpTowary
 public enum eInne
 {
 	UwagiDok = 0,  DostarczDok = 1,  OkresOd = 2,  OkresDo = 3,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	AutorWiadomoscii = 4,  DataBiezaca = 5,  DziennaLiczbaWysEmail = 6,  Systemowe = 7,
 }
 
 public enum eOdsetkiOkres
@@ -117,6 +123,8 @@ public enum eOdsetkiOkres
 public enum eOkresRozl
 {
 	Miesieczny = 0,  Kwartalny = 1,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Dzien = 2,
 }
 
 public enum eOkresRozlCombo
@@ -128,6 +136,8 @@ public enum eOkresRozlCombo
 	NieWybrano = 0,  M01Styczen = 1,  M02Luty = 2,  M03Marzec = 3,  M04Kwiecien = 4,  M05Maj = 5,  M06Czerwiec = 6,
 	M07Lipiec = 7,  M08Sierpien = 8,  M09Wrzesien = 9,  M10Pazdziernik = 10,  M11Listopad = 11,  M12Grudzien = 12,
 	Kwartal1 = 13,  Kwartal2 = 14,  Kwartal3 = 15,  Kwartal4 = 16,  Rok = 17,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Styczen = M01Styczen,  sty = M01Styczen,  gru = M12Grudzien,  Q1 = Kwartal1,  Q4 = Kwartal4,  R = Rok,  RokKalendarzowy = Rok,  Czerwiec_Lipiec = 18,  Inne = 19,  MiesiacPowrotu = 20,  W = 21,
 }
 
 public enum eOpcjeImp
@@ -138,6 +148,8 @@ public enum eOpcjeImp
 public enum eOperacje
 {
 	Wszystkie = 0,  Dodaj = 1,  Edytuj = 2,  Usun = 3,  Powiel = 4, 
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Add = Dodaj,  DODAWANIE = Dodaj,  Dodaj1 = Dodaj,  DodajRekord = Dodaj,  Dodanie = Dodaj,  Dodawanie = Dodaj,  DodawanieZZapamietaniem = Dodaj,  INSERT = Dodaj,  Insert = Dodaj,  InsertID = Dodaj,  insert = Dodaj,  SelectInsert = Dodaj,  Aktualizacja = Edytuj,  Aktualizuj2 = Edytuj,  Update = Edytuj,  update = Edytuj,  UPDATE = Edytuj,  MODYFIKACJA = Edytuj,  POPRAWA = Edytuj,  INSERT_UPDATE = Edytuj,  EdytujRekord = Edytuj,  EDYCJA = Edytuj,  Edycja = Edytuj,  Edytowanie = Edytuj,  Modyfikuj = Edytuj,  COPY = Powiel,  Duplicate = Powiel,  POWIELANIE = Powiel,  PowielRekord = Powiel,  Powielanie = Powiel,  Powielenie = Powiel,  kopiuj_obiekt = Powiel,  powiel = Powiel,  Delete = Usun,  delete = Usun,  Kasowanie = Usun,  USUWANIE = Usun,  Usuniecie = Usun,  Usuwanie = Usun,  skasowanie = Usun,  usun = Usun,  Brak = Wszystkie,
 }
 
 public enum ePodstGenWiad
@@ -189,16 +201,22 @@ public enum eTabl
 	WspolZus = 19,  ZusWsPlatnik = 20,  Komunikaty = 21,  TerminyPlatnosci = 22,  UrzedySkarbowe = 23,
 	OdsetkiKarne = 24,  EwidProc = 25,  EwidProcSl = 26,  KartaInfoSl = 27,  Autowysylka = 28,  SzablImportu = 29,
 	Instytucje = 30,  Pelnomocnictwa = 31,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Brak = NieWybrano,  Conti = 32,  ContiHist = 33,  CzDelegacje = 34,  CzEwidDodStatus = 35,  CzEwidDodStatusChrono = 36,  CzEwidDodatk = 37,  CzEwidDodatkChrono = 38,  CzEwidDokInst = 39,  CzFaktury = 40,  CzKomunikaty = 41,  CzLogOperacji = 42,  CzObecnosci = 43,  CzPisma = 44,  CzPodmioty = 45,  CzProcesy = 46,  CzRozliczenia = 47,  CzWiadomosci = 48,  CzZestawienia = 49,  Dokumenty = 50,  DokumentyDostarczone = DokDost,  Empty = NieWybrano,  EwidDodatkSzablony = 51,  EwidDodatkowe = 52,  EwidDok = 53,  EwidKsi = 54,  EwidProcesow = 55,  EwidRozr = 56,  EwidencjaDodatkowaDokumenty = EwidDodatk,  EwidencjaDodatkowaDokumentySzablon = EwidDodatkSzabl,  EwidencjaKsiegowaDokumenty = EwidKsieg,  EwidencjaProceduSlowa = EwidProcSl,  EwidencjaProcedurEuro = EwidProc,  FkKonf = 57,  IndywidFK = 58,  KartaIdentSl = 59,  KartyInfo = KartaInfoSl,  Kontakty = 60,  LogiKasowanie = 61,  LogiTermin = 62,  Nic = NieWybrano,  Notatki = 63,  Operacje = Logi,  PlatnFDetal = 64,  PlatnFKass = 65,  PlatnFVat = 66,  PodPerson = 67,  Przypomnienia = 68,  QPBRWspolnicy = Wspolnicy,  SP = 69,  SesjeWindows = 70,  SmsSzablon = 71,  SzablonyImportu = SzablImportu,  SzablonyWiadomosci = Szablony,  Szkic = 72,  TblBasFunctionProcess = 73,  TblBasWinsProcess = 74,  TblCzynnosciKsiegowe = 75,  TblDoWyslania = 76,  TblDodatkowyWplyw = 77,  TblDodatkowyWzor = 78,  TblDokumenty = 79,  TblDziennikZdarzen = 80,  TblFifo = 81,  TblInfoCards = 82,  TblMail = 83,  TblParametry = 84,  TblPersonel = 85,  TblPodatki = 86,  TblPodmioty = 87,  TblSkladkiZUSWspolnikow = 88,  TblSkladkiZus = 89,  TblStatKontrolaSend = 90,  TblStatKontrolaWyslaneMaile = 91,  TblStatKontrolaWyslaneSms = 92,  TblTekstySMS = 93,  TblUwagi = 94,  TblUwagiSzablony = 95,  TblWartosciInfoCard = 96,  TblWiadomosciKolejka = 97,  TblWiadomosciWyslane = 98,  TblZmienne = 99,  TblZwroty = 100,  UbezpZUS = 101,  UstAutowysyl = 102,  UstWeb = 103,  UstZusSkldki = 104,  Uwagi = 105,  UwagiKlienta = UwagiDok,  UwagiKlientaSzablon = UwagiDokSzabl,  UwagiSzablony = 106,  WartIndyw = 107,  WartosciPodmiotow = Wartosci,  WiadomSMSdost = 108,  WiadomSMSprzyg = 109,  WiadomSMSwyslane = 110,  WiadomosciInne = 111,  WiadomosciNowe = 112,  WiadomosciOdebrane = 113,  WiadomosciPrzygotowane = WiadomosciPrzyg,  WiadomosciWyslane = WiadomosciWysl,  WspolPowiazanychZus = WspolZus,  WysylkaAuto = Autowysylka,  ZusDokumentyWsplatnika = ZusWsPlatnik,  ZusKomunikaty = 114,  autowiad = 115,  czynnoscinf = 116,  defADG = 117,  defADO = 118,  defADU = 119,  dokdostsl = 120,  empty = NieWybrano,  ewidDodPodm = 121,  koedsz = 122,  kontrah = 123,  koodp = 124,  kookp = 125,  odsetkikarne = 126,  personel = 127,  podglKom = 128,  procesy = 129,  procesysl = 130,  szablonysl = 131,  terminyplatn = 132,  urlop = 133,  urzedyskarb = 134,  uwagak = 135,  uwagak_sz = 136,  wartoscisl = 137,  wiadomosci = 138,  wiadomoscigrp = 139,  zussl = 140,
 }
 
 public enum eTypAutowysylki
 {
 	NieWybrano = 0,  PodatkiSkladki = 1,  Rozrachunki = 2,  DokDost = 3,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	DokumentyNiedostarczone = DokDost,  PoTerminie = Rozrachunki,
 }
 
 public enum eTypImp
 {
 	Wszystkie = 0,  Kontrahenci = 1,  Towary = 2,  Podatki = 3,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Kontrahent = Kontrahenci,  Dokumenty = 4,
 }
 
 public enum eTypKsiegowosci
@@ -212,7 +230,9 @@ public enum eTypPodatku
 	/// The tax type numbering starts at one, and each value is the tens digit of the matching
 	/// efRodzajPodatku members; for example, VAT is 2 and Vat7 is 21.
 	/// </summary>
-	PIT = 1, VAT = 2, PIT4 = 3, CIT = 4, ZUS = 5
+	PIT = 1, VAT = 2, PIT4 = 3, CIT = 4, ZUS = 5,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Inne = 6,
 }
 
 public enum eTypPodmiotu
@@ -223,11 +243,15 @@ public enum eTypPodmiotu
 public enum eTypProc
 {
 	Wszystkie = 0,  DlaPodmiota = 1,  DlaWspolnika = 2,  DlaWszystkich = 3,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Brak = Wszystkie,  EwidProcesy = DlaPodmiota,  Ewidencja = DlaPodmiota,  Produkcja = DlaWszystkich,  Wspol = DlaWspolnika,
 }
 
 public enum eTypSubiekta
 {
 	SubiektGT = 1,  MikroSubiekt = 2,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	SUBIEKTGT = SubiektGT,  InsERT_GT = SubiektGT,  MIKROSUBIEKT = MikroSubiekt,  FirmaHandlowa = 3,  enova = 4,  profit = 5,
 }
 
 public enum eTypSzab
@@ -238,11 +262,15 @@ public enum eTypSzab
 public enum eTypWiad
 {
 	Email = 0, Sms = 1,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	email = Email,  sms = Sms,
 }
 
 public enum eUprawn
 {
 	Modul = 0,  Dodawanie = 1,  Edycja = 2,  Usuwanie = 3,  Powielanie = 4,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	ManageModuleAdd = Dodawanie,  ManageModuleEdit = Edycja,  Copy = Powielanie,
 }
 
 public enum eUslugi
@@ -253,11 +281,15 @@ public enum eUslugi
 public enum eWydruki
 {
 	Wszystkie = 0,  DaneIdentyf = 1,  ZasadyRozliczen = 2,  KartaInfo = 3,  KartaProcesow = 4,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	DanePd = DaneIdentyf,  DaneIdentyfikacyjne = DaneIdentyf,  DaneZR = ZasadyRozliczen,  KartaInformacyjna = KartaInfo,  KartaProc = KartaProcesow,  Procesy = KartaProcesow,
 }
 
 public enum eZusRca
 {
 	Zusc0 = 0,  Zusc1 = 1,  Zusc2 = 2,  Zusc3 = 3,  Zusc4 = 4,  Zusc5 = 5,  Zusc6 = 6,  Zusc7 = 7,  Zusc8 = 8, Zusc9 = 9,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	_Max = Zusc9,
 }
 
 public enum efAktywnosc
@@ -304,6 +336,8 @@ public enum efTypFaktury
 public enum efTypPodm
 {
 	Wszyscy = 0,  Podmioty = 1,  Wspolnicy = 2,
+	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
+	Wszystkie = Wszyscy,  BRAK = Wszyscy,  Podmiot = Podmioty,  Podmiotu = Podmioty,  KLIENT = Podmioty,  Pra = Podmioty,  Ordynator = Podmioty,  Wspolnik = Wspolnicy,  Wsp = Wspolnicy,  Wspl = Wspolnicy,
 }
 
 public enum efTypWiad

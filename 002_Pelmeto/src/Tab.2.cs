@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Excel;
+using ExcelDataReader;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -178,14 +178,14 @@ namespace Pelmeto
             if (saveLayout) SaveGridLayout(tabl, grid.MainView as GridView);
             // All settings, including the sales-system connection data, come from the single
             // settings row with Id 1.
-            string com = "SELECT * FROM " + LabelCatalog.MenuItem.QPBRUstawienia + " WHERE " + LabelCatalog.AppSettings.Id + " = 1";
+            string com = "SELECT * FROM " + LabelCatalog.MenuItem.QPBRUstawienia + " WHERE " + LabelCatalog.AppSettings.UsId + " = 1";
             DataRow rowUst = MsSqlU.ExeComToDataRow(com);
             // Only active companies linked to a contractor are taken, limited by the
             // suspension-period condition. An idPersonel above 1 narrows the list to that
             // employee's companies.
-            com = "SELECT " + LabelCatalog.Company.ContractorId + ", " + LabelCatalog.Company.Id + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Company.ContractorId + " > " + 0
-                + " AND " + LabelCatalog.Company.Active + " = " + 1 + " AND " + AppGlobals.WarunekOkresowZawieszeniaPd(LabelCatalog.Company.Id.ToString(), okresOd, okresDo) + (idPersonel > 1 ? " AND "
-                + LabelCatalog.Company.Id + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + idPersonel + ", " + 0 + "))" : "");
+            com = "SELECT " + LabelCatalog.Company.ContractorId + ", " + LabelCatalog.Company.PdId + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Company.ContractorId + " > " + 0
+                + " AND " + LabelCatalog.Company.PdAktywny + " = " + 1 + " AND " + AppGlobals.WarunekOkresowZawieszeniaPd(LabelCatalog.Company.PdId.ToString(), okresOd, okresDo) + (idPersonel > 1 ? " AND "
+                + LabelCatalog.Company.PdId + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + idPersonel + ", " + 0 + "))" : "");
             DataTable tablePod = MsSqlU.ExeComToDataTable(com);
             if (tablePod.Rows.Count < 1)
                 MsgU.UwagaStandart("Żaden podmiot nie ma zdefiniowanego kontrahenta");
@@ -216,9 +216,9 @@ namespace Pelmeto
                         // FOR XML PATH('') joins every caretaker's last name, each one prefixed
                         // with ", ". The Substring(2) call strips the leading separator. An empty
                         // result leaves Opiekun unchanged.
-                        com = " SELECT ', ' + " + LabelCatalog.Employee.LastName + " FROM " + LabelCatalog.MenuItem.QPBRPersonel + ", " + LabelCatalog.MenuItem.QPBRPersonelPodmioty + ", " + LabelCatalog.MenuItem.QPBRPodmioty
-                            + " WHERE " + LabelCatalog.EmployeeCompanyLink.PrpdIdPodmiotu + " = " + LabelCatalog.Company.Id + " AND " + LabelCatalog.Company.ContractorId + " = " + row["idKh"]
-                            + " AND " + LabelCatalog.Employee.Id + " = " + LabelCatalog.EmployeeCompanyLink.PrpdIdPersonel + " FOR XML PATH('') ";
+                        com = " SELECT ', ' + " + LabelCatalog.Employee.PrNazwisko + " FROM " + LabelCatalog.MenuItem.QPBRPersonel + ", " + LabelCatalog.MenuItem.QPBRPersonelPodmioty + ", " + LabelCatalog.MenuItem.QPBRPodmioty
+                            + " WHERE " + LabelCatalog.EmployeeCompanyLink.PrpdIdPodmiotu + " = " + LabelCatalog.Company.PdId + " AND " + LabelCatalog.Company.ContractorId + " = " + row["idKh"]
+                            + " AND " + LabelCatalog.Employee.PrId + " = " + LabelCatalog.EmployeeCompanyLink.PrpdIdPersonel + " FOR XML PATH('') ";
                         string p = MsSqlU.ExeComToString(com);
                         if (p.Length > 2) row["Opiekun"] = p.Substring(2, p.Length - 2);
                     }
@@ -288,7 +288,7 @@ namespace Pelmeto
                     if (typS == eTypSubiekta.SubiektGT)
                     {
                         RepositoryItemImageComboBox cb = new RepositoryItemImageComboBox();
-                        foreach (eStatusSciag x in Enum.GetValues(typeof(eStatusSciag))) if (x != eStatusSciag.Wszystko) cb.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(EnumLabels.Get(x), (int)x, -1));
+                        foreach (eStatusSciag x in Enum.GetValues(typeof(eStatusSciag))) if (x != eStatusSciag.Wszystkie) cb.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(EnumLabels.Get(x), (int)x, -1));
                             view.Columns["Status ściągalności"].ColumnEdit = cb;
                     }   
                     // The saved layout is restored after best-fit, so saved widths take
@@ -324,10 +324,10 @@ namespace Pelmeto
         {
             if (saveLayout) SaveGridLayout(tabl, grid.MainView as GridView);
             string com = "SELECT " +
-                LabelCatalog.OperationLog.Id + " AS 'Id', " +
+                LabelCatalog.OperationLog.OpId + " AS 'Id', " +
                 LabelCatalog.OperationLog.OpDataGodz + " AS '" + LabelCatalog.Get(LabelCatalog.OperationLog.OpDataGodz) + "', " +
-                "(SELECT " + LabelCatalog.Employee.LastName + " + ' ' + " + LabelCatalog.Employee.PrImie + " FROM " +
-                LabelCatalog.MenuItem.QPBRPersonel + " WHERE " + LabelCatalog.Employee.Id + " = " + LabelCatalog.OperationLog.OpIdPersonel + ") AS '" +
+                "(SELECT " + LabelCatalog.Employee.PrNazwisko + " + ' ' + " + LabelCatalog.Employee.PrImie + " FROM " +
+                LabelCatalog.MenuItem.QPBRPersonel + " WHERE " + LabelCatalog.Employee.PrId + " = " + LabelCatalog.OperationLog.OpIdPersonel + ") AS '" +
                 LabelCatalog.Get(LabelCatalog.OperationLog.OpIdPersonel) + "', " +
             LabelCatalog.OperationLog.OpOperacja + " AS '" + LabelCatalog.Get(LabelCatalog.OperationLog.OpOperacja) + "', " +
             LabelCatalog.OperationLog.OpTabela + " AS '" + LabelCatalog.Get(LabelCatalog.OperationLog.OpTabela) + "', " +

@@ -28,12 +28,12 @@ namespace Pelmeto
 			// sent-date upper bound is the day after okresDo, used with "<", so the whole last day
 			// is included: okresDo = 31 March gives "< 1 April". A personnel id of 1 or less
 			// applies no client filter.
-			string com = "SELECT " + LabelCatalog.Message.Id + " AS 'Id', " +
-				NazwaPodmiotu(LabelCatalog.Message.WiIdPodmiotu.ToString(), LabelCatalog.Message.CompanyType.ToString()) + " AS '" + LabelCatalog.Get(LabelCatalog.Message.WiIdPodmiotu) + "', " +
-				NazwaBazyDanych(LabelCatalog.Message.WiIdPodmiotu.ToString(), LabelCatalog.Message.CompanyType.ToString()) + " AS 'Nazwa bazy danych', " +
+			string com = "SELECT " + LabelCatalog.Message.WiId + " AS 'Id', " +
+				NazwaPodmiotu(LabelCatalog.Message.WiIdPodmiotu.ToString(), LabelCatalog.Message.WiTyp.ToString()) + " AS '" + LabelCatalog.Get(LabelCatalog.Message.WiIdPodmiotu) + "', " +
+				NazwaBazyDanych(LabelCatalog.Message.WiIdPodmiotu.ToString(), LabelCatalog.Message.WiTyp.ToString()) + " AS 'Nazwa bazy danych', " +
 
-				LabelCatalog.Message.CompanyType + " AS '" + LabelCatalog.Get(LabelCatalog.Message.CompanyType) +
-				(typWiad == efTypWiad.Wszystko ? ("', CASE WHEN " + LabelCatalog.Message.WiTypWiad + " = " + 0 +
+				LabelCatalog.Message.WiTyp + " AS '" + LabelCatalog.Get(LabelCatalog.Message.WiTyp) +
+				(typWiad == efTypWiad.Wszystkie ? ("', CASE WHEN " + LabelCatalog.Message.WiTypWiad + " = " + 0 +
 				" THEN (SELECT '" + FiltrNazwy.Get(efTypWiad.Email) +
 				"') ELSE (SELECT '" + FiltrNazwy.Get(efTypWiad.Sms) + "') END AS '" + "Typ wiadomości") : "") +
 				(typWiad == efTypWiad.Sms ? ("', " + LabelCatalog.Message.WiTresc + " AS '" + LabelCatalog.Get(LabelCatalog.Message.WiTresc)) : ("', " + LabelCatalog.Message.WiTemat + " AS '" + LabelCatalog.Get(LabelCatalog.Message.WiTemat))) +
@@ -67,7 +67,7 @@ namespace Pelmeto
 				(typWiad == efTypWiad.Sms ?
 				(" AND (" + LabelCatalog.Message.WiTypWiad + " = " + 1 + ")") : "") +
 				(idPersonel <= 1 ? "" : (" AND " + LabelCatalog.Message.WiIdPodmiotu + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna +
-				"(" + idPersonel + ", " + LabelCatalog.Message.CompanyType + "))"));
+				"(" + idPersonel + ", " + LabelCatalog.Message.WiTyp + "))"));
 			bool ok = MsSqlU.ExeComToGrid(com, grid, true);
 
 			if (ok)
@@ -101,7 +101,7 @@ namespace Pelmeto
 					foreach (eTypSzab eh in Enum.GetValues(typeof(eTypSzab)))
 						rep5.Items.Add(new ImageComboBoxItem(EnumLabels.Get(eh),
 							(int)eh, -1));
-					view.Columns[LabelCatalog.Get(LabelCatalog.Message.CompanyType)].ColumnEdit = rep5;
+					view.Columns[LabelCatalog.Get(LabelCatalog.Message.WiTyp)].ColumnEdit = rep5;
 
 					foreach (GridColumn col in view.Columns)
 					{
@@ -157,7 +157,7 @@ namespace Pelmeto
 			if (saveLayout)
 				SaveGridLayout(tabl, grid.MainView as GridView);
 
-			string com = "SELECT " + LabelCatalog.ProcessRecord.Id + " AS 'Id', " +
+			string com = "SELECT " + LabelCatalog.ProcessRecord.EpId + " AS 'Id', " +
 				LabelCatalog.ProcessRecord.EpIdPodmiotu + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessRecord.EpIdPodmiotu) +
 				"', " + LabelCatalog.ProcessRecord.EpTypPodmiotu + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessRecord.EpTypPodmiotu) + "', " +
 				NazwaBazyDanych(LabelCatalog.ProcessRecord.EpIdPodmiotu.ToString(), LabelCatalog.ProcessRecord.EpTypPodmiotu.ToString() + " - 1") +
@@ -165,10 +165,10 @@ namespace Pelmeto
 				LabelCatalog.ProcessRecord.EpOkresOd + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessRecord.EpOkresOd) + "', " +
 				LabelCatalog.ProcessRecord.EpOkresDo + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessRecord.EpOkresDo) + "', " +
 				LabelCatalog.ProcessRecord.EpRealiz + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessRecord.EpRealiz) + "', " +
-				"(SELECT COUNT(" + LabelCatalog.ProcessEntry.Id + ") FROM " + LabelCatalog.MenuItem.QPBREwidProcItem + " WHERE " +
-				LabelCatalog.ProcessEntry.EpiIdEwidProc + " = " + LabelCatalog.ProcessRecord.Id + ") AS [Ilość procesów], " +
-				"(SELECT COUNT(" + LabelCatalog.ProcessEntry.Id + ") FROM " + LabelCatalog.MenuItem.QPBREwidProcItem + " WHERE " +
-				LabelCatalog.ProcessEntry.EpiIdEwidProc + " = " + LabelCatalog.ProcessRecord.Id + " AND " + LabelCatalog.ProcessEntry.EpiIsRealiz + " = 1) AS [Ilość zrealizowano], " +
+				"(SELECT COUNT(" + LabelCatalog.ProcessEntry.EpiId + ") FROM " + LabelCatalog.MenuItem.QPBREwidProcItem + " WHERE " +
+				LabelCatalog.ProcessEntry.EpiIdEwidProc + " = " + LabelCatalog.ProcessRecord.EpId + ") AS [Ilość procesów], " +
+				"(SELECT COUNT(" + LabelCatalog.ProcessEntry.EpiId + ") FROM " + LabelCatalog.MenuItem.QPBREwidProcItem + " WHERE " +
+				LabelCatalog.ProcessEntry.EpiIdEwidProc + " = " + LabelCatalog.ProcessRecord.EpId + " AND " + LabelCatalog.ProcessEntry.EpiIsRealiz + " = 1) AS [Ilość zrealizowano], " +
 				"0.0  AS [Procent realizacji] FROM " +
 				LabelCatalog.MenuItem.QPBREwidProc +
 				" WHERE  (" + LabelCatalog.ProcessRecord.EpOkresOd + " >= " + ConvertUtils.d(okresOd) +
@@ -197,7 +197,7 @@ namespace Pelmeto
 						RestoreGridLayout(tabl, view);
 
 					RepositoryItemImageComboBox rep = new RepositoryItemImageComboBox();
-					foreach (efTypPodm etp in Enum.GetValues(typeof(efTypPodm)))
+					foreach (efTypPodm etp in Enum.GetValues(typeof(efTypPodm)).Cast<efTypPodm>().Distinct())
 						rep.Items.Add(new ImageComboBoxItem(FiltrNazwy.Get(etp), (int)etp, -1));
 					view.Columns[LabelCatalog.Get(LabelCatalog.ProcessRecord.EpTypPodmiotu)].ColumnEdit = rep;
 
@@ -241,7 +241,7 @@ namespace Pelmeto
 			if (saveLayout)
 				SaveGridLayout(tabl, grid.MainView as GridView);
 
-			string com = "SELECT " + LabelCatalog.ProcessDictionaryItem.Id + " AS 'Id', " +
+			string com = "SELECT " + LabelCatalog.ProcessDictionaryItem.EpsId + " AS 'Id', " +
 				LabelCatalog.ProcessDictionaryItem.EpsTypPodmiotu + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessDictionaryItem.EpsTypPodmiotu) + "', " +
 				LabelCatalog.ProcessDictionaryItem.EpsRealiz + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessDictionaryItem.EpsRealiz) + "', " +
 				LabelCatalog.ProcessDictionaryItem.Name + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessDictionaryItem.Name) +
@@ -261,7 +261,7 @@ namespace Pelmeto
 						RestoreGridLayout(tabl, view);
 
 					RepositoryItemImageComboBox rep = new RepositoryItemImageComboBox();
-					foreach (eTypProc etp in Enum.GetValues(typeof(eTypProc)))
+					foreach (eTypProc etp in Enum.GetValues(typeof(eTypProc)).Cast<eTypProc>().Distinct())
 						rep.Items.Add(new ImageComboBoxItem(EnumLabels.Get(etp), (int)etp, -1));
 					view.Columns[LabelCatalog.Get(LabelCatalog.ProcessDictionaryItem.EpsTypPodmiotu)].ColumnEdit = rep;
 
@@ -289,7 +289,7 @@ namespace Pelmeto
 			{
 				// Entries of type 3 are always offered. With typProc 0 only they are listed;
 				// otherwise entries of the given type are added.
-				string com = "SELECT " + LabelCatalog.ProcessDictionaryItem.Id + " AS 'Id', " + LabelCatalog.ProcessDictionaryItem.Name + " AS 'Nazwa', " + LabelCatalog.ProcessDictionaryItem.EpsRealiz + " FROM " + LabelCatalog.MenuItem.QPBREwidProcSl + " WHERE " +
+				string com = "SELECT " + LabelCatalog.ProcessDictionaryItem.EpsId + " AS 'Id', " + LabelCatalog.ProcessDictionaryItem.Name + " AS 'Nazwa', " + LabelCatalog.ProcessDictionaryItem.EpsRealiz + " FROM " + LabelCatalog.MenuItem.QPBREwidProcSl + " WHERE " +
 					LabelCatalog.ProcessDictionaryItem.EpsTypPodmiotu + " = " + 3 +
 					(typProc == 0 ? "" : (" OR " + LabelCatalog.ProcessDictionaryItem.EpsTypPodmiotu + " = " + typProc)) + " ORDER BY " + LabelCatalog.ProcessDictionaryItem.Name;
 				DataTable tab = MsSqlU.ExeComToDataTable(com);
@@ -320,7 +320,7 @@ namespace Pelmeto
 
 		public static bool OkresyZawieszeniaToGrid(GridPodstawowy grid, int idPodmiotu)
 		{
-			string com = "SELECT " + LabelCatalog.SuspensionPeriod.Id + " AS 'Id', " +
+			string com = "SELECT " + LabelCatalog.SuspensionPeriod.OzId + " AS 'Id', " +
 				LabelCatalog.SuspensionPeriod.OzDataOd + " AS '" + LabelCatalog.Get(LabelCatalog.SuspensionPeriod.OzDataOd) + "', " +
 				LabelCatalog.SuspensionPeriod.OzDataDo + " AS '" + LabelCatalog.Get(LabelCatalog.SuspensionPeriod.OzDataDo) +
 				"' FROM " + LabelCatalog.MenuItem.QPBRPdOkresyZawieszenia +
@@ -357,13 +357,13 @@ namespace Pelmeto
 
 		public static bool EwidProcUstToGrid(GridPodstawowy grid, eTypProc typProc, int idPodmiotu)
 		{
-			string com = "SELECT " + LabelCatalog.ProcessSetting.Id + " AS 'Id', " +
+			string com = "SELECT " + LabelCatalog.ProcessSetting.EpuId + " AS 'Id', " +
 				LabelCatalog.ProcessSetting.EpuIdProcSl + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessSetting.EpuIdProcSl) + "', " +
 				LabelCatalog.ProcessSetting.EpuRealiz + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessSetting.EpuRealiz) +
 				"' FROM " + LabelCatalog.MenuItem.QPBREwidProcUst + ", " + LabelCatalog.MenuItem.QPBREwidProcSl +
 				" WHERE " + LabelCatalog.ProcessSetting.EpuIdPodmiotu + " = " + idPodmiotu + " AND " +
 				LabelCatalog.ProcessSetting.EpuTypPodmiotu + " = " + (int)typProc +
-				" AND " + LabelCatalog.ProcessDictionaryItem.Id + " = " + LabelCatalog.ProcessSetting.EpuIdProcSl + " ORDER BY " + LabelCatalog.ProcessDictionaryItem.Name;
+				" AND " + LabelCatalog.ProcessDictionaryItem.EpsId + " = " + LabelCatalog.ProcessSetting.EpuIdProcSl + " ORDER BY " + LabelCatalog.ProcessDictionaryItem.Name;
 			bool ok = MsSqlU.ExeComToGrid(com, grid, true);
 
 			if (ok)
@@ -381,7 +381,7 @@ namespace Pelmeto
 					RepositoryItemImageComboBox rep2 = new RepositoryItemImageComboBox();
 					// Brak is not offered as a realization choice for settings.
 					foreach (eRealizProc erp in Enum.GetValues(typeof(eRealizProc)))
-						if (erp != eRealizProc.Brak)
+						if (erp != eRealizProc.Wszystkie)
 							rep2.Items.Add(new ImageComboBoxItem(EnumLabels.Get(erp), (int)erp, -1));
 					view.Columns[LabelCatalog.Get(LabelCatalog.ProcessSetting.EpuRealiz)].ColumnEdit = rep2;
 
@@ -407,7 +407,7 @@ namespace Pelmeto
 			// stored settings, so both grids share one layout. Id 0 marks every row as not yet
 			// saved for the client.
 			string com = "SELECT 0 AS 'Id', " +
-				LabelCatalog.ProcessDictionaryItem.Id + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessSetting.EpuIdProcSl) + "', " +
+				LabelCatalog.ProcessDictionaryItem.EpsId + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessSetting.EpuIdProcSl) + "', " +
 				LabelCatalog.ProcessDictionaryItem.EpsRealiz + " AS '" + LabelCatalog.Get(LabelCatalog.ProcessSetting.EpuRealiz) +
 				"' FROM " + LabelCatalog.MenuItem.QPBREwidProcSl +
 				" WHERE " + LabelCatalog.ProcessDictionaryItem.IsDefault + " = 1" +
@@ -428,7 +428,7 @@ namespace Pelmeto
 
 					RepositoryItemImageComboBox rep2 = new RepositoryItemImageComboBox();
 					foreach (eRealizProc erp in Enum.GetValues(typeof(eRealizProc)))
-						if (erp != eRealizProc.Brak)
+						if (erp != eRealizProc.Wszystkie)
 							rep2.Items.Add(new ImageComboBoxItem(EnumLabels.Get(erp), (int)erp, -1));
 					view.Columns[LabelCatalog.Get(LabelCatalog.ProcessSetting.EpuRealiz)].ColumnEdit = rep2;
 

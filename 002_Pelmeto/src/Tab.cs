@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace Pelmeto
 {
-    public class Tab
+    public partial class Tab
 
     {
 
@@ -93,7 +93,7 @@ namespace Pelmeto
         /// </summary>
         public static string selectPersonelWspolnicy()
         {
-            return "(SELECT " + LabelCatalog.Partner.Id + " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + ", " + LabelCatalog.MenuItem.QPBRPersonelPodmioty +
+            return "(SELECT " + LabelCatalog.Partner.WsId + " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + ", " + LabelCatalog.MenuItem.QPBRPersonelPodmioty +
                     " WHERE " + LabelCatalog.EmployeeCompanyLink.PrpdIdPersonel + " = " + AppGlobals.IdZalogowany +
                     " AND " + LabelCatalog.EmployeeCompanyLink.PrpdIdPodmiotu + " = " + LabelCatalog.Partner.WsIdPodmiotu + ")";
         }
@@ -109,7 +109,7 @@ namespace Pelmeto
                 if (AppGlobals.IdZalogowany == 1)
                 {
                     string query = "SELECT PrId AS 'Id', " +
-                        LabelCatalog.Employee.LastName + " + ' ' + " + LabelCatalog.Employee.PrImie + " AS 'Nazwa' " +
+                        LabelCatalog.Employee.PrNazwisko + " + ' ' + " + LabelCatalog.Employee.PrImie + " AS 'Nazwa' " +
                         "FROM " + LabelCatalog.MenuItem.QPBRPersonel + " ORDER BY PrId";
                     dt = MsSqlU.ExeComToDataTable(query);
                     DataRow wiersz = dt.NewRow();
@@ -120,8 +120,8 @@ namespace Pelmeto
                 else
                 {
                     string query = "SELECT PrId AS 'Id', " +
-                        LabelCatalog.Employee.LastName + " + ' ' + " + LabelCatalog.Employee.PrImie + " AS 'Nazwa' " +
-                        "FROM " + LabelCatalog.MenuItem.QPBRPersonel + " WHERE " + LabelCatalog.Employee.Id + " = " + AppGlobals.IdZalogowany;
+                        LabelCatalog.Employee.PrNazwisko + " + ' ' + " + LabelCatalog.Employee.PrImie + " AS 'Nazwa' " +
+                        "FROM " + LabelCatalog.MenuItem.QPBRPersonel + " WHERE " + LabelCatalog.Employee.PrId + " = " + AppGlobals.IdZalogowany;
                     dt = MsSqlU.ExeComToDataTable(query);
                 }
 
@@ -143,7 +143,7 @@ namespace Pelmeto
             {
                 DataTable dt;
                 string query = "SELECT PrId AS 'Id', " +
-                    LabelCatalog.Employee.LastName + " + ' ' + " + LabelCatalog.Employee.PrImie + " AS 'Nazwa' " +
+                    LabelCatalog.Employee.PrNazwisko + " + ' ' + " + LabelCatalog.Employee.PrImie + " AS 'Nazwa' " +
                     "FROM " + LabelCatalog.MenuItem.QPBRPersonel + " ORDER BY PrId";
                 dt = MsSqlU.ExeComToDataTable(query);
 
@@ -178,26 +178,26 @@ namespace Pelmeto
         public static bool WspolnicyToGrid(GridPodstawowy grid, string filtr, List<object> parametry)
         {
             string query =
-                    "SELECT " + LabelCatalog.Partner.Id +                    " AS 'Id', " +
+                    "SELECT " + LabelCatalog.Partner.WsId +                    " AS 'Id', " +
                     LabelCatalog.Partner.WsSymbol + " AS '" + LabelCatalog.Get(LabelCatalog.Partner.WsSymbol) +             "', " +
-                    LabelCatalog.Partner.LastName + " AS '" + LabelCatalog.Get(LabelCatalog.Partner.LastName) +               "', " +
+                    LabelCatalog.Partner.WsNazwisko + " AS '" + LabelCatalog.Get(LabelCatalog.Partner.WsNazwisko) +               "', " +
                     LabelCatalog.Partner.WsImie + " AS '" + LabelCatalog.Get(LabelCatalog.Partner.WsImie) +                 "', " +
                     LabelCatalog.Partner.WsPesel + " AS '" + LabelCatalog.Get(LabelCatalog.Partner.WsPesel) +                 "', " +
-                    LabelCatalog.Company.Name + " AS 'Nazwa podmiotu' " +
+                    LabelCatalog.Company.PdNazwa + " AS 'Nazwa podmiotu' " +
                     "FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + ", " + LabelCatalog.MenuItem.QPBRPodmioty +
-                    " WHERE " + LabelCatalog.Partner.Active + " = 1 AND " + LabelCatalog.Company.Id + " = " + LabelCatalog.Partner.WsIdPodmiotu +
+                    " WHERE " + LabelCatalog.Partner.WsAktywny + " = 1 AND " + LabelCatalog.Company.PdId + " = " + LabelCatalog.Partner.WsIdPodmiotu +
                     (parametry.Count > 0
                         ? " AND " + AppGlobals.WarunekOkresowZawieszeniaPd(LabelCatalog.Partner.WsIdPodmiotu.ToString(), (DateTime)parametry[0], (DateTime)parametry[1])
                         : "") +
-                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Partner.Id + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + 1 + "))") +
+                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Partner.WsId + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + 1 + "))") +
                     (filtr.Length > 0
-                        ? " AND (" + LabelCatalog.Partner.LastName + " LIKE " + ConvertUtils.f(filtr) +
+                        ? " AND (" + LabelCatalog.Partner.WsNazwisko + " LIKE " + ConvertUtils.f(filtr) +
                     " OR " + LabelCatalog.Partner.WsSymbol + " LIKE " + ConvertUtils.f(filtr) +
                     " OR " + LabelCatalog.Partner.WsImie + " LIKE " + ConvertUtils.f(filtr) +
                     " OR " + LabelCatalog.Partner.WsPesel + " LIKE " + ConvertUtils.f(filtr) +
-                    " OR " + LabelCatalog.Company.Name + " LIKE " + ConvertUtils.f(filtr) + ")"
+                    " OR " + LabelCatalog.Company.PdNazwa + " LIKE " + ConvertUtils.f(filtr) + ")"
                         : "") +
-                    " ORDER BY " + LabelCatalog.Partner.LastName + ", " + LabelCatalog.Partner.WsImie;
+                    " ORDER BY " + LabelCatalog.Partner.WsNazwisko + ", " + LabelCatalog.Partner.WsImie;
 
             bool exit = MsSqlU.ExeComToGrid(query, grid, false);
 
@@ -234,9 +234,9 @@ namespace Pelmeto
         public static bool PodmiotyToGrid(GridPodstawowy grid, string filtr, List<object> parametry)
         {
             bool kontrachent = (bool)parametry[0];
-            string query = "SELECT " + LabelCatalog.Company.Id + " AS 'Id', " +
+            string query = "SELECT " + LabelCatalog.Company.PdId + " AS 'Id', " +
                     LabelCatalog.Company.PdSymbol + " AS '" + LabelCatalog.Get(LabelCatalog.Company.PdSymbol) + "', " +
-                    LabelCatalog.Company.Name + " AS '" + LabelCatalog.Get(LabelCatalog.Company.Name) + "', " +
+                    LabelCatalog.Company.PdNazwa + " AS '" + LabelCatalog.Get(LabelCatalog.Company.PdNazwa) + "', " +
                     LabelCatalog.Company.Nip + " AS '" + LabelCatalog.Get(LabelCatalog.Company.Nip) + "', " +
                     LabelCatalog.Company.PdUlica + " AS '" + LabelCatalog.Get(LabelCatalog.Company.PdUlica) + "', " +
                     LabelCatalog.Company.HouseNumber + " AS '" + LabelCatalog.Get(LabelCatalog.Company.HouseNumber) + "', " +
@@ -244,15 +244,15 @@ namespace Pelmeto
                     LabelCatalog.Company.PostalCode + " AS '" + LabelCatalog.Get(LabelCatalog.Company.PostalCode) + "', " +
                     LabelCatalog.Company.City + " AS '" + LabelCatalog.Get(LabelCatalog.Company.City) + "'" +
                     " FROM " + LabelCatalog.MenuItem.QPBRPodmioty +
-                    " WHERE " + LabelCatalog.Company.Active + " = 1" +
+                    " WHERE " + LabelCatalog.Company.PdAktywny + " = 1" +
                     (parametry.Count > 1
-                        ? " AND " + AppGlobals.WarunekOkresowZawieszeniaPd(LabelCatalog.Company.Id.ToString(), (DateTime)parametry[1], (DateTime)parametry[2])
+                        ? " AND " + AppGlobals.WarunekOkresowZawieszeniaPd(LabelCatalog.Company.PdId.ToString(), (DateTime)parametry[1], (DateTime)parametry[2])
                         : "") +
-                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Company.Id + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + 0 + "))") +
+                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Company.PdId + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + 0 + "))") +
                     (kontrachent ? " AND " + LabelCatalog.Company.ContractorId + " IS NOT NULL AND " + LabelCatalog.Company.ContractorId + " <> 0" : "") +
                     (filtr.Length > 0
                         ? " AND (" + LabelCatalog.Company.PdSymbol + " LIKE " + ConvertUtils.f(filtr) +
-                    " OR " + LabelCatalog.Company.Name + " LIKE " + ConvertUtils.f(filtr) +
+                    " OR " + LabelCatalog.Company.PdNazwa + " LIKE " + ConvertUtils.f(filtr) +
                     " OR " + LabelCatalog.Company.Nip + " LIKE " + ConvertUtils.f(filtr) +
                     " OR " + LabelCatalog.Company.PdUlica + " LIKE " + ConvertUtils.f(filtr) +
                     " OR " + LabelCatalog.Company.HouseNumber + " LIKE " + ConvertUtils.f(filtr) +
@@ -260,7 +260,7 @@ namespace Pelmeto
                     " OR " + LabelCatalog.Company.PostalCode + " LIKE " + ConvertUtils.f(filtr) +
                     " OR " + LabelCatalog.Company.City + " LIKE " + ConvertUtils.f(filtr) + ")"
                         : "") +
-                    " ORDER BY " + LabelCatalog.Company.Name;
+                    " ORDER BY " + LabelCatalog.Company.PdNazwa;
 
             bool exit = MsSqlU.ExeComToGrid(query, grid, false);
 
@@ -297,10 +297,10 @@ namespace Pelmeto
 
 
 
-                string query = "SELECT " + LabelCatalog.Company.Id + " AS 'Id', " + LabelCatalog.Company.Name + " AS 'Nazwa', " + LabelCatalog.Company.PdSymbol + ", " + LabelCatalog.Company.ContractorId + (wszystko ? ", *" : "") + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty +
-                    " WHERE " + LabelCatalog.Company.Active + " = 1" +
+                string query = "SELECT " + LabelCatalog.Company.PdId + " AS 'Id', " + LabelCatalog.Company.PdNazwa + " AS 'Nazwa', " + LabelCatalog.Company.PdSymbol + ", " + LabelCatalog.Company.ContractorId + (wszystko ? ", *" : "") + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty +
+                    " WHERE " + LabelCatalog.Company.PdAktywny + " = 1" +
                     (kontrachenci ? " AND " + LabelCatalog.Company.ContractorId + " IS NOT NULL AND " + LabelCatalog.Company.ContractorId + " <> 0" : "") +
-                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Company.Id + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + (byte)0 + "))") +
+                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Company.PdId + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + (byte)0 + "))") +
                     " ORDER BY Nazwa";
 
                 DataTable dt = MsSqlU.ExeComToDataTable(query);
@@ -363,7 +363,7 @@ namespace Pelmeto
         {
             try
             {
-                string query = "SELECT " + LabelCatalog.Company.Id + " AS 'Id', " + LabelCatalog.Company.Name + " AS 'Nazwa', " +
+                string query = "SELECT " + LabelCatalog.Company.PdId + " AS 'Id', " + LabelCatalog.Company.PdNazwa + " AS 'Nazwa', " +
                     LabelCatalog.Company.PdSymbol + ", " + LabelCatalog.Company.ContractorId +
                     " FROM " + LabelCatalog.MenuItem.QPBRPodmioty +
                     (kontrachenci ? " WHERE " + LabelCatalog.Company.ContractorId + " IS NOT NULL AND " + LabelCatalog.Company.ContractorId + " <> 0"
@@ -417,11 +417,11 @@ namespace Pelmeto
             {
                 // The outer select looks up the name by the grouped Id, because the grouped
                 // subquery can only return the MAX Id and the PESEL, not the other columns.
-                string query = "SELECT Id, " + LabelCatalog.Partner.WsPesel + ", (SELECT TOP 1 " + LabelCatalog.Partner.LastName + " + ' ' + " + LabelCatalog.Partner.WsImie + " + ' (' + " + LabelCatalog.Partner.WsPesel + " + ')' FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " w2 WHERE w2." + LabelCatalog.Partner.Id +
+                string query = "SELECT Id, " + LabelCatalog.Partner.WsPesel + ", (SELECT TOP 1 " + LabelCatalog.Partner.WsNazwisko + " + ' ' + " + LabelCatalog.Partner.WsImie + " + ' (' + " + LabelCatalog.Partner.WsPesel + " + ')' FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " w2 WHERE w2." + LabelCatalog.Partner.WsId +
                     " = w1.Id) AS 'Nazwa'" +
-                        "FROM (SELECT MAX(" + LabelCatalog.Partner.Id + ") AS 'Id', " + LabelCatalog.Partner.WsPesel +
-                        " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " w1 WHERE " + LabelCatalog.Partner.Active + " = 1" +
-                        (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Partner.Id + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + (byte)1 + "))") +
+                        "FROM (SELECT MAX(" + LabelCatalog.Partner.WsId + ") AS 'Id', " + LabelCatalog.Partner.WsPesel +
+                        " FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " w1 WHERE " + LabelCatalog.Partner.WsAktywny + " = 1" +
+                        (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Partner.WsId + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + (byte)1 + "))") +
                         " GROUP BY " + LabelCatalog.Partner.WsPesel + ") w1 ORDER BY Nazwa";
 
                 DataTable dt = MsSqlU.ExeComToDataTable(query);
@@ -474,17 +474,17 @@ namespace Pelmeto
         {
             try
             {
-                string query = "SELECT " + LabelCatalog.Partner.Id + " AS 'Id', " + LabelCatalog.Partner.WsPesel +
-                    ", " + LabelCatalog.Partner.LastName + " + ' ' + " + LabelCatalog.Partner.WsImie + " AS 'NazwImie', " +
-                    "(SELECT " + LabelCatalog.Company.Name + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.Id + ") AS 'Firma', " +
-                    "(SELECT " + LabelCatalog.Company.ZusPayerName + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.Id + ") AS 'NazwaZus', " +
+                string query = "SELECT " + LabelCatalog.Partner.WsId + " AS 'Id', " + LabelCatalog.Partner.WsPesel +
+                    ", " + LabelCatalog.Partner.WsNazwisko + " + ' ' + " + LabelCatalog.Partner.WsImie + " AS 'NazwImie', " +
+                    "(SELECT " + LabelCatalog.Company.PdNazwa + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.PdId + ") AS 'Firma', " +
+                    "(SELECT " + LabelCatalog.Company.ZusPayerName + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.PdId + ") AS 'NazwaZus', " +
 
-                    LabelCatalog.Partner.LastName + " + ' ' + " + LabelCatalog.Partner.WsImie +
-                    " + ' (' + (SELECT " + LabelCatalog.Company.Name + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.Id + ") + ')' " +
+                    LabelCatalog.Partner.WsNazwisko + " + ' ' + " + LabelCatalog.Partner.WsImie +
+                    " + ' (' + (SELECT " + LabelCatalog.Company.PdNazwa + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.PdId + ") + ')' " +
                     "AS 'Nazwa' FROM " + LabelCatalog.MenuItem.QPBRWspolnicy + " " +
-                    "WHERE NOT EXISTS (SELECT " + LabelCatalog.PartnerContribution.PartnerId + " FROM " + LabelCatalog.MenuItem.PartnerZusContributions + " WHERE " + LabelCatalog.PartnerContribution.PartnerId + " = " + LabelCatalog.Partner.Id + ") " +
-                    "AND " + LabelCatalog.Partner.Active + " = 1" +
-                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Partner.Id + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + (byte)1 + "))") +
+                    "WHERE NOT EXISTS (SELECT " + LabelCatalog.PartnerContribution.PartnerId + " FROM " + LabelCatalog.MenuItem.PartnerZusContributions + " WHERE " + LabelCatalog.PartnerContribution.PartnerId + " = " + LabelCatalog.Partner.WsId + ") " +
+                    "AND " + LabelCatalog.Partner.WsAktywny + " = 1" +
+                    (AppGlobals.IdZalogowany == 1 ? "" : " AND " + LabelCatalog.Partner.WsId + " IN (SELECT * FROM " + SqlFunctions.fnPodmiotyOpiekuna + "(" + AppGlobals.IdZalogowany + ", " + (byte)1 + "))") +
                     " ORDER BY Nazwa";
 
 
@@ -549,15 +549,15 @@ namespace Pelmeto
             try
             {
 
-                string query = "SELECT " + LabelCatalog.Partner.Id + " AS 'Id', " + LabelCatalog.Partner.WsPesel +
-              ", " + LabelCatalog.Partner.LastName + " + ' ' + " + LabelCatalog.Partner.WsImie + " AS 'NazwImie', " +
-              "(SELECT " + LabelCatalog.Company.Name + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.Id + ") AS 'Firma', " +
-              "(SELECT " + LabelCatalog.Company.ZusPayerName + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.Id + ") AS 'NazwaZus', " +
+                string query = "SELECT " + LabelCatalog.Partner.WsId + " AS 'Id', " + LabelCatalog.Partner.WsPesel +
+              ", " + LabelCatalog.Partner.WsNazwisko + " + ' ' + " + LabelCatalog.Partner.WsImie + " AS 'NazwImie', " +
+              "(SELECT " + LabelCatalog.Company.PdNazwa + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.PdId + ") AS 'Firma', " +
+              "(SELECT " + LabelCatalog.Company.ZusPayerName + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.PdId + ") AS 'NazwaZus', " +
 
-              LabelCatalog.Partner.LastName + " + ' ' + " + LabelCatalog.Partner.WsImie +
-              " + ' (' + (SELECT " + LabelCatalog.Company.Name + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.Id + ") + ')' " +
+              LabelCatalog.Partner.WsNazwisko + " + ' ' + " + LabelCatalog.Partner.WsImie +
+              " + ' (' + (SELECT " + LabelCatalog.Company.PdNazwa + " FROM " + LabelCatalog.MenuItem.QPBRPodmioty + " WHERE " + LabelCatalog.Partner.WsIdPodmiotu + " = " + LabelCatalog.Company.PdId + ") + ')' " +
               "AS 'Nazwa' FROM " + LabelCatalog.MenuItem.QPBRWspolnicy +
-              " WHERE NOT EXISTS (SELECT " + LabelCatalog.PartnerContribution.PartnerId + " FROM " + LabelCatalog.MenuItem.PartnerZusContributions + " WHERE " + LabelCatalog.PartnerContribution.PartnerId + " = " + LabelCatalog.Partner.Id + ")" +
+              " WHERE NOT EXISTS (SELECT " + LabelCatalog.PartnerContribution.PartnerId + " FROM " + LabelCatalog.MenuItem.PartnerZusContributions + " WHERE " + LabelCatalog.PartnerContribution.PartnerId + " = " + LabelCatalog.Partner.WsId + ")" +
               " ORDER BY Nazwa";
                 DataTable dt = MsSqlU.ExeComToDataTable(query);
 

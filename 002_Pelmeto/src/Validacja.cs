@@ -6,8 +6,8 @@ namespace Pelmeto
     {
         public static string Udzial (decimal udzial, int idWspolnika, int idPodmiotu)
         {
-            string c1 = "SELECT SUM("+ LabelCatalog.Partner.Share+") FROM "+ LabelCatalog.MenuItem.SYSANORWspolnicy+" WHERE "+ LabelCatalog.Partner.WsIdPodmiotu+" = " + idPodmiotu + 
-                                                                     " AND "+ LabelCatalog.Partner.Id +" <> " + idWspolnika;
+            string c1 = "SELECT SUM("+ LabelCatalog.Partner.WsUdzial+") FROM "+ LabelCatalog.MenuItem.QPBRWspolnicy+" WHERE "+ LabelCatalog.Partner.WsIdPodmiotu+" = " + idPodmiotu + 
+                                                                     " AND "+ LabelCatalog.Partner.WsId +" <> " + idWspolnika;
             // Remaining share is 100 minus the other partners' total; the partner's own row is
             // excluded so editing an existing share is not counted twice.
             decimal suma = 100 - MsSqlU.ExeComToDecimal(c1);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using Pelmeto.Properties;
@@ -20,7 +21,7 @@ namespace Pelmeto {
 
             UstawienieRegulSprawdzania();
 
-            foreach (eTypAutowysylki value in Enum.GetValues(typeof(eTypAutowysylki)))
+            foreach (eTypAutowysylki value in Enum.GetValues(typeof(eTypAutowysylki)).Cast<eTypAutowysylki>().Distinct())
                 comboTypAutowysylki.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(en.Get(value), (int)value, -1));
             comboTypAutowysylki.EditValue = 0;
         }

@@ -113,14 +113,14 @@ namespace Pelmeto
                 eRealizProc rp = (eRealizProc)itm;
                 // BRAK is left out, so SelectedIndex 0 is the first real frequency. wyliczOkresOd
                 // and zmienOkresDo depend on this.
-                if (rp != eRealizProc.BRAK)
+                if (rp != eRealizProc.Wszystkie)
                 {
                     this.comboRealizacja.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(tsEnum.Get(rp), (int)rp, -1));
                 }
             }
-            comboRealizacja.EditValue = (int)eRealizProc.MIESIaC;
+            comboRealizacja.EditValue = (int)eRealizProc.Miesiac;
 
-            foreach (int itm in Enum.GetValues(typeof(efTypPodm)))
+            foreach (int itm in Enum.GetValues(typeof(efTypPodm)).Cast<efTypPodm>().Distinct())
             {
                 efTypPodm fp = (efTypPodm)itm;
                 if (fp != efTypPodm.BRAK)
@@ -513,7 +513,7 @@ namespace Pelmeto
                 // Items of this record that are no longer in the grid are deleted. The list starts
                 // with 0 so that NOT IN stays valid when the grid is empty.
                 string sql = "DELETE FROM " + Tab.ewidprocItemBR + " WHERE " + Tab.ewidprocItemBR_IDREKORDU + " = " + idRekordu
-                                      + " AND " + Tab.ID + " NOT IN (0";
+                                      + " AND " + Tab.ewidprocItemBR_ID + " NOT IN (0";
 
                 foreach (DataRow row in (gridProcesy.DataSource as DataTable).Rows)
                 {
@@ -538,7 +538,7 @@ namespace Pelmeto
                                         + Tab.zmprocproc + " = " + row[Tab.zmprocproc] + ", "
                                         + Tab.zmprocb + " = " + Utils.kU.b((bool)row[Tab.zmprocb]) + ", " + Tab.zmprocdt + " = "
                                         + ((bool)row[Tab.zmprocb] ? (row[Tab.zmprocdt] is DateTime ? Utils.kU.d((DateTime)row[Tab.zmprocdt]) : "GETDATE()") : "null") + ", "
-                                        + Tab.zmprocu + " = " + (row[Tab.zmprocu] is int ? row[Tab.zmprocu].ToString() : "null") + " WHERE " + Tab.ID + " = " + row["Id"];
+                                        + Tab.zmprocu + " = " + (row[Tab.zmprocu] is int ? row[Tab.zmprocu].ToString() : "null") + " WHERE " + Tab.ewidprocItemBR_ID + " = " + row["Id"];
                         MsSql.ExeCom(sql1, Tab.ewidprocItemBR, eOperacje.Edytowanie, row["Id"].ToString());
                     }
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using QUtils;
 using Pelmeto.Utils;
@@ -51,7 +52,7 @@ namespace Pelmeto
             //Ustawienie reguł sprawdzania
             UstawienieRegulSprawdzania();
 
-            foreach (eTypProc eU in Enum.GetValues(typeof(eTypProc)))
+            foreach (eTypProc eU in Enum.GetValues(typeof(eTypProc)).Cast<eTypProc>().Distinct())
             {
                 // Brak is never offered as a choice, so a saved entry always has a real type and
                 // execution kind.
@@ -65,10 +66,10 @@ namespace Pelmeto
 
             foreach (eRealizProc eU in Enum.GetValues(typeof(eRealizProc)))
             {
-                if (eU != eRealizProc.Brak)
+                if (eU != eRealizProc.Wszystkie)
                     comboRealizacja.Properties.Items.Add(new ImageComboBoxItem(en.Get(eU), (int)eU));
             }
-            comboRealizacja.EditValue = (int)eRealizProc.Wewnetrzna;
+            comboRealizacja.EditValue = (int)eRealizProc.Miesiac;
 
 
             Text = t.Get(t.ena.ewid_procsl);

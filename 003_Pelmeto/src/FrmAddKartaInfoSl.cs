@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -44,7 +45,7 @@ namespace Pelmeto
         private void FrmAddKartaInfoSl_Load(object sender, EventArgs e)
         {
             UstawienieRegulSprawdzania();
-            foreach (efTypPodm foo in Enum.GetValues(typeof(efTypPodm)))
+            foreach (efTypPodm foo in Enum.GetValues(typeof(efTypPodm)).Cast<efTypPodm>().Distinct())
                 if (foo != 0)
                     comboTyp.Properties.Items.Add(new ImageComboBoxItem(FiltrNazwy.Get(foo), (int)foo, -1));
             comboTyp.EditValue = 1;

@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using static Pelmeto.t;
 
 namespace Pelmeto
 {
@@ -296,7 +297,7 @@ namespace Pelmeto
             }
 
             BarButtonItem iTerminyPlatnosciWs = new BarButtonItem(barManager1, Et.Get(En.Wspolnik) + Znaczniki.ZnakPodzialDod + Et.Get(En.TerminPlatnosci) + Znaczniki.ZnakPodzial + 
-                en.Get(eTypPodatku.PDOF18));
+                en.Get(eTypPodatku.PIT));
             iTerminyPlatnosciWs.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(bb_ItemClick);
             bmnuTerminyWspolnik.ItemLinks.Add(iTerminyPlatnosciWs);
 

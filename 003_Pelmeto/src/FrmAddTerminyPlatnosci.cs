@@ -470,7 +470,7 @@ namespace Pelmeto
         {
             if (comboTypPodatku.SelectedIndex + 1 == (int)eTypPodatku.VAT)
             {                
-                if (comboRodzajPodatku.SelectedIndex + 1 == (int)eRodzVat.Miesieczny)
+                if (comboRodzajPodatku.SelectedIndex + 1 == (int)eRodzVat.Vat7)
                     comboTypOkresu.SelectedIndex = 0;
                 else comboTypOkresu.SelectedIndex = 1;
                 comboTypOkresu.Properties.ReadOnly = true;

@@ -368,8 +368,8 @@ namespace Pelmeto
 			}
 
 			// On add, idWspolnika is 0, so these grids start without stored rows for this partner.
-			Pelmeto.Utils.Tab.EwidProcUstToGrid(gridProcesy, eTypProc.Wspol, idWspolnika);
-			Pelmeto.Utils.Tab.KartaInfoToGrid(gridKartaInfo, efTypPodm.Wspl, idWspolnika);
+			Tab.EwidProcUstToGrid(gridProcesy, eTypProc.Wspol, idWspolnika);
+			Tab.KartaInfoToGrid(gridKartaInfo, efTypPodm.Wspl, idWspolnika);
 		}
 
 		/// <summary>
@@ -546,7 +546,7 @@ namespace Pelmeto
 					}
 					// The grid is reloaded whatever the dialog returned, so changes made there
 					// always show.
-					Pelmeto.Utils.Tab.PowiazaniaWspolnikowToGrid(gridDevFirmy, idWspolnika, rowWspolnik[t.ws.WsPesel.ToString()].ToString(), rowWspolnik[t.ws.WsNip.ToString()].ToString());
+					Tab.PowiazaniaWspolnikowToGrid(gridDevFirmy, idWspolnika, rowWspolnik[t.ws.WsPesel.ToString()].ToString(), rowWspolnik[t.ws.WsNip.ToString()].ToString());
 				}
 			}
 		}

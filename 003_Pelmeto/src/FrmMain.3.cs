@@ -8,6 +8,7 @@ using Microsoft.Win32;
 using Pelmeto.Klasy;
 using Pelmeto.Utils;
 using System;
+using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -89,7 +90,7 @@ namespace Pelmeto
                     DataTable dtFiltr1 = new DataTable();
                     dtFiltr1.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efAktywnosc)))
-                        dtFiltr1.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efAktywnosc)obj));
+                        dtFiltr1.Rows.Add(FiltrNazwy.Get((efAktywnosc)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr1, rowPam[t.pa.Int2.ToString()]);
                     lblLookGrid2.Text = "Posiadający wspólników/udziałowców:";
                     lblLookGrid2.Left = lookGrid1.Left + lookGrid1.Width + 4 * lookGrid1.Margin.Right;
@@ -99,7 +100,7 @@ namespace Pelmeto
                     DataTable dtFiltr2 = new DataTable();
                     dtFiltr2.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efDowTakNie)))
-                        dtFiltr2.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efDowTakNie)obj));
+                        dtFiltr2.Rows.Add(FiltrNazwy.Get((efDowTakNie)obj));
                     UstawFiltrLookUp(lookGrid2, dtFiltr2, rowPam[t.pa.Int3.ToString()]);
                     lblLookGrid3.Text = "Zawieszona działalność:";
                     lblLookGrid3.Left = lookGrid2.Left + lookGrid2.Width + 4 * lookGrid2.Margin.Right;
@@ -137,8 +138,8 @@ namespace Pelmeto
                     lookGrid1.Left = lblLookGrid1.Left + lblLookGrid1.Width + 2 * lblLookGrid1.Margin.Right;
                     DataTable dtFiltr4 = new DataTable();
                     dtFiltr4.Columns.Add("typ", typeof(string));
-                    foreach (var obj in Enum.GetValues(typeof(efTypPodm)))
-                        dtFiltr4.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efTypPodm)obj));
+                    foreach (var obj in Enum.GetValues(typeof(efTypPodm)).Cast<efTypPodm>().Distinct())
+                        dtFiltr4.Rows.Add(FiltrNazwy.Get((efTypPodm)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr4, rowPam[t.pa.Int2.ToString()]);
                     // The label text for the start date comes from the column captions, not from a
                     // literal string.
@@ -168,7 +169,7 @@ namespace Pelmeto
                     DataTable dtFiltr5 = new DataTable();
                     dtFiltr5.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efTypWiad)))
-                        dtFiltr5.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efTypWiad)obj));
+                        dtFiltr5.Rows.Add(FiltrNazwy.Get((efTypWiad)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr5, rowPam[t.pa.Int2.ToString()]);
                     break;
                 case eTabl.CzFaktury:
@@ -185,7 +186,7 @@ namespace Pelmeto
                     DataTable dtFiltr6 = new DataTable();
                     dtFiltr6.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efTypFaktury)))
-                        dtFiltr6.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efTypFaktury)obj));
+                        dtFiltr6.Rows.Add(FiltrNazwy.Get((efTypFaktury)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr6, rowPam[t.pa.Int2.ToString()]);
                     lblLookGrid2.Text = "Podmiot:";
                     lblLookGrid2.Left = lookGrid1.Left + lookGrid1.Width + 4 * lookGrid1.Margin.Right;
@@ -194,13 +195,13 @@ namespace Pelmeto
                     lookGrid2.Left = lblLookGrid2.Left + lblLookGrid2.Width + 2 * lblLookGrid2.Margin.Right;
                     // The entity picker gets an "all" entry named the same as efTypPodm.Wszystkie,
                     // so that entry reads the same across every filter.
-                    Tab.PodmiotyToCombo(lookGrid2, FiltrNazwy.Get(Klasy.Enums.efTypPodm.Wszystkie), rowPam[t.pa.Int3.ToString()], true, false);
+                    Tab.PodmiotyToCombo(lookGrid2, FiltrNazwy.Get(efTypPodm.Wszystkie), rowPam[t.pa.Int3.ToString()], true, false);
                     // Reads the row with UsDef = 1 and adds the collection status picker only when
                     // its Typ is SubiektGT. Otherwise lookGrid3 stays hidden from the reset at the
                     // top. The cast assumes the query returns a row and that Typ is not null.
                     string sqlUs = "SELECT * FROM " + t.ena.us + " WHERE " + t.us.UsDef + " = 1";
                     DataRow dxUs = MsSqlU.ExeComToDataRow(sqlUs);
-                    if ((Klasy.Enums.eTypSubiekta)dxUs[t.us.Typ.ToString()] == Klasy.Enums.eTypSubiekta.SubiektGT)
+                    if ((eTypSubiekta)dxUs[t.us.Typ.ToString()] == eTypSubiekta.SubiektGT)
                     {
                         lblLookGrid3.Text = "Status ściągalności:";
                         lblLookGrid3.Left = lookGrid2.Left + lookGrid2.Width + 4 * lookGrid2.Margin.Right;
@@ -249,7 +250,7 @@ namespace Pelmeto
                     DataTable dtFiltr8 = new DataTable();
                     dtFiltr8.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efTypWiad)))
-                        dtFiltr8.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efTypWiad)obj));
+                        dtFiltr8.Rows.Add(FiltrNazwy.Get((efTypWiad)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr8, rowPam[t.pa.Int2.ToString()]);
                     lblLookGrid2.Text = "Osoba przyg.:";
                     lblLookGrid2.Left = lookGrid1.Left + lookGrid1.Width + 4 * lookGrid1.Margin.Right;
@@ -291,7 +292,7 @@ namespace Pelmeto
                     DataTable dtFiltr9 = new DataTable();
                     dtFiltr9.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efTypWiad)))
-                        dtFiltr9.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efTypWiad)obj));
+                        dtFiltr9.Rows.Add(FiltrNazwy.Get((efTypWiad)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr9, rowPam[t.pa.Int2.ToString()]);
                     lblLookGrid2.Text = "Osoba wysył.:";
                     lblLookGrid2.Left = lookGrid1.Left + lookGrid1.Width + 4 * lookGrid1.Margin.Right;
@@ -332,7 +333,7 @@ namespace Pelmeto
                     DataTable dtFiltr10 = new DataTable();
                     dtFiltr10.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efStatusDostDok)))
-                        dtFiltr10.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efStatusDostDok)obj));
+                        dtFiltr10.Rows.Add(FiltrNazwy.Get((efStatusDostDok)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr10, rowPam[t.pa.Int2.ToString()]);
                     lblDate1.Text = "Okres rozliczeniowy od:";
                     lblDate1.Left = imgGridMain.Left;
@@ -364,8 +365,8 @@ namespace Pelmeto
                     lookGrid1.Left = lblLookGrid1.Left + lblLookGrid1.Width + 2 * lblLookGrid1.Margin.Right;
                     DataTable dtFiltr12 = new DataTable();
                     dtFiltr12.Columns.Add("typ", typeof(string));
-                    foreach (var obj in Enum.GetValues(typeof(efTypPodm)))
-                        dtFiltr12.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efTypPodm)obj));
+                    foreach (var obj in Enum.GetValues(typeof(efTypPodm)).Cast<efTypPodm>().Distinct())
+                        dtFiltr12.Rows.Add(FiltrNazwy.Get((efTypPodm)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr12, rowPam[t.pa.Int2.ToString()]);
                     lblDate1.Text = Klasy.Tabele.Gen.Get(t.wr.Das) + ":";
                     lblDate1.Left = imgGridMain.Left;
@@ -399,7 +400,7 @@ namespace Pelmeto
                     lookGrid1.Width = 200;
                     lookGrid1.Left = lblLookGrid1.Left + lblLookGrid1.Width + 2 * lblLookGrid1.Margin.Right;
                     // Unlike CzFaktury, this passes false for the first flag to PodmiotyToCombo.
-                    Tab.PodmiotyToCombo(lookGrid1, FiltrNazwy.Get(Klasy.Enums.efTypPodm.Wszystkie), rowPam[t.pa.Int2.ToString()], false, false);
+                    Tab.PodmiotyToCombo(lookGrid1, FiltrNazwy.Get(efTypPodm.Wszystkie), rowPam[t.pa.Int2.ToString()], false, false);
                     lblLookGrid2.Text = "Status rozliczenia:";
                     lblLookGrid2.Left = lookGrid1.Left + lookGrid1.Width + 4 * lookGrid1.Margin.Right;
                     lblLookGrid2.Visible = true;
@@ -408,7 +409,7 @@ namespace Pelmeto
                     DataTable dtFiltr11 = new DataTable();
                     dtFiltr11.Columns.Add("typ", typeof(string));
                     foreach (var obj in Enum.GetValues(typeof(efEwidDodStatus)))
-                        dtFiltr11.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efEwidDodStatus)obj));
+                        dtFiltr11.Rows.Add(FiltrNazwy.Get((efEwidDodStatus)obj));
                     UstawFiltrLookUp(lookGrid2, dtFiltr11, rowPam[t.pa.Int3.ToString()]);
                     lblDate1.Text = Klasy.Tabele.Gen.Get(t.ek.Raport) + ":";
                     lblDate1.Left = imgGridMain.Left;
@@ -438,7 +439,7 @@ namespace Pelmeto
                     lblLookGrid1.Visible = true;
                     lookGrid1.Width = 270;
                     lookGrid1.Left = lblLookGrid1.Left + lblLookGrid1.Width + 2 * lblLookGrid1.Margin.Right;
-                    Tab.PodmiotyToCombo(lookGrid1, FiltrNazwy.Get(Klasy.Enums.efTypPodm.Wszystkie), rowPam[t.pa.Int2.ToString()], false, false);
+                    Tab.PodmiotyToCombo(lookGrid1, FiltrNazwy.Get(efTypPodm.Wszystkie), rowPam[t.pa.Int2.ToString()], false, false);
                     lblLookGrid2.Text = "Instytucja:";
                     lblLookGrid2.Left = lookGrid1.Left + lookGrid1.Width + 4 * lookGrid1.Margin.Right;
                     lblLookGrid2.Visible = true;
@@ -515,7 +516,7 @@ namespace Pelmeto
                     lookGrid2.Left = lblLookGrid2.Left + lblLookGrid2.Width + 2 * lblLookGrid2.Margin.Right;
                     DataTable dtFiltr13 = new DataTable();
                     dtFiltr13.Columns.Add("typ", typeof(string));
-                    foreach (var obj in Enum.GetValues(typeof(eOperacje)))
+                    foreach (var obj in Enum.GetValues(typeof(eOperacje)).Cast<eOperacje>().Distinct())
                         dtFiltr13.Rows.Add(en.Get((eOperacje)obj));
                     UstawFiltrLookUp(lookGrid2, dtFiltr13, rowPam[t.pa.Int3.ToString()]);
                     lblDate1.Text = "Data od:";
@@ -576,7 +577,7 @@ namespace Pelmeto
                     dtNadawcy.Rows.InsertAt(rowNadawca, 0);
                     rowNadawca = dtNadawcy.NewRow();
                     rowNadawca["Id"] = -1;
-                    rowNadawca["Nazwa"] = FiltrNazwy.Get(Klasy.Enums.efTypPodm.Wszystkie);
+                    rowNadawca["Nazwa"] = FiltrNazwy.Get(efTypPodm.Wszystkie);
                     dtNadawcy.Rows.InsertAt(rowNadawca, 0);
                     // A missing or non-numeric saved value leaves the result of TryParse, which
                     // sets 0 on failure, so in that case the program's own sender row is picked
@@ -644,9 +645,9 @@ namespace Pelmeto
                     dtFiltr14.Columns.Add("typ", typeof(string));
                     // efTypPodm.Wszystkie is left out, so this list always narrows to one entity
                     // type.
-                    foreach (var obj in Enum.GetValues(typeof(efTypPodm)))
-                        if ((Klasy.Enums.efTypPodm)obj != Klasy.Enums.efTypPodm.Wszystkie)
-                            dtFiltr14.Rows.Add(FiltrNazwy.Get((Klasy.Enums.efTypPodm)obj));
+                    foreach (var obj in Enum.GetValues(typeof(efTypPodm)).Cast<efTypPodm>().Distinct())
+                        if ((efTypPodm)obj != efTypPodm.Wszystkie)
+                            dtFiltr14.Rows.Add(FiltrNazwy.Get((efTypPodm)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr14, rowPam[t.pa.Int2.ToString()]);
                     // The entity picker is placed and shown, but no data is loaded into it here,
                     // so it keeps whatever its last setup left it.
@@ -681,7 +682,7 @@ namespace Pelmeto
                     lookGrid1.Left = lblLookGrid1.Left + lblLookGrid1.Width + 2 * lblLookGrid1.Margin.Right;
                     DataTable dtFiltr15 = new DataTable();
                     dtFiltr15.Columns.Add("typ", typeof(string));
-                    foreach (var obj in Enum.GetValues(typeof(eTypProc)))
+                    foreach (var obj in Enum.GetValues(typeof(eTypProc)).Cast<eTypProc>().Distinct())
                         dtFiltr15.Rows.Add(en.Get((eTypProc)obj));
                     UstawFiltrLookUp(lookGrid1, dtFiltr15, rowPam[t.pa.Int2.ToString()]);
                     // Left is set before Text here. Since the width of lookGrid1 is already fixed,

@@ -568,7 +568,7 @@ namespace Pelmeto
                                 DialogResult d = MsgU.PytanieStandart("Czy utworzyć wiadomości do zaznaczonych rozrachunków?");
                                 if (d == DialogResult.Yes)
                                 {
-                                    FrmWyborSzablonu frm = new FrmWyborSzablonu(eTypSzab.Przypomnienie);
+                                    FrmWyborSzablonu frm = new FrmWyborSzablonu(eTypSzab.Rozrachunki);
                                     if (frm.ShowDialog() == DialogResult.OK)
                                     {
                                         string szablon = frm.comboSzablon.EditValue.ToString();

@@ -177,7 +177,7 @@ namespace Pelmeto
             // Appended to the designer text " Pracownik: ".
             lblPracownik.Text += MsSqlU.ExeComToString(sql);
 
-            sql = "SELECT * FROM " + t.ena.Operatorzy + " WHERE " + t.up.ID_Operatora + " = " + idPersonel;
+            sql = "SELECT * FROM " + t.ena.Operatorzy + " WHERE " + t.up.UpIdPersonel + " = " + idPersonel;
             table = MsSqlU.ExeComToDataTable(sql);
 
             if (table.Rows.Count > 0)
@@ -215,11 +215,11 @@ namespace Pelmeto
                 // Setting the id to itself gives the statement a first SET item, so every
                 // following column can start with a comma.
                 string sql = "UPDATE " + t.ena.Operatorzy
-                    + " SET " + t.up.ID_Operatora + " = " + idPersonel;
+                    + " SET " + t.up.UpIdPersonel + " = " + idPersonel;
 
                 // Walks the rights columns in enum order. Row (byte)i - 1 must be the row that
                 // Load built for that same column.
-                for (t.up i = t.up.Dla_personelu_niewykonujacego_obowiazkow_pracy + 1; i <= t.up.Blokowanie; ++i)
+                for (t.up i = t.up.UpIdPersonel + 1; i <= t.up.UpPelnomocnictwa; ++i)
                 {
                     // Packs the five ticks into one value: the bit weight of each right times 0 or
                     // 1. For example, if the rights had bits 0 and 2, ticking both would store 1 +
@@ -233,7 +233,7 @@ namespace Pelmeto
                     sql += (", " + i + " = " + idx);
                 }
 
-                sql += " WHERE " + t.up.ID_Operatora + " = " + idPersonel;
+                sql += " WHERE " + t.up.UpIdPersonel + " = " + idPersonel;
 
                 if (MsSql.ExeCom(sql, t.ena.Operatorzy, eOperacje.INSERT_UPDATE))
                 {

@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
 using Pelmeto.Utils;
+using Wus = Pelmeto.Utils.ProgressMessage;
 
 namespace Pelmeto
 {

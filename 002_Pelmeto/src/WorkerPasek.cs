@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Pelmeto.Utils
+{
+    /// <summary>
+    /// Wątek roboczy okna FrmPasekPostepu. ListaObiektow niesie parametry do obsługi DoWork
+    /// (czytane po indeksie w kolejności dodania); postęp 0-100 i tekst (string albo
+    /// ProgressMessage) idą przez ReportProgress.
+    /// </summary>
+    public class WorkerPasek : BackgroundWorker
+    {
+        public List<object> ListaObiektow = new List<object>();
+
+        public WorkerPasek()
+        {
+            WorkerReportsProgress = true;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+#!/usr/bin/env bash
+# Starts the stand-ins that the programs need when they are not running yet, then a program.
+#   bash start.sh                  the main application (Pelmeto.exe)
+#   bash start.sh archiwizator /a  the archiver, with /a, /d or /?
+# SQL Server stand-in: 127.0.0.1:1433 (login sa, password Pelmeto#1), data in ~/.local/share/Pelmeto/sql.
+# HTTP stand-in (updates, notices, activation, SMS gateway): 127.0.0.1:18080, reached as http_proxy.
+# SMTP (Debian's python3-aiosmtpd): 127.0.0.1:2525, mails printed to ~/.local/share/Pelmeto/smtp.log.
+set -euo pipefail
+cd "$(dirname "$0")"
+[ -f bin/Pelmeto/Pelmeto.exe ] || dotnet build Pelmeto.slnx -nologo -v:q
+data=${PELMETO_DATA:-$HOME/.local/share/Pelmeto}
+mkdir -p "$data/sql" "$data/http"
+listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+if ! listening 1433; then
+  nohup mono bin/SqlServer/SqlServerStandIn.exe 1433 "$data/sql" > "$data/sql.log" 2>&1 &
+fi
+if ! listening 18080; then
+  [ -d "$data/http/slowniki" ] || cp -r stubs/HttpServer/data/. "$data/http/"
+  nohup mono bin/HttpServer/HttpStandIn.exe 18080 "$data/http" > "$data/http.log" 2>&1 &
+fi
+if ! listening 2525 && /usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null; then
+  nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 > "$data/smtp.log" 2>&1 &
+fi
+for i in $(seq 1 50); do listening 1433 && break; sleep 0.2; done
+export MONO_IOMAP=all http_proxy=http://127.0.0.1:18080
+case "${1:-pelmeto}" in
+  archiwizator) shift; exe=bin/PelmetoArchiwizator/PelmetoArchiwizator.exe ;;
+  pelmeto) [ $# -gt 0 ] && shift; exe=bin/Pelmeto/Pelmeto.exe ;;
+  *) exe=bin/Pelmeto/Pelmeto.exe ;;
+esac
+if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a mono "$exe" "$@"; else exec mono "$exe" "$@"; fi
