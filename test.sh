@@ -11,7 +11,9 @@ xvfb-run -a mono "$runner" bin/Tests/Pelmeto.Tests.dll -noshadow -xml "$result"
 code=$?
 set -e
 python3 - "$result" <<'PY'
-import sys, xml.etree.ElementTree as ET
+import os, sys, xml.etree.ElementTree as ET
+if not os.path.exists(sys.argv[1]):
+    print("0 passed, 1 failed  (the test runner ended without a result)"); sys.exit()
 a = ET.parse(sys.argv[1]).getroot().find("assembly")
 n = lambda k: int(a.get(k) or 0)
 print(f"{n('passed')} passed, {n('failed') + n('errors')} failed")

@@ -1,4 +1,5 @@
 using System;
+using DevExpress.Utils;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -83,6 +84,9 @@ namespace Pelmeto.Utils
             }
             catch (SqlException ex)
             {
+                // The pool keeps a failed login for a while; the next try (e.g. after the database
+                // was created) must connect anew.
+                SqlConnection.ClearPool(connect);
                 foreach (SqlError er in ex.Errors)
                     if (er.Number == 4060) return cBrakBazy + " '" + baza + "'";
                 return ex.Message;
@@ -348,10 +352,28 @@ namespace Pelmeto.Utils
             }
         }
 
-        /// <summary>Ustawia kolumnę zaznaczania grida (jak Access.UstawColCheck)</summary>
+        /// <summary>
+        /// Ustawia kolumnę zaznaczania grida jak Access.UstawColCheck (klasa Access tworzy połączenie
+        /// OleDb już przy pierwszym użyciu, a Mono nie ma OleDb, więc nie można jej tu wywołać).
+        /// </summary>
         public static void UstawColCheck(GridColumn colCheck)
         {
-            if (colCheck != null) Access.UstawColCheck(colCheck);
+            if (colCheck == null) return;
+            colCheck.OptionsColumn.FixedWidth = true;
+            colCheck.Caption = "V";
+            colCheck.VisibleIndex = 0;
+            colCheck.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
+            colCheck.OptionsColumn.AllowSort = DefaultBoolean.True;
+            colCheck.OptionsColumn.AllowMove = false;
+            colCheck.OptionsColumn.AllowShowHide = false;
+            colCheck.OptionsColumn.AllowSize = false;
+            colCheck.OptionsColumn.AllowGroup = DefaultBoolean.True;
+            colCheck.OptionsColumn.AllowIncrementalSearch = false;
+            colCheck.OptionsFilter.AllowAutoFilter = false;
+            colCheck.OptionsFilter.AllowFilter = false;
+            colCheck.OptionsFilter.AllowFilterModeChanging = DefaultBoolean.True;
+            colCheck.Width = 34;
+            colCheck.OptionsColumn.AllowEdit = true;
         }
         #endregion
 

@@ -242,8 +242,26 @@ namespace Pelmeto
 				case MenuItem.QPBRPdPelnomocnictwa:
 					return LabelCatalog.PowerOfAttorney.PlId.ToString();
 					
-				// Menu items with no key table listed above, such as QPBRUstawieniaSms or
-				// QPBRKomunikaty, get an empty identifier.
+				case MenuItem.QPBROdsetkiKarne:
+					return LabelCatalog.InterestRate.OkId.ToString();
+
+				case MenuItem.QPBRKomunikaty:
+					return LabelCatalog.InternalMessage.KoId.ToString();
+
+				case MenuItem.QPBRUstawieniaInne:
+					return LabelCatalog.ZusAccount.UiId.ToString();
+
+				case MenuItem.QPBRSferaBledy:
+					return LabelCatalog.ErrorRecord.SbId.ToString();
+
+				case MenuItem.QPBRPersonelPodmioty:
+					return LabelCatalog.EmployeeCompanyLink.PrpdId.ToString();
+
+				case MenuItem.QPBRPamietanie:
+					return LabelCatalog.UserLayout.PaId.ToString();
+
+				// Menu items with no key column, such as QPBRUstawieniaSms or QPBRUprawnienia, get
+				// an empty identifier.
 				default:
 					return "";
 			}

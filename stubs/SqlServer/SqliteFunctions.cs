@@ -74,9 +74,9 @@ namespace SqlServerStandIn
         }
 
         [SqliteFunction(Name = "like", Arguments = 2, FuncType = FunctionType.Scalar)]
-        class Like2 : SqliteFunction
+        class Like2 : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 if (IsNull(a[0]) || IsNull(a[1])) return null;
                 return Like(SqlType.Text(a[1]), SqlType.Text(a[0]), '\0') ? 1L : 0L;
@@ -84,13 +84,28 @@ namespace SqlServerStandIn
         }
 
         [SqliteFunction(Name = "like", Arguments = 3, FuncType = FunctionType.Scalar)]
-        class Like3 : SqliteFunction
+        class Like3 : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 if (IsNull(a[0]) || IsNull(a[1])) return null;
                 string e = IsNull(a[2]) ? "" : SqlType.Text(a[2]);
                 return Like(SqlType.Text(a[1]), SqlType.Text(a[0]), e.Length > 0 ? e[0] : '\0') ? 1L : 0L;
+            }
+        }
+
+        /// <summary>A scalar function whose failure becomes the statement's error instead of an
+        /// exception inside SQLite's callback.</summary>
+        abstract class Fn : SqliteFunction
+        {
+            protected abstract object Call(object[] a);
+
+            public override object Invoke(object[] a)
+            {
+                try { return Call(a); }
+                catch (SqlErr e) { Pending = e; }
+                catch (Exception e) { Pending = new SqlErr(245, 16, "Conversion failed: " + e.Message); }
+                return null;
             }
         }
 
@@ -99,9 +114,9 @@ namespace SqlServerStandIn
         /// <summary>T-SQL '+': two strings are joined, numbers are added, a string with a number is
         /// converted to a number (and fails as SQL Server does when it is not one).</summary>
         [SqliteFunction(Name = "tsql_add", Arguments = 2, FuncType = FunctionType.Scalar)]
-        class Add : SqliteFunction
+        class Add : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 object x = a[0], y = a[1];
                 if (IsNull(x) || IsNull(y)) return null;
@@ -127,9 +142,9 @@ namespace SqlServerStandIn
 
         /// <summary>CONVERT/CAST to datetime: tsql_todate(value, style).</summary>
         [SqliteFunction(Name = "tsql_todate", Arguments = 2, FuncType = FunctionType.Scalar)]
-        class ToDate : SqliteFunction
+        class ToDate : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 if (IsNull(a[0])) return null;
                 int style = IsNull(a[1]) ? -1 : Convert.ToInt32(a[1]);
@@ -143,9 +158,9 @@ namespace SqlServerStandIn
         /// <summary>CONVERT/CAST to a string type: tsql_tostr(value, length, style). A stored datetime
         /// takes the style's form; the text is cut to the length as SQL Server cuts it.</summary>
         [SqliteFunction(Name = "tsql_tostr", Arguments = 3, FuncType = FunctionType.Scalar)]
-        class ToStr : SqliteFunction
+        class ToStr : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 if (IsNull(a[0])) return null;
                 string s = SqlType.Text(a[0]);
@@ -158,16 +173,16 @@ namespace SqlServerStandIn
         }
 
         [SqliteFunction(Name = "tsql_tobit", Arguments = 1, FuncType = FunctionType.Scalar)]
-        class ToBit : SqliteFunction
+        class ToBit : Fn
         {
-            public override object Invoke(object[] a) { return IsNull(a[0]) ? null : (object)((bool)SqlType.Bit.ToClr(a[0]) ? 1L : 0L); }
+            protected override object Call(object[] a) { return IsNull(a[0]) ? null : (object)((bool)SqlType.Bit.ToClr(a[0]) ? 1L : 0L); }
         }
 
         /// <summary>DATEDIFF(part, start, end): the number of part boundaries crossed, as SQL Server counts.</summary>
         [SqliteFunction(Name = "tsql_datediff", Arguments = 3, FuncType = FunctionType.Scalar)]
-        class DateDiff : SqliteFunction
+        class DateDiff : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 if (IsNull(a[1]) || IsNull(a[2])) return null;
                 DateTime x, y;
@@ -194,22 +209,22 @@ namespace SqlServerStandIn
         }
 
         [SqliteFunction(Name = "tsql_upper", Arguments = 1, FuncType = FunctionType.Scalar)]
-        class Upper : SqliteFunction
+        class Upper : Fn
         {
-            public override object Invoke(object[] a) { return IsNull(a[0]) ? null : SqlType.Text(a[0]).ToUpper(PolishCulture); }
+            protected override object Call(object[] a) { return IsNull(a[0]) ? null : SqlType.Text(a[0]).ToUpper(PolishCulture); }
         }
 
         [SqliteFunction(Name = "tsql_lower", Arguments = 1, FuncType = FunctionType.Scalar)]
-        class Lower : SqliteFunction
+        class Lower : Fn
         {
-            public override object Invoke(object[] a) { return IsNull(a[0]) ? null : SqlType.Text(a[0]).ToLower(PolishCulture); }
+            protected override object Call(object[] a) { return IsNull(a[0]) ? null : SqlType.Text(a[0]).ToLower(PolishCulture); }
         }
 
         /// <summary>STUFF(text, start, length, replacement).</summary>
         [SqliteFunction(Name = "tsql_stuff", Arguments = 4, FuncType = FunctionType.Scalar)]
-        class Stuff : SqliteFunction
+        class Stuff : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 if (IsNull(a[0]) || IsNull(a[1]) || IsNull(a[2])) return null;
                 string s = SqlType.Text(a[0]);
@@ -222,9 +237,9 @@ namespace SqlServerStandIn
 
         /// <summary>One value of a FOR XML PATH row: escaped, in an element when the column has a name.</summary>
         [SqliteFunction(Name = "tsql_xml", Arguments = 2, FuncType = FunctionType.Scalar)]
-        class XmlItem : SqliteFunction
+        class XmlItem : Fn
         {
-            public override object Invoke(object[] a)
+            protected override object Call(object[] a)
             {
                 if (IsNull(a[0])) return "";
                 string v = System.Security.SecurityElement.Escape(SqlType.Text(a[0])).Replace("&apos;", "'").Replace("&quot;", "\"");

@@ -353,7 +353,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (app.BackColor != back0)
             {
                 style.BackColor = Opaque(app.BackColor, back0);
-                if (overSelection) style.SelectionBackColor = style.BackColor;
+                if (overSelection) { style.SelectionBackColor = style.BackColor; style.SelectionForeColor = style.ForeColor; }
             }
             if (app.ForeColor != fore0)
             {
