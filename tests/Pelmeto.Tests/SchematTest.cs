@@ -26,6 +26,8 @@ namespace Pelmeto.Tests
         [Fact]
         public void KazdyWidokTabLadujeSieBezBleduSql()
         {
+            // One logged write, so that the operations log view has a row to show.
+            Assert.True(MsSql.ExecuteLogged("UPDATE QPBRUstawienia SET UsVersja = UsVersja", LabelCatalog.MenuItem.QPBRUstawienia, eOperacje.Edytuj));
             List<string> bledy = new List<string>();
             foreach (MethodInfo m in typeof(Tab).GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .Where(m => m.ReturnType == typeof(bool) && m.GetParameters().Length > 0 && !m.ContainsGenericParameters))
