@@ -263,7 +263,9 @@ namespace Pelmeto
                     else
                     {
                         // The existing database is detached before the restore. If the user
-                        // declines or the detach fails, nothing is restored.
+                        // declines or the detach fails, nothing is restored. The connection
+                        // leaves it first (it may be the one that MsSql.Start opened).
+                        MsSql.Connect.ChangeDatabase("master");
                         com = "sp_detach_db '" + Regex.Replace(nazwaBazy, "'", "''") + "'";
                         if (!MsSql.ExeCom(com))
                             zerujBaze = false;

@@ -14,8 +14,8 @@ namespace Pelmeto.Utils
     /// </summary>
     public class GloU
     {
-        /// <summary>Czy okno główne może zostać uruchomione (ustawiane przy tworzeniu FrmMain)</summary>
-        public static bool ex = false;
+        /// <summary>Czy okno główne może zostać uruchomione (kontrola licencji przy tworzeniu FrmMain zeruje je)</summary>
+        public static bool ex = true;
 
         /// <summary>Nazwa i wersja programu, np. do paska tytułu</summary>
         public static string NazwaWersjaProg()

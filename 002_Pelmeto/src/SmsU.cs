@@ -16,6 +16,9 @@ namespace Pelmeto.Utils
         /// <summary>Format numeru telefonu</summary>
         public enum FormatNumerow { Sms, Krajowy, FormX3Numery, CyfryDwanacie, mieszany }
 
+        /// <summary>Kod stanu wiadomości przyjętej przez bramkę (w kolejce)</summary>
+        public const string StatusWKolejce = "1";
+
         /// <summary>Identyfikator i stan wiadomości nadany przez bramkę</summary>
         public class SmsIdent
         {
@@ -64,7 +67,9 @@ namespace Pelmeto.Utils
             if (cz.Length < 2 || cz[0] != "OK") throw new Exception("Bramka SMS odpowiedziała: " + odp);
             SmsIdent ident = new SmsIdent();
             ident.Id = cz[1];
-            ident.Status = cz[0];
+            // The status columns are int (QPBRWiadomosci.WiSmsStatus): an accepted SMS starts queued,
+            // with the gateway's code that StatusSms reports for it until it is delivered.
+            ident.Status = StatusWKolejce;
             return ident;
         }
 

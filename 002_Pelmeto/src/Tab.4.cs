@@ -247,21 +247,23 @@ namespace Pelmeto
 
         public static bool PersonelToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout)
         {
-            string com = "SELECT * FROM " + t.ena.QPBRPersonel + " ORDER BY " + t.pr.PrNazwisko;
-            return Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.pr.PrId, t.pr.L, t.pr.PrHaslo.ToString(), t.pr.PrMailPassword.ToString(), t.pr.PlikNaglowkow.ToString());
+            string com = "SELECT *, 'Uprawnienia' AS 'colUprawn' FROM " + t.ena.QPBRPersonel + " ORDER BY " + t.pr.PrNazwisko;
+            bool ok = Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.pr.PrId, t.pr.L, t.pr.PrHaslo.ToString(), t.pr.PrMailPassword.ToString(), t.pr.PlikNaglowkow.ToString());
+            if (ok) (grid.MainView as GridView).Columns["colUprawn"].Caption = "Uprawnienia";
+            return ok;
         }
 
         /// <summary>Prepared (not sent) messages, prepared in the period.</summary>
         public static bool WiadomosciPrzygToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout, efTypWiad typWiad, int idPersonelPrzygotowal, int idPersonel, DateTime okresOd, DateTime okresDo)
         {
             string com = "SELECT *, "
-                + NazwaPodmiotu(t.wi.WiIdPodmiotu.ToString(), t.wi.WiTyp.ToString()) + " AS '" + t.Get(t.wi.WiIdPodmiotu) + "', "
-                + NazwaBazyDanych(t.wi.WiIdPodmiotu.ToString(), t.wi.WiTyp.ToString()) + " AS 'Nazwa bazy danych', "
-                + t.wi.WiIdPodmiotu + " AS 'IdPodmiotu', " + t.wi.WiTyp + " AS 'TypPodmiotu' FROM " + t.ena.qpWiadomosci
+                + NazwaPodmiotu(t.wi.WiIdPodmiotu.ToString(), t.wi.WiPodType.ToString()) + " AS '" + t.Get(t.wi.WiIdPodmiotu) + "', "
+                + NazwaBazyDanych(t.wi.WiIdPodmiotu.ToString(), t.wi.WiPodType.ToString()) + " AS 'Nazwa bazy danych', "
+                + t.wi.WiIdPodmiotu + " AS 'IdPodmiotu', " + t.wi.WiPodType + " AS 'TypPodmiotu' FROM " + t.ena.qpWiadomosci
                 + " WHERE " + t.wi.WiDataWysl + " IS NULL AND " + Dni(t.wi.WiDataPrzyg, okresOd, okresDo)
                 + (typWiad == efTypWiad.Email ? " AND " + t.wi.WiType + " = " + (int)eTypWiad.Email : typWiad == efTypWiad.Sms ? " AND " + t.wi.WiType + " = " + (int)eTypWiad.Sms : "")
                 + (idPersonelPrzygotowal > 0 ? " AND " + t.wi.WiIdPersonelPrzyg + " = " + idPersonelPrzygotowal : "")
-                + (idPersonel > 1 ? Opiekun(t.wi.WiIdPodmiotu, t.wi.WiTyp, idPersonel) : "") + " ORDER BY " + t.wi.WiDataPrzyg;
+                + (idPersonel > 1 ? Opiekun(t.wi.WiIdPodmiotu, t.wi.WiPodType, idPersonel) : "") + " ORDER BY " + t.wi.WiDataPrzyg;
             return Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.wi.WiId, t.wi.L, t.wi.WiIdPodmiotu.ToString(), t.wi.WiDataWysl.ToString(), "WiIdPersonelWysl");
         }
 
@@ -395,7 +397,7 @@ namespace Pelmeto
         public static bool KomunikatyToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout, int idPracownika, DateTime okresOd, DateTime okresDo)
         {
             string com = "SELECT *, " + t.ko.id + " AS 'KoId' FROM " + t.ena.Komunikaty + " WHERE " + Dni(t.ko.DataWyslania, okresOd, okresDo)
-                + (idPracownika > 0 ? " AND " + t.ko.UzId + " = " + idPracownika : "") + " ORDER BY " + t.ko.DataWyslania + " DESC";
+                + " AND " + t.ko.UzId + " = " + glo.IdZalogowany + (idPracownika >= 0 ? " AND " + t.ko.L[2] + " = " + idPracownika : "") + " ORDER BY " + t.ko.DataWyslania + " DESC";
             return Zaladuj(grid, tabl, saveLayout, restoreLayout, com, false, t.ko.id, t.ko.L);
         }
 

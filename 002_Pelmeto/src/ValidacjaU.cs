@@ -17,11 +17,11 @@ namespace Pelmeto.Utils
             return "";
         }
 
-        /// <summary>NIP: 10 cyfr (myślniki i spacje pomijane) z poprawną cyfrą kontrolną; puste pole jest dozwolone</summary>
+        /// <summary>NIP: 10 cyfr (myślniki i spacje pomijane) z poprawną cyfrą kontrolną; puste pole jest błędem</summary>
         public static string Nip(string nip)
         {
             string n = Regex.Replace(nip ?? "", @"[\s-]", "");
-            if (n.Length == 0) return "";
+            if (n.Length == 0) return "Nie podano numeru NIP";
             if (!Regex.IsMatch(n, @"^\d{10}$")) return "NIP musi składać się z 10 cyfr";
             int[] wagi = { 6, 5, 7, 2, 3, 4, 5, 6, 7 };
             int suma = 0;

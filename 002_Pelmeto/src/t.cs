@@ -54,7 +54,7 @@ namespace Pelmeto
             public static readonly ena _00Ustawienia = L[6];
             public static readonly ena _ustawienia = L[6];
             public static readonly ena QPBRUstawienia = L[6];
-            public static readonly ena Ustawienia = L[6];
+            public static readonly ena Ustawienia = L[36];
             public static readonly ena UstawieniaProgramu = L[6];
             public static readonly ena Uzytkownik = L[6];
             public static readonly ena Wersja = L[6];
@@ -274,7 +274,7 @@ namespace Pelmeto
             public static readonly pd IleWyslacVatSprzedazy = L[16];
             public static readonly pd IleWyslacVatZakupu = L[17];
             public static readonly pd IleWyslacWyplata = L[18];
-            public static readonly pd Imie1 = L[84];
+            public static readonly pd Imie1 = L[41];
             public static readonly pd KodPocztowy = L[46];
             public static readonly pd KpirR = L[4];
             public static readonly pd KwDekret = L[5];
@@ -360,7 +360,7 @@ namespace Pelmeto
             public static readonly pd TelKontakt = L[58];
             public static readonly pd TelKontakt1 = L[59];
             public static readonly pd TypKsiegowosci = L[3];
-            public static readonly pd Tytul = L[85];
+            public static readonly pd Tytul = L[61];
             public static readonly pd Ulica = L[43];
             public static readonly pd UmowyCpR = L[12];
             public static readonly pd UmowyOPrace = L[13];
@@ -747,7 +747,7 @@ namespace Pelmeto
             public static readonly us _haslo = L[95];
             public static readonly us _id = L[0];
             public static readonly us _login = L[94];
-            public static readonly us _ogranicz_do_baz = L[136];
+            public static readonly us _ogranicz_do_baz = L[96];
             public static readonly us _server = L[93];
             public static readonly us _typ_subiekta = L[98];
             public static readonly us dpStrukKopia = L[59];
@@ -820,12 +820,14 @@ namespace Pelmeto
                 "PaId|PaId", "PaIdPersonel|PaIdPersonel", "PaIdWidoku|PaIdWidoku", "PaLook1|PaLook1", "PaLook2|PaLook2", "PaLook3|PaLook3",
                 "PaLook4|PaLook4", "PaData1|PaData1", "PaData2|PaData2", "PaGrid1|PaGrid1", "PaSkin|PaSkin", "PaBar|PaBar",
             }, (n, o, i) => new pa(n, o, i));
-            public static readonly pa Int2 = L[3];
-            public static readonly pa Int3 = L[4];
-            public static readonly pa Int4 = L[5];
-            public static readonly pa Int5 = L[6];
-            public static readonly pa Int6 = L[7];
-            public static readonly pa Int7 = L[8];
+            // The filter row that FrmMain's view switch reads back is a row of QPBRLayoutFiltry
+            // (FrmMain.cs: eTbl.QPBRLayoutFiltry / eKolFiltry), so these name its columns.
+            public static readonly pa Int2 = new pa("UsKontrId", "UsKontrId", -1);
+            public static readonly pa Int3 = new pa("btFkKontrId", "btFkKontrId", -1);
+            public static readonly pa Int4 = new pa("RoFkId", "RoFkId", -1);
+            public static readonly pa Int5 = new pa("coUstMsUserId", "coUstMsUserId", -1);
+            public static readonly pa Int6 = new pa("DIKData", "DIKData", -1);
+            public static readonly pa Int7 = new pa("DOKData", "DOKData", -1);
             public static readonly pa pr_id = L[1];
         }
 
@@ -941,7 +943,7 @@ namespace Pelmeto
             public static readonly wi WiIdPlikuKsiegowania = L[23];
             public static readonly wi WiIdPodmiot = L[1];
             public static readonly wi WiIdPodmiotu = L[1];
-            public static readonly wi WiIdPracownika = L[18];
+            public static readonly wi WiIdPracownika = L[20];
             public static readonly wi WiIsHtml = L[10];
             public static readonly wi WiPodType = L[2];
             public static readonly wi WiPotwOdczytu = L[9];
@@ -954,7 +956,7 @@ namespace Pelmeto
             public static readonly wi WiTemat = L[6];
             public static readonly wi WiTresc = L[7];
             public static readonly wi WiTrescHtml = L[10];
-            public static readonly wi WiTyp = L[2];
+            public static readonly wi WiTyp = L[3];
             public static readonly wi WiType = L[3];
             public static readonly wi WiTytul = L[6];
             public static readonly wi WiUzytkOstModyf = L[19];
@@ -1154,7 +1156,7 @@ namespace Pelmeto
             internal static readonly dd[] L = Utworz(new[] {
                 "DdId|DdId", "DdIdPodmiotu|Nazwa podmiotu", "DdOkresOd|Okres rozliczeniowy od", "DdOkresDo|Okres rozliczeniowy do", "DdDataDost|Data dostarczenia", "DdPotwDost|Potwierdzenie dostarczenia",
             }, (n, o, i) => new dd(n, o, i));
-            public static readonly dd DataDok = L[4];
+            public static readonly dd DataDok = L[2];
             public static readonly dd IdPodmiotu = L[1];
             public static readonly dd dataDost = L[4];
             public static readonly dd dd_id = L[0];
@@ -1163,7 +1165,7 @@ namespace Pelmeto
             public static readonly dd okresDo = L[3];
             public static readonly dd okresOd = L[2];
             public static readonly dd potwDost = L[5];
-            public static readonly dd DataPowst = new dd("DataPowst", "DataPowst", -1);
+            public static readonly dd DataPowst = L[3];
             public static readonly dd IdStanowiska = new dd("IdStanowiska", "IdStanowiska", -1);
             public static readonly dd LoginToPu = new dd("LoginToPu", "LoginToPu", -1);
             public static readonly dd LoginToPuDataDo = new dd("LoginToPuDataDo", "LoginToPuDataDo", -1);

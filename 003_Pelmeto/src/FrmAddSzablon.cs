@@ -241,7 +241,7 @@ namespace Pelmeto
             {
                 BarButtonItem iRozrachunki = new BarButtonItem(barManager1, "Rozrachunki" + Znaczniki.ZnakPodzial + Znaczniki.GetZnacz(mEnumZnac));
                 iRozrachunki.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(bb_ItemClick);
-                if (((mEnumZnac == eFaktury.Rozrachunek || mEnumZnac == eFaktury.Odsetki) && (eTypSubiekta)rowTmp["TypSubiekta"] == eTypSubiekta.profit) || mEnumZnac != eFaktury.Rozrachunek)
+                if (((mEnumZnac == eFaktury.Rozrachunek || mEnumZnac == eFaktury.Odsetki) && (eTypSubiekta)rowTmp[us.TypSubiekta.ToString()] == eTypSubiekta.profit) || mEnumZnac != eFaktury.Rozrachunek)
                     bmnuRozrachunki.ItemLinks.Add(iRozrachunki);
             }
 

@@ -9,14 +9,15 @@ using Pelmeto.Utils;
 namespace Pelmeto
 {
     /// <summary>
-    /// Clearing of the operation log (administrator): clear it now, and/or have it cleared
-    /// automatically every given number of days after sign-in (settings UsOstatKasMiesBool,
-    /// UsKasMiesIlosc; UsOstatKasMies is the date counted from). OK saves the settings and clears
-    /// the log when asked.
+    /// Clearing of the operation log (administrator): clear now the entries older than a date
+    /// (by default tomorrow, so the whole log), and/or have it cleared automatically every given
+    /// number of days after sign-in (settings UsOstatKasMiesBool, UsKasMiesIlosc; UsOstatKasMies
+    /// is the date counted from). OK saves the settings and clears the log when asked.
     /// </summary>
     public class FrmLogiKasowanie : FrmStandart
     {
         private readonly CheckEdit checkTeraz = new CheckEdit();
+        private readonly DateEdit dateDo = new DateEdit();
         private readonly CheckEdit checkAuto = new CheckEdit();
         private readonly SpinEdit spinDni = new SpinEdit();
 
@@ -25,8 +26,13 @@ namespace Pelmeto
             Text = "Kasowanie dziennika zdarzeń";
             ClientSize = new Size(360, 130);
             UkladFormy u = new UkladFormy(this, 12, 330, 12);
-            checkTeraz.Text = "Skasuj teraz cały dziennik zdarzeń";
+            checkTeraz.Text = "Skasuj teraz wpisy starsze niż:";
             u.Wiersz(null, checkTeraz);
+            checkTeraz.Width = 200;
+            dateDo.Location = new Point(220, checkTeraz.Top);
+            dateDo.Size = new Size(110, 20);
+            dateDo.DateTime = DateTime.Today.AddDays(1);
+            Controls.Add(dateDo);
             checkAuto.Text = "Kasuj dziennik automatycznie co podaną liczbę dni";
             u.Wiersz(null, checkAuto);
             LabelControl l = new LabelControl();
@@ -54,7 +60,7 @@ namespace Pelmeto
         private void FrmLogiKasowanie_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult != DialogResult.OK) return;
-            if (checkTeraz.Checked && MsgU.PytanieStandart("Skasować cały dziennik zdarzeń?") != DialogResult.Yes)
+            if (checkTeraz.Checked && MsgU.PytanieStandart("Skasować wpisy dziennika zdarzeń starsze niż " + dateDo.DateTime.ToString("dd-MM-yyyy") + "?") != DialogResult.Yes)
             {
                 e.Cancel = true;
                 return;
@@ -66,7 +72,11 @@ namespace Pelmeto
             cmd.Parameters.AddWithValue("@data", DateTime.Today);
             cmd.ExecuteNonQuery();
             if (checkTeraz.Checked)
-                LogiU.KasujDziennik();
+            {
+                cmd = new SqlCommand("DELETE FROM " + LabelCatalog.MenuItem.QPBROperacje + " WHERE " + LabelCatalog.OperationLog.OpDataGodz + " < @do", MsSqlU.Connect);
+                cmd.Parameters.AddWithValue("@do", dateDo.DateTime.Date);
+                cmd.ExecuteNonQuery();
+            }
         }
     }
 }

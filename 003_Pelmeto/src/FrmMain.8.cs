@@ -489,6 +489,7 @@ namespace Pelmeto
                       else glo.BrakUprawnienKomunikat();
                    }
                    break;
+                case eTabl.Personel:
                 case eTabl.Pelnomocnictwa:
                    if (e.Column.FieldName == "colUprawn")
                    {

@@ -14,7 +14,7 @@ namespace Pelmeto
     public static class En
     {
         public static readonly t.ena SzablonWiad = t.ena.Szablony;
-        public static readonly t.ena Ustawienia = t.ena.Ustawienia;
+        public static readonly t.ena Ustawienia = t.ena.QPBRUstawienia;
         public static readonly t.ena Podmiot = t.ena.Podmiot;
         public static readonly t.ena Wspolnik = t.ena.Wspolnicy;
         public static readonly t.ena UrSkarbowy = t.ena.UrzedySkarbowe;

@@ -98,9 +98,9 @@ namespace Pelmeto
                             // identical line elsewhere is changed as well. Because the line is
                             // escaped, it is matched literally.
                             pattern = Regex.Escape(itemMatch.Value);
-                            // Swaps the leading digit for 0 followed by that digit: 2,"ABC"...
+                            // Puts 0 before the leading digit: 2,"ABC"...
                             // becomes 02,"ABC"...
-                            var replacement = itemMatch.Value.Remove(0, 1);
+                            var replacement = itemMatch.Value;
                             replacement = replacement.Insert(0, "0");
                             text = Regex.Replace(text, pattern, replacement);
                         }

@@ -7,6 +7,7 @@ namespace Pelmeto
 {
     /// <summary>
     /// Sprawdza numer NIP (cyfra kontrolna) przez ValidacjaU.Nip, która podaje treść błędu.
+    /// Puste pole jest dozwolone.
     /// </summary>
     public class VrNip : ValidationRule
     {
@@ -17,7 +18,8 @@ namespace Pelmeto
 
         public override bool Validate(Control control, object value)
         {
-            ErrorText = ValidacjaU.Nip((value ?? control.Text ?? "").ToString().Trim());
+            string nip = (value ?? control.Text ?? "").ToString().Trim();
+            ErrorText = nip.Length == 0 ? "" : ValidacjaU.Nip(nip);
             return ErrorText.Length == 0;
         }
     }

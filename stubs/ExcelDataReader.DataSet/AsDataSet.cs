@@ -18,7 +18,8 @@ namespace ExcelDataReader
                 while (reader.Read())
                 {
                     object[] values = new object[reader.FieldCount];
-                    reader.GetValues(values);
+                    // ExcelDataReader 3.6 does not implement GetValues: one value at a time.
+                    for (int i = 0; i < values.Length; i++) values[i] = reader.GetValue(i);
                     table.Rows.Add(values);
                 }
                 dataSet.Tables.Add(table);

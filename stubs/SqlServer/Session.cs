@@ -13,7 +13,7 @@ using Mono.Data.Sqlite;
 
 namespace SqlServerStandIn
 {
-    class Column { public string Name; public SqlType Type; }
+    class Column { public string Name; public SqlType Type; public bool Identity; }
 
     /// <summary>What one statement gives back: rows (Columns != null), a row count, a new database, messages.</summary>
     class Result
@@ -27,7 +27,7 @@ namespace SqlServerStandIn
         public List<KeyValuePair<int, string>> Infos = new List<KeyValuePair<int, string>>();
     }
 
-    class Session : IDisposable
+    partial class Session : IDisposable
     {
         public readonly Server Srv;
         public readonly int Spid;
@@ -151,6 +151,11 @@ namespace SqlServerStandIn
             if (st is RollbackTransactionStatement) { End(false); emit(new Result { Tran = 10 }); return; }
             var pset = st as PredicateSetStatement;
             if (pset != null && (pset.Options & SetOptions.NoCount) != 0) NoCount = pset.IsOn;
+            if (pset != null && (pset.Options & SetOptions.FmtOnly) != 0) FmtOnly = pset.IsOn;
+            var bulk = st as InsertBulkStatement;
+            if (bulk != null) { BulkTarget(bulk); emit(new Result()); return; }
+            var proc = st as CreateProcedureStatement;
+            if (proc != null) { AddObject(proc.ProcedureReference.Name.BaseIdentifier.Value, "P", Definition(proc)); emit(new Result()); return; }
             if (st is SetOnOffStatement || st is SetTransactionIsolationLevelStatement || st is SetRowCountStatement || st is SetTextSizeStatement)
             {
                 emit(new Result());   // session options that the stand-in keeps as SQL Server's defaults
@@ -164,7 +169,9 @@ namespace SqlServerStandIn
             switch (name.ToLowerInvariant())
             {
                 case "sp_detach_db": Detach(args.Count > 0 ? args[0] : null); emit(new Result()); return;
+                case "sp_tablecollations_100": case "sp_tablecollations_90": TableCollations(args.Count > 0 ? args[0] : null, emit); return;
             }
+            if (RunProcedure(name, args, emit)) return;
             throw new SqlErr(2812, 16, "Could not find stored procedure '" + name + "'.");
         }
 
@@ -217,6 +224,7 @@ namespace SqlServerStandIn
         void Query(SelectStatement sel, Action<Result> emit)
         {
             if (sel.Into != null) throw Translator.Unsupported("SELECT INTO");
+            if (FmtOnly && FmtOnlyTable(sel, emit)) return;
             var tr = new Translator(this, sel);
             string sql = tr.Render(sel);
             var list = tr.SelectList(sel.QueryExpression);

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server written for this program: the TDS 7.4 protocol as Mono's
 // System.Data.SqlClient speaks it (PRELOGIN without encryption, LOGIN7 with SQL logins, SQL
-// batches, RPC sp_executesql with parameters, attention) and the tokens of the answers
+// batches, RPC sp_executesql with parameters, attention, bulk load in BulkLoad.cs) and the tokens of the answers
 // (LOGINACK, ENVCHANGE, COLMETADATA, ROW, DONE, ERROR, INFO).
 using System;
 using System.Collections.Generic;
@@ -90,7 +90,7 @@ namespace SqlServerStandIn
             {
                 var t = cols[i].Type;
                 w.Write(0u);                 // user type
-                w.Write((ushort)0x0009);     // nullable, updatability unknown
+                w.Write((ushort)(cols[i].Identity ? 0x0019 : 0x0009));     // nullable, updatability unknown, identity
                 switch (t.Name)
                 {
                     case "int": w.Write((byte)0x26); w.Write((byte)4); break;
@@ -179,7 +179,7 @@ namespace SqlServerStandIn
     }
 
     /// <summary>One client connection.</summary>
-    class TdsConnection
+    partial class TdsConnection
     {
         readonly TcpClient client;
         readonly Stream ns;
@@ -216,6 +216,10 @@ namespace SqlServerStandIn
                         case 0x0E:
                             if (session == null) return;
                             Transaction(msg);
+                            break;
+                        case 0x07:
+                            if (session == null) return;
+                            BulkLoad(msg);
                             break;
                         case 0x06:
                             {

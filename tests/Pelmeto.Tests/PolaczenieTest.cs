@@ -27,11 +27,11 @@ namespace Pelmeto.Tests
             Assert.True(MsSql.Start());
             int operacji = MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROperacje");
 
-            Assert.True(MsSql.ExecuteLogged("INSERT INTO QPBROdsetkiKarne (OkDataOd, OkStopa) VALUES ('20240101 00:00:00', 11.5)",
+            Assert.True(MsSql.ExecuteLogged("INSERT INTO QPBROdsetkiKarne (OkDataOd, OkStopa) VALUES ('19990104 00:00:00', 11.5)",
                 LabelCatalog.MenuItem.QPBROdsetkiKarne, eOperacje.Dodaj));
 
-            DataRow stopa = MsSqlU.ExeComToDataRow("SELECT OkDataOd, OkStopa FROM QPBROdsetkiKarne WHERE OkDataOd = '20240101 00:00:00'");
-            Assert.Equal(new DateTime(2024, 1, 1), (DateTime)stopa["OkDataOd"]);
+            DataRow stopa = MsSqlU.ExeComToDataRow("SELECT OkDataOd, OkStopa FROM QPBROdsetkiKarne WHERE OkDataOd = '19990104 00:00:00'");
+            Assert.Equal(new DateTime(1999, 1, 4), (DateTime)stopa["OkDataOd"]);
             Assert.Equal(11.5m, (decimal)stopa["OkStopa"]);
             Assert.Equal(operacji + 1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROperacje"));
             DataRow wpis = MsSqlU.ExeComToDataRow("SELECT TOP 1 * FROM QPBROperacje ORDER BY OpId DESC");

@@ -34,9 +34,11 @@ namespace Pelmeto.Tests
             Port = ((IPEndPoint)wolny.LocalEndpoint).Port;
             wolny.Stop();
             string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Serwer).Assembly.Location), "..", "SqlServer", "SqlServerStandIn.exe"));
+            // --seed: the outside databases (the clients' FK, the sales program, Płatnik) of stubs/SqlServer/seed.
+            string seed = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Serwer).Assembly.Location), "..", "..", "stubs", "SqlServer", "seed"));
             proces = Process.Start(new ProcessStartInfo("sh", "-c 'exec mono \"" + exe + "\" " + Port + " \"" + Path.Combine(Katalog, "sql") + "\" " + Haslo +
-                " > \"" + Path.Combine(Katalog, "sql.log") + "\" 2>&1'") { UseShellExecute = false });
-            for (int i = 0; i < 100; i++)
+                " --seed \"" + seed + "\" > \"" + Path.Combine(Katalog, "sql.log") + "\" 2>&1'") { UseShellExecute = false });
+            for (int i = 0; i < 600; i++)
             {
                 try { using (TcpClient c = new TcpClient("127.0.0.1", Port)) break; }
                 catch (SocketException) { Thread.Sleep(100); }
@@ -46,6 +48,23 @@ namespace Pelmeto.Tests
             SaverConfigU.ReadStartArgs(new[] { Path.Combine(Katalog, "Pelmeto.config.xml") });
             UstawPolaczenie("Biuro", Haslo);
             Assert.True(Baza.CreateDatabase());
+        }
+
+        /// <summary>The settings file pointing at a database of the test's own, made by Baza.CreateDatabase()
+        /// the first time, so that what the test replaces does not reach the other tests.</summary>
+        public void WlasnaBaza(string baza)
+        {
+            UstawPolaczenie(baza, Haslo);
+            if (!File.Exists(Path.Combine(Katalog, "sql", baza + ".mdf"))) Assert.True(Baza.CreateDatabase());
+        }
+
+        /// <summary>The staff member 1 logged in (as WiadomosciTest makes him, with his mail settings):
+        /// logs and notices name the logged-in user.</summary>
+        public static void Zaloguj()
+        {
+            glo.IdZalogowany = 1;
+            if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPersonel WHERE PrId = 1") == 0)
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPersonel (PrImie, PrNazwisko, PrMailEmail, PrMailName, PrMailUser, PrMailPass, PrMailSMTP, PrMailPort) VALUES ('Anna', 'Biurowa', 'biuro@example.pl', 'Biuro Anna', 'biuro', " + SzyfrHaslaU.ZaKoduj("tajne").s() + ", '127.0.0.1', 25)"));
         }
 
         public string NazwaSerwera { get { return "127.0.0.1," + Port; } }
@@ -131,10 +150,117 @@ namespace Pelmeto.Tests
             }
         }
 
+        /// <summary>Mono's file dialog (OpenFileDialog) is answered with this file, as a user types it and presses Open.</summary>
+        public static void GdyPlik(string plik)
+        {
+            Type okno = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            lock (dialogi) dialogi[okno] = f =>
+            {
+                object d = okno.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).Text = plik;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d)).PerformClick();
+            };
+        }
+
         /// <summary>A private field of a form (its controls), as the form's own code reaches it.</summary>
         public static T Pole<T>(object forma, string nazwa)
         {
             return (T)forma.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(forma);
+        }
+
+        /// <summary>Clicks a link editor (HyperLinkEdit) as the mouse does: on its link label.</summary>
+        public static void Kliknij(Control link)
+        {
+            LinkLabel etykieta = link.Controls.OfType<LinkLabel>().First();
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(etykieta, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+        }
+    }
+    /// <summary>
+    /// An outside server for one test on a free port of 127.0.0.1, stopped by Dispose: Debian's
+    /// aiosmtpd keeping every mail it receives in a Maildir, or the HTTP stand-in (also the SMS
+    /// gateway) on a copy of stubs/HttpServer/data.
+    /// </summary>
+    public sealed class Proces : IDisposable
+    {
+        public readonly int Port;
+        public readonly string Katalog;
+        readonly Process proces;
+
+        Proces(string katalog, string polecenie)
+        {
+            TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
+            wolny.Start();
+            Port = ((IPEndPoint)wolny.LocalEndpoint).Port;
+            wolny.Stop();
+            Katalog = katalog;
+            proces = Process.Start(new ProcessStartInfo("sh", "-c 'exec " + string.Format(polecenie, Port, Katalog) + " > \"" + Katalog + ".log\" 2>&1'") { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (TcpClient c = new TcpClient("127.0.0.1", Port)) break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+        }
+
+        public static Proces Smtp(string katalog)
+        {
+            return new Proces(Path.Combine(katalog, "smtp-" + Guid.NewGuid().ToString("N")),
+                "/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:{0} -c aiosmtpd.handlers.Mailbox \"{1}\"");
+        }
+
+        public static Proces Http(string katalog)
+        {
+            string bin = Path.GetDirectoryName(typeof(Proces).Assembly.Location);
+            string dane = Path.Combine(katalog, "http-" + Guid.NewGuid().ToString("N"));
+            string wzor = Path.GetFullPath(Path.Combine(bin, "..", "..", "stubs", "HttpServer", "data"));
+            foreach (string plik in Directory.GetFiles(wzor, "*", SearchOption.AllDirectories))
+            {
+                string cel = Path.Combine(dane, plik.Substring(wzor.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(cel));
+                File.Copy(plik, cel);
+            }
+            return new Proces(dane, "mono \"" + Path.GetFullPath(Path.Combine(bin, "..", "HttpServer", "HttpStandIn.exe")) + "\" {0} \"{1}\"");
+        }
+
+        /// <summary>The mails the SMTP server received (waits a while for the expected count).</summary>
+        public string[] Maile(int oczekiwane)
+        {
+            string nowe = Path.Combine(Katalog, "new");
+            for (int i = 0; i < 50 && (!Directory.Exists(nowe) || Directory.GetFiles(nowe).Length < oczekiwane); i++) Thread.Sleep(100);
+            return Directory.Exists(nowe) ? Directory.GetFiles(nowe).Select(p => Odkoduj(File.ReadAllText(p))).ToArray() : new string[0];
+        }
+
+        /// <summary>A mail as its text: the base64 and quoted-printable parts decoded (UTF-8).</summary>
+        static string Odkoduj(string mail)
+        {
+            string[] linie = mail.Replace("\r", "").Split('\n');
+            var wynik = new System.Text.StringBuilder();
+            for (int i = 0; i < linie.Length; i++)
+            {
+                wynik.AppendLine(linie[i]);
+                string kodowanie = linie[i].StartsWith("Content-Transfer-Encoding:", StringComparison.OrdinalIgnoreCase) ? linie[i].Substring(26).Trim().ToLowerInvariant() : "";
+                if (kodowanie != "base64" && kodowanie != "quoted-printable") continue;
+                while (i + 1 < linie.Length && linie[i + 1].Length > 0) i++;
+                var czesc = new System.Text.StringBuilder();
+                while (i + 1 < linie.Length && !linie[i + 1].StartsWith("--")) czesc.Append(kodowanie == "base64" ? linie[++i].Trim() : linie[++i] + "\n");
+                string tekst = czesc.ToString();
+                if (kodowanie == "base64") wynik.AppendLine(System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(tekst)));
+                else
+                {
+                    tekst = tekst.Replace("=\n", "");
+                    var bajty = new List<byte>();
+                    for (int k = 0; k < tekst.Length; k++)
+                        if (tekst[k] == '=' && k + 2 < tekst.Length) { bajty.Add(Convert.ToByte(tekst.Substring(k + 1, 2), 16)); k += 2; }
+                        else bajty.AddRange(System.Text.Encoding.UTF8.GetBytes(tekst[k].ToString()));
+                    wynik.AppendLine(System.Text.Encoding.UTF8.GetString(bajty.ToArray()));
+                }
+            }
+            return wynik.ToString();
+        }
+
+        public void Dispose()
+        {
+            try { proces.Kill(); } catch (InvalidOperationException) { }
         }
     }
 }

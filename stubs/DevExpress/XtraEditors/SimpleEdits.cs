@@ -106,16 +106,37 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler SelectedIndexChanged;
 
+        /// <summary>The item picked last; items may share one value (e.g. all null), so the value
+        /// alone does not tell which of them is selected.</summary>
+        int chosen = -1;
+
         public int SelectedIndex
         {
-            get { return Properties.Items.GetItemIndexByValue(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            get
+            {
+                if (chosen >= 0 && chosen < Properties.Items.Count && DevExpress.XtraEditors.Controls.ValueHelper.SameValue(Properties.Items[chosen].Value, EditValue)) return chosen;
+                return Properties.Items.GetItemIndexByValue(EditValue);
+            }
+            set
+            {
+                int old = chosen;
+                chosen = value;
+                if (!SetEditValue(value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null, true)) { chosen = old; RefreshDisplay(); return; }
+                // The same value under another item: no value change, but the selection moved.
+                RefreshDisplay();
+                OnSelectedIndexMaybeChanged();
+            }
         }
 
         int lastIndex = -1;
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
+            OnSelectedIndexMaybeChanged();
+        }
+
+        void OnSelectedIndexMaybeChanged()
+        {
             int i = SelectedIndex;
             if (i != lastIndex)
             {
@@ -142,7 +163,7 @@ namespace DevExpress.XtraEditors
                 b.Click += (s, e) =>
                 {
                     if (Properties.ReadOnly || !Enabled) return;
-                    SetEditValue(Properties.Items[index].Value, true);
+                    SelectedIndex = index;
                 };
                 b.KeyPress += (s, e) => OnKeyPress(e);
                 buttons.Add(b);

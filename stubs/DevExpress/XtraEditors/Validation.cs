@@ -69,7 +69,8 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
     /// <summary>
     /// Keeps a ValidationRule per control. Validate() runs every rule with the control and its value (EditValue of an
-    /// editor, Text of another control) and shows each failing rule's ErrorText by its control.
+    /// editor, Text of another control) and shows each failing rule's ErrorText by its control. A disabled editor is
+    /// not validated (its user cannot change it); a hidden one only while ValidateHiddenControls is true (the default).
     /// </summary>
     public class DXValidationProvider : Component, ISupportInitialize
     {
@@ -90,6 +91,9 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { icons.SetIconAlignment(control, alignment); }
 
+        [DefaultValue(true)]
+        public bool ValidateHiddenControls { get; set; } = true;
+
         /// <summary>Runs every rule; true when all hold.</summary>
         public bool Validate()
         {
@@ -103,6 +107,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         {
             ValidationRule rule;
             if (control == null || !rules.TryGetValue(control, out rule)) return true;
+            if (!control.Enabled || (!ValidateHiddenControls && !control.Visible)) { icons.SetError(control, "", ErrorType.None); return true; }
             object value = control is BaseEdit ? ((BaseEdit)control).EditValue : control.Text;
             bool valid = rule.Validate(control, value);
             if (valid) icons.SetError(control, "", ErrorType.None);

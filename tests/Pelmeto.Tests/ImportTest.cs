@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using DevExpress.XtraEditors;
+using Pelmeto;
+using Pelmeto.Utils;
+using Xunit;
+
+namespace Pelmeto.Tests
+{
+    /// <summary>Import of taxes from a file with the import template (Import.WczytywaniePlikow, as
+    /// "Wczytaj podatki z pliku" runs it): an .xlsx and a .csv put the values into QPBRWartosc and
+    /// write the import log; a template column beyond the file's columns is reported.</summary>
+    [Collection("Baza")]
+    public class ImportTest
+    {
+        readonly Serwer serwer;
+
+        public ImportTest(Serwer serwer)
+        {
+            this.serwer = serwer;
+            serwer.WlasnaBaza("Import");
+            Assert.True(MsSql.Start());
+            Uzytkownik.Wyczysc();
+            Serwer.Zaloguj();
+            foreach (string symbol in new[] { "IMP-A", "IMP-B" })
+                if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdSymbol = " + symbol.s()) == 0)
+                    Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdNazwa, PdSymbol, VatTax, PdAktywny) VALUES (" + ("Import " + symbol).s() + ", " + symbol.s() + ", 1, 1)"));
+        }
+
+        // The template (the first one, id 1): first row 2, ';' separated, '"' quoted, UTF-8; Typ in
+        // column 1, Symbol in column 2 and VAT due in column kolumnaVat.
+        static void Szablon(int kolumnaVat)
+        {
+            if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRSzablImp WHERE SiId = 1") == 0)
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRSzablImp (Name) VALUES ('Podatki z pliku')"));
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRSzablImp SET ImportType = 1, SiFirstRow = 2, SiSeparator = 0, SiOgranicznik = 1, SiKodowanie = 0 WHERE SiId = 1"));
+            Assert.True(MsSqlU.ExeCom("DELETE FROM QPBRSzablImpItem WHERE SiiIdSzablonu = 1"));
+            Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRSzablImpItem (SiiIdSzablonu, SiiIdPola, SiiCol1) VALUES (1, " + (int)eImpPodatki.Typ + ", 1), (1, "
+                + (int)eImpPodatki.Symbol + ", 2), (1, " + (int)eImpPodatki.Vatz + ", " + kolumnaVat + ")"));
+        }
+
+        // The user chooses the period and the file; the progress window runs the import.
+        static void Importuj(string plik, DateTime od)
+        {
+            Uzytkownik.Gdy<FrmWyborDoPobierPodatkow>(f =>
+            {
+                Uzytkownik.Pole<DateEdit>(f, "dateOkresOd").DateTime = od;
+                Uzytkownik.Pole<DateEdit>(f, "dateOkresDo").DateTime = od.AddMonths(1).AddDays(-1);
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            Uzytkownik.GdyPlik(plik);
+            FrmMain main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            typeof(FrmMain).GetMethod("zbPodatkiFromPlik", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+        }
+
+        static decimal Vat(string symbol, DateTime od)
+        {
+            return (decimal)MsSqlU.ExeComToDataRow("SELECT WrVatz FROM QPBRWartosc w JOIN QPBRPodmioty p ON p.PdId = w.WrIdPodmiotu WHERE w.CompanyType = 0 AND p.PdSymbol = "
+                + symbol.s() + " AND w.WrOkresOd = " + ConvertUtils.d(od))[0];
+        }
+
+        static string Log()
+        {
+            return File.ReadAllText(Path.Combine(LogiU.KatalogDomyslny(), "ImportPodatkowZPliku.txt"));
+        }
+
+        [Fact]
+        public void XlsxICsvWpisujaPodatkiILog()
+        {
+            Szablon(3);
+            string xlsx = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ImportTest).Assembly.Location), "..", "..", "tests", "Pelmeto.Tests", "data", "podatki.xlsx"));
+            Importuj(xlsx, new DateTime(2025, 3, 1));
+            Assert.Equal(1234.5m, Vat("IMP-A", new DateTime(2025, 3, 1)));
+            Assert.Equal(99m, Vat("IMP-B", new DateTime(2025, 3, 1)));
+            Assert.Contains("Wczytano bez błędów wierszy: 2 z 2", Log());
+
+            string csv = Path.Combine(serwer.Katalog, "podatki.csv");
+            File.WriteAllText(csv, "Typ;Symbol;VAT\n\"pd\";\"IMP-A\";\"250\"\npd;BRAK-X;10\n", Encoding.UTF8);
+            Importuj(csv, new DateTime(2025, 4, 1));
+            Assert.Equal(250m, Vat("IMP-A", new DateTime(2025, 4, 1)));
+            Assert.Contains("Nie znaleziono podmiotu o symbolu BRAK-X", Log());
+            Assert.Contains("Wystąpiły błędy podczas wczytywania wierszy: 1 z 2", Log());
+            Assert.Empty(Uzytkownik.Komunikaty);
+        }
+
+        [Fact]
+        public void KolumnaSzablonuPozaPlikiemJestZglaszana()
+        {
+            Szablon(5);
+            string csv = Path.Combine(serwer.Katalog, "krotki.csv");
+            File.WriteAllText(csv, "Typ;Symbol;VAT\npd;IMP-A;1\n", Encoding.UTF8);
+            Importuj(csv, new DateTime(2025, 5, 1));
+            Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Ilość kolumn w pliku jest mniejsza od numeru ostatniej kolumny w szablonie"));
+        }
+    }
+}

@@ -1,0 +1,218 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Pelmeto;
+using Pelmeto.Utils;
+using Xunit;
+
+namespace Pelmeto.Tests
+{
+    /// <summary>Messages (J11-J14): a template with markers, messages prepared from it for chosen
+    /// clients, sending them by e-mail (aiosmtpd) and by SMS (the HTTP stand-in as the gateway) and
+    /// the refresh of the SMS status; a message without a recipient is not sent.</summary>
+    [Collection("Baza")]
+    public class WiadomosciTest
+    {
+        readonly Serwer serwer;
+
+        public WiadomosciTest(Serwer serwer)
+        {
+            this.serwer = serwer;
+            serwer.UstawPolaczenie("Biuro", Serwer.Haslo);
+            Assert.True(MsSql.Start());
+            Uzytkownik.Wyczysc();
+            glo.IdZalogowany = 1;
+            // The e-mail footer names the program by Assembly.GetEntryAssembly(), which xunit's test
+            // AppDomain lacks: a console program run once in this domain becomes its entry assembly.
+            if (Assembly.GetEntryAssembly() == null)
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Path.GetDirectoryName(typeof(Proces).Assembly.Location), "..", "HttpServer", "HttpStandIn.exe"));
+            if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPersonel WHERE PrId = 1") == 0)
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPersonel (PrImie, PrNazwisko) VALUES ('Anna', 'Biurowa')"));
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailEmail = 'biuro@example.pl', PrMailName = 'Biuro Anna', PrMailUser = 'biuro', PrMailPass = "
+                + SzyfrHaslaU.ZaKoduj("tajne").s() + ", PrMailSMTP = '127.0.0.1', PrMailPort = 25, PrMailSsl = 0 WHERE PrId = 1"));
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsLicNazwa = 'Biuro Rachunkowe Test', UsLicMiejsc = 'Lublin', UsMailPowrot = 'kopia@example.pl' WHERE UsId = 1"));
+        }
+
+        static int Klient(string nazwa, string email, string telefon)
+        {
+            Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdNazwa, Nip, PdEmail1, MobilePhone1, PdAktywny) VALUES (" + nazwa.s() + ", '7120000001', " + email.s() + ", " + telefon.s() + ", 1)"));
+            return MsSqlU.ExeComToInt("SELECT MAX(PdId) FROM QPBRPodmioty");
+        }
+
+        // The template dialog as the user fills it: name, subject, type and a text with the markers
+        // chosen from the "Podmiot" menu by caption.
+        static void Szablon(string nazwa, int typWiad, bool html, params string[] znaczniki)
+        {
+            Uzytkownik.Gdy<FrmAddSzablon>(f =>
+            {
+                Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypWiad").SelectedIndex = typWiad;
+                Uzytkownik.Pole<TextEdit>(f, "txtNazwa").Text = nazwa;
+                Uzytkownik.Pole<MemoEdit>(f, "txtTemat").Text = "Rozliczenie";
+                Uzytkownik.Pole<CheckEdit>(f, "checkIsHtml").Checked = html;
+                UsDevEditorRtfBr tresc = Uzytkownik.Pole<UsDevEditorRtfBr>(f, "txtTresc");
+                tresc.rtf.Text = "Dzień dobry, ";
+                BarSubItem menu = Uzytkownik.Pole<BarSubItem>(f, "bmnuPodmiot");
+                foreach (string z in znaczniki)
+                {
+                    tresc.rtf.SelectionStart = tresc.rtf.TextLength;
+                    BarItem item = menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).First(i => i.Caption.EndsWith(" : " + z));
+                    typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { null });
+                }
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new FrmAddSzablon(eAction.Dodaj, 0).ShowDialog());
+        }
+
+        // Step 2 of the wizard: messages from the template for the chosen clients.
+        static int[] Przygotuj(string szablon, params int[] klienci)
+        {
+            FrmWiadomoscNowa frm = new FrmWiadomoscNowa(klienci.Select(k => new Podmiot(k)).ToArray(), DateTime.Today, DateTime.Today);
+            Uzytkownik.Gdy<FrmWiadomoscNowa>(f =>
+            {
+                ComboBoxEdit combo = Uzytkownik.Pole<ComboBoxEdit>(f, "comboSzablon");
+                combo.SelectedIndex = combo.Properties.Items.IndexOf(szablon);
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, frm.ShowDialog());
+            return frm.tabIdWiadPrzyg;
+        }
+
+        static int Wyslane(string warunek)
+        {
+            return MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRWiadomosci WHERE WiDataWysl IS NOT NULL AND " + warunek);
+        }
+
+        [Fact]
+        public void SzablonZZnacznikamiDajeDwaMaileZeStopka()
+        {
+            using (Proces smtp = Proces.Smtp(serwer.Katalog))
+            {
+                MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailPort = " + smtp.Port + " WHERE PrId = 1");
+                int a = Klient("Alfa Sp. z o.o.", "alfa@example.pl", ""), b = Klient("Beta S.A.", "beta@example.pl", "");
+                Szablon("Przypomnienie e-mail", 0, true, "PdNazwa", "NIP");
+                int[] id = Przygotuj("Przypomnienie e-mail", a, b);
+                Assert.Equal(2, id.Length);
+
+                new FrmWiadomoscWysylanie(id, 0, 2, "").ShowDialog();
+
+                string[] maile = smtp.Maile(2);
+                Assert.Equal(2, maile.Length);
+                Assert.Contains(maile, m => m.Contains("Alfa Sp. z o.o.") && m.Contains("7120000001") && m.Contains("alfa@example.pl"));
+                Assert.Contains(maile, m => m.Contains("Beta S.A.") && m.Contains("beta@example.pl"));
+                Assert.All(maile, m => Assert.Contains("Content-Type: text/html", m));
+                Assert.All(maile, m => Assert.Contains("Licencja nr 100000 (testowa) dla: Biuro Rachunkowe Test", m));
+
+                // The sent-messages view (e-mails, sent today by anyone).
+                GridPodstawowy grid = new GridPodstawowy();
+                Assert.True(Tab.WiadomosciWyslaneToGrid(grid, eTabl.WiadomosciWyslane, false, false, efTypWiad.Email, 0, 0, DateTime.Today, DateTime.Today));
+                DataTable widok = (DataTable)grid.DataSource;
+                Assert.Equal(new[] { "Alfa Sp. z o.o.", "Beta S.A." }, widok.Rows.Cast<DataRow>()
+                    .Where(r => r["Odbiorca"].ToString() == "alfa@example.pl" || r["Odbiorca"].ToString() == "beta@example.pl")
+                    .Select(r => r["Nazwa podmiotu"].ToString()).OrderBy(n => n).ToArray());
+                Assert.Empty(Uzytkownik.Komunikaty);
+            }
+        }
+
+        [Fact]
+        public void WiadomoscBezAdresuNieJestWysylana()
+        {
+            using (Proces smtp = Proces.Smtp(serwer.Katalog))
+            {
+                MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailPort = " + smtp.Port + " WHERE PrId = 1");
+                int c = Klient("Gamma bez adresu", "", "");
+                Szablon("Bez adresu", 0, false, "PdNazwa");
+                int[] id = Przygotuj("Bez adresu", c);
+
+                new FrmWiadomoscWysylanie(id, 0, 1, "").ShowDialog();
+
+                Assert.Empty(smtp.Maile(0));
+                Assert.Equal(1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRWiadomosci WHERE WiDataWysl IS NULL AND WiId = " + id[0]));
+                Assert.Contains("Brak adresu odbiorcy", File.ReadAllText(Path.Combine(LogiU.KatalogDomyslny(), "WysylanieWiadomosci.txt")));
+            }
+        }
+
+        [Fact]
+        public void SmsPrzezBramkeIAktualizacjaStatusu()
+        {
+            using (Proces http = Proces.Http(serwer.Katalog))
+            {
+                MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsSmsAdres = 'http://127.0.0.1:" + http.Port + "/sms.do', UsSmsLogin = 'biuro', UsSmsHaslo = "
+                    + SzyfrHaslaU.ZaKoduj("bramka").s() + ", UsSmsOperator = " + (int)SmsU.OperatorSms.SMSAPI + " WHERE UsId = 1");
+                int d = Klient("Delta SMS", "", "600100200");
+                Szablon("Przypomnienie SMS", 1, false, "PdNazwa");
+                int[] id = Przygotuj("Przypomnienie SMS", d);
+
+                new FrmWiadomoscWysylanie(id, 1, 0, "").ShowDialog();
+
+                string sms = File.ReadAllText(Directory.GetFiles(Path.Combine(http.Katalog, "sms")).Single());
+                Assert.Contains("do: 48600100200", sms);
+                Assert.Contains("Delta SMS", sms);
+                string warunek = "WiEmailOdbiorcy = '600100200' AND WiSmsStatus = ";
+                Assert.Equal(1, Wyslane(warunek + SmsU.StatusWKolejce));
+
+                Thread.Sleep(10500);
+                Wiadomosci.AktualizujStatusSms();
+                Assert.Equal(1, Wyslane(warunek + "2"));
+                Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Zaktualizowano status 1 wiadomości SMS"));
+            }
+        }
+            // The main window's own code on a window that is never shown (its fields stay empty): the
+        // 60-second notice poll and the vendor notice check.
+        static void Okno(string metoda, params object[] argumenty)
+        {
+            FrmMain okno = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            GC.SuppressFinalize(okno);
+            typeof(FrmMain).GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, argumenty);
+        }
+
+        [Fact]
+        public void KomunikatDocieraDoInnegoUzytkownika()
+        {
+            Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPersonel (PrImie, PrNazwisko) VALUES ('Jan', 'Drugi')"));
+            int drugi = MsSqlU.ExeComToInt("SELECT MAX(PrId) FROM QPBRPersonel");
+            Uzytkownik.Gdy<FrmAddKomunikat>(f =>
+            {
+                Uzytkownik.Pole<TextEdit>(f, "txtTemat").Text = "Zebranie o 15";
+                Uzytkownik.Pole<UsDevEditorRtfBr>(f, "txtTresc").rtf.Text = "Sala konferencyjna";
+                Uzytkownik.Pole<CheckedComboBoxEdit>(f, "comboOdbiorcy").EditValue = drugi.ToString();
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new FrmAddKomunikat().ShowDialog());
+            Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Komunikat został wysłany"));
+
+            // The other user's poll shows it; marked as read, it is not shown again.
+            glo.IdZalogowany = drugi;
+            var pokazane = new System.Collections.Generic.List<string>();
+            Uzytkownik.Gdy<FrmAddKomunikat>(f =>
+            {
+                pokazane.Add(Uzytkownik.Pole<TextEdit>(f, "txtTemat").Text + " / " + Uzytkownik.Pole<LookUpEdit>(f, "lookProgram").Text);
+                Uzytkownik.Pole<CheckEdit>(f, "checkPrzeczytano").Checked = true;
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            Okno("timerKomunikaty_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
+            Okno("timerKomunikaty_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
+            Assert.Equal(new[] { "Zebranie o 15 / " + MsSqlU.ExeComToString("SELECT PrNazwisko + ' ' + PrImie FROM QPBRPersonel WHERE PrId = 1") }, pokazane);
+
+            // The vendor's notices (HTTP stand-in as messages.example) arrive for the user too.
+            using (Proces http = Proces.Http(serwer.Katalog))
+            {
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", http.Port);
+                try { Okno("SprawdzKomunikatyPelmeto"); }
+                finally { WebRequest.DefaultWebProxy = proxy; }
+            }
+            pokazane.Clear();
+            Okno("timerKomunikaty_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
+            Assert.Equal(3, pokazane.Count);
+            Assert.Contains("Nowa wersja programu / Pelmeto.pl", pokazane);
+        }
+    }
+}
