@@ -470,20 +470,7 @@ namespace Pelmeto
             try
             {
                 DataTable dt = MsSqlU.ExeComToDataTable("SELECT " + t.it.id + " AS 'Id', " + t.it.nazwa + " AS 'Nazwa' FROM " + t.ena.tab_instytucje + " ORDER BY " + t.it.nazwa);
-                DataRow wiersz = dt.NewRow();
-                wiersz["Id"] = 0;
-                wiersz["Nazwa"] = ConstU.NieWybrCombo;
-                dt.Rows.InsertAt(wiersz, 0);
-                look.Properties.DataSource = null;
-                look.Properties.Columns.Clear();
-                look.Properties.DataSource = dt;
-                look.Properties.DisplayMember = "Nazwa";
-                look.Properties.ValueMember = "Id";
-                look.Properties.Columns.Add(new LookUpColumnInfo("Nazwa", 0));
-                int k = 0;
-                if (editValue != null) int.TryParse(editValue.ToString(), out k);
-                look.EditValue = k;
-                if (look.ItemIndex < 0) look.ItemIndex = 0;
+                DevU.TableToLookUp(dt, look, ConstU.NieWybrCombo, editValue);
                 look.Visible = true;
                 return true;
             }
