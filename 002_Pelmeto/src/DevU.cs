@@ -11,7 +11,8 @@ namespace Pelmeto.Utils
     {
         /// <summary>
         /// Podpina tabelę (kolumny Id i Nazwa) do listy wyboru; niepusty zerowyWiersz dodaje na
-        /// początku wiersz o Id 0. Wybiera wiersz o Id = editValue, a gdy takiego nie ma, pierwszy.
+        /// początku wiersz o Id 0. Wybiera wiersz o Id = editValue, a gdy takiego nie ma, pierwszy,
+        /// i pokazuje listę (filtry okna głównego są przed wypełnieniem ukryte).
         /// </summary>
         public static void TableToLookUp(DataTable dt, LookUpEdit look, string zerowyWiersz, object editValue)
         {
@@ -34,6 +35,7 @@ namespace Pelmeto.Utils
 
             look.EditValue = k;
             if (look.ItemIndex < 0) look.ItemIndex = 0;
+            look.Visible = true;
         }
     }
 }

@@ -213,6 +213,7 @@ namespace Pelmeto.Utils
             {
                 try
                 {
+                    table.Clear();
                     using (SqlDataAdapter da = new SqlDataAdapter(command, connect))
                         da.Fill(table);
                     return true;

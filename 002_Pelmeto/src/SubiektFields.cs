@@ -6,7 +6,7 @@ namespace Pelmeto.Utils
     public class SubiektFields
     {
         /// <summary>Tabele</summary>
-        public enum na { dok_NaglowekHandlowy, dok_ObrotHandlowy, pd_WspolnikRodzaj }
+        public enum na { dok_NaglowekHandlowy, dok_ObrotHandlowy, pd_WspolnikRodzaj, tw__Towar }
         /// <summary>Pozycje dokumentów</summary>
         public enum ob { ob_DokId, ob_StanId, ob_KodTw, ob_TowarNazwa, ob_TowarJm, ob_IloscPoMagJm, ob_Wartosc }
         /// <summary>Towary</summary>

@@ -230,7 +230,7 @@ namespace Pelmeto
                         com = "SELECT " + (typS == eTypSubiekta.SubiektGT ? "ob_DokHanId" : "ob_DokId") + " AS 'dokId', " + SubiektFields.tw.tw_Symbol + " AS '" + SubiektFields.Get(SubiektFields.tw.tw_Symbol) + "', "
                             + SubiektFields.ob.ob_KodTw + " AS '" + SubiektFields.Get(SubiektFields.ob.ob_KodTw) + "', " + SubiektFields.ob.ob_TowarNazwa + " AS '" + SubiektFields.Get(SubiektFields.ob.ob_TowarNazwa) + "', " + SubiektFields.ob.ob_TowarJm + " AS '" + SubiektFields.Get(SubiektFields.ob.ob_TowarJm) + "', "
                             + SubiektFields.ob.ob_IloscPoMagJm + " AS '" + SubiektFields.Get(SubiektFields.ob.ob_IloscPoMagJm) + "', " + SubiektFields.ob.ob_Wartosc + " AS '" + SubiektFields.Get(SubiektFields.ob.ob_Wartosc) + "'"
-                            + (typS == eTypSubiekta.SubiektGT ? " FROM " + SubiektFields.na.dok_NaglowekHandlowy + ", " + SubiektFields.na.dok_ObrotHandlowy
+                            + (typS == eTypSubiekta.SubiektGT ? " FROM " + SubiektFields.na.dok_ObrotHandlowy + ", " + SubiektFields.na.tw__Towar
                             + " WHERE " + SubiektFields.ob.ob_DokId + " IN " + ids : " FROM dok_Obroty, tw__Ewid WHERE ob_DokId IN " + ids) + " AND " + SubiektFields.tw.tw_Id
                             + " = " + SubiektFields.ob.ob_StanId;
                         // The table name "Poz" and the relation name are what the grid uses to

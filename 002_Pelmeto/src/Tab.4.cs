@@ -348,50 +348,41 @@ namespace Pelmeto
         }
 
         /// <summary>
-        /// The ZUS contributions of one partner by month, from the stored settlements of the
-        /// period, under the column names of the ZUS RCA report (eZusRca): the social
-        /// contributions (51, with 53 and 54), health (52) and the total. The rows are what
+        /// The ZUS contributions of one partner by month of the period, read from Płatnik (its
+        /// newest DRA declaration of the month, DaneFromFK.WartosciFromPlatnik), under the column
+        /// names of the ZUS RCA report (eZusRca): the social contributions (51, with 53 and 54),
+        /// health (52) and the total. Months without a declaration are left out. The rows are what
         /// RepWsZus prints ("Okres" plus the eZusRca columns).
         /// </summary>
         public static bool ZusWsPlatnikToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout, DataRow wspolnik, DateTime okresOd, DateTime okresDo)
         {
             if (saveLayout) SaveGridLayout(tabl, grid.MainView as GridView);
             object idWsp = wspolnik.Table.Columns.Contains("Id") ? wspolnik["Id"] : wspolnik[0];
-            string com = "SELECT * FROM " + t.ena.WspolnicyRozliczenia + " WHERE " + t.wr.IdPodmOrazCit2 + " = " + Convert.ToInt32(idWsp)
-                + " AND " + t.wr.PzTypPodatnika + " = 1 AND " + Okres(t.wr.Okres_od, t.wr.Okres_do, okresOd, okresDo) + " ORDER BY " + t.wr.Okres_od;
-            DataTable zrodlo = MsSqlU.ExeComToDataTable(com);
-            if (zrodlo == null) return false;
             DataTable tab = new DataTable(eTbl.OplatyZus.ToString());
             tab.Columns.Add("Id", typeof(int));
             tab.Columns.Add("Okres", typeof(string));
             for (eZusRca i = 0; i <= eZusRca._Max; ++i)
                 tab.Columns.Add(EnumLabels.Get(i), typeof(decimal));
-            foreach (DataRow r in zrodlo.Rows)
+            string brak = string.Empty;
+            for (DateTime m = new DateTime(okresOd.Year, okresOd.Month, 1); m <= okresDo; m = m.AddMonths(1))
             {
+                PlatnikWyniki w = DaneFromFK.WartosciFromPlatnik(Convert.ToInt32(idWsp).ToString(), eTypPodmiotu.Wspolnik, m, m.AddMonths(1).AddDays(-1));
+                if (!w.ok) { brak = w.msg; continue; }
                 DataRow n = tab.NewRow();
-                n["Id"] = r[t.wr.Id.ToString()];
-                n["Okres"] = ((DateTime)r[t.wr.Okres_od.ToString()]).ToString("MM-yyyy");
-                decimal spoleczne = Kwota(r, t.wr.KwotaZus) + Kwota(r, t.wr.KwotaZus53) + Kwota(r, t.wr.KwotaZus54);
-                decimal zdrowotne = Kwota(r, t.wr.KwotaZus52);
-                n[EnumLabels.Get(eZusRca.Zusc6)] = spoleczne;
-                n[EnumLabels.Get(eZusRca.Zusc8)] = zdrowotne;
-                n[EnumLabels.Get(eZusRca.Zusc9)] = spoleczne + zdrowotne;
+                n["Id"] = tab.Rows.Count + 1;
+                n["Okres"] = m.ToString("MM-yyyy");
+                n[EnumLabels.Get(eZusRca.Zusc6)] = w.tabWart[4] + w.tabWart[6] + w.tabWart[7];
+                n[EnumLabels.Get(eZusRca.Zusc8)] = w.tabWart[5];
+                n[EnumLabels.Get(eZusRca.Zusc9)] = w.tabWart[9];
                 tab.Rows.Add(n);
             }
-            grid.DataSource = null;
-            (grid.MainView as GridView).Columns.Clear();
-            grid.DataSource = tab;
+            if (tab.Rows.Count == 0 && brak.Length > 0) MsgU.UwagaStandart(brak);
+            Pokaz(grid, tab, true);
             GridView view = grid.MainView as GridView;
             view.BestFitColumns();
             if (restoreLayout) RestoreGridLayout(tabl, view);
             Ukryj(view, "Id");
             return true;
-        }
-
-        private static decimal Kwota(DataRow r, NazwaBazy kolumna)
-        {
-            object o = r.Table.Columns.Contains(kolumna.ToString()) ? r[kolumna.ToString()] : null;
-            return o is decimal ? (decimal)o : 0;
         }
 
         public static bool KomunikatyToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout, int idPracownika, DateTime okresOd, DateTime okresDo)

@@ -33,9 +33,12 @@ namespace Pelmeto
             int bytesRead = memoryStream.Read(blob, 0, (int)memoryStream.Length);
             string base64 = System.Convert.ToBase64String(blob);
 
-            // The layout is only written with UPDATE, so a row for this user and view must already
-            // exist; with no matching row nothing is stored. The view key is the enum cast to
-            // byte.
+            // The UPDATE needs the row of this user and view: it is made the first time the view's
+            // layout is saved. The view key is the enum cast to byte.
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM QPBRPamietanie WHERE PaIdPersonel = @u AND PaIdWidoku = @w", MsSqlU.Connect);
+            cmd.Parameters.AddWithValue("@u", AppGlobals.IdZalogowany);
+            cmd.Parameters.AddWithValue("@w", (byte)tabl);
+            if ((int)cmd.ExecuteScalar() == 0) { cmd.CommandText = "INSERT INTO QPBRPamietanie (PaIdPersonel, PaIdWidoku) VALUES (@u, @w)"; cmd.ExecuteNonQuery(); }
             string str = "UPDATE " + LabelCatalog.MenuItem.QPBRPamietanie + " SET " + LabelCatalog.UserLayout.PaGrid1 + " = '" + base64 +
                 "' WHERE " + LabelCatalog.UserLayout.PaIdPersonel + " = " + AppGlobals.IdZalogowany +
                 " AND " + LabelCatalog.UserLayout.PaIdWidoku + " = " + (byte)tabl;

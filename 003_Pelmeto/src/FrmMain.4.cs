@@ -351,8 +351,9 @@ namespace Pelmeto
                 if ((bool)dr[t.us.UsFIzycznaLubPrawna.ToString()])
                 {
 
-                    // When the flag is true, only UsPeselOrNip is required; otherwise first name
-                    // and last name are required, and UsNazwa too unless UsPraCudzoz is set.
+                    // These are the Płatnik connection of FrmStart (t.cs): the Access mode needs
+                    // only the file path; the SQL mode needs the server and the database, and the
+                    // login too unless Windows authentication is set.
                     if (dr[t.us.UsPeselOrNip.ToString()].ToString().Trim().Length == 0)
                         b = true;
                 }
@@ -364,7 +365,7 @@ namespace Pelmeto
                         b = true;
                     if (!((bool)dr[t.us.UsPraCudzoz.ToString()]))
                     {
-                        if (dr[t.us.UsNazwa.ToString()].ToString().Trim().Length == 0)
+                        if (dr[t.us.Platnik_LoginMS.ToString()].ToString().Trim().Length == 0)
                             b = true;
                     }
                 }

@@ -532,7 +532,7 @@ namespace Pelmeto
                             }
                         }
                         break;
-                    case eTabl.Rozrachunki:
+                    case eTabl.DokumentyDostarczone:
                     case eTabl.WartIndyw:
                     case eTabl.UwagiDok:
                         {

@@ -478,7 +478,7 @@ namespace Pelmeto
           {
              switch (FlTabl)
              {
-                case eTabl.UwagiDok:
+                case eTabl.Podmioty:
                    if (e.Column.FieldName == "colWspolnicy")
                    {
                       if (MatmaU.TestBit(glo.TabUprawn[2], 0) == 1)

@@ -18,7 +18,7 @@ namespace Pelmeto
     /// - eAction.PobWart: fetches their taxes from the bookkeeping databases and their ZUS
     ///   contributions from Płatnik into the settlements of the period;
     /// - eAction.WpisWartZb: copies each one's latest earlier settlement into the period;
-    /// - (Podmiot[], od, do) and (idDokumentu): prepares one message for each of them from the
+    /// - (Podmiot[], od, do) and (idSzablonu): prepares one message for each of them from the
     ///   chosen template, filling its markers; the new messages are tabIdWiadPrzyg, of which
     ///   IloscSms are SMS and IloscEmail e-mails.
     /// </summary>
@@ -63,24 +63,21 @@ namespace Pelmeto
         }
 
         /// <summary>
-        /// A message about a delivered document: its client is the one chosen. A document whose
-        /// client cannot be found closes the window at once (the caller checks IsDisposed).
+        /// New messages from the template focused in the templates view: it is the one chosen, the
+        /// clients are picked in the window. A template that cannot be found closes the window at
+        /// once (the caller checks IsDisposed).
         /// </summary>
-        public FrmWiadomoscNowa(string idDokumentu)
+        public FrmWiadomoscNowa(string idSzablonu)
             : this(new Podmiot[0], DateTime.Today, DateTime.Today)
         {
-            SqlCommand cmd = new SqlCommand("SELECT " + t.dd.idPodm + ", " + t.dd.okresOd + ", " + t.dd.okresDo + " FROM " + t.ena.DokDost + " WHERE " + t.dd.idDp + " = @id", MsSqlU.Connect);
-            cmd.Parameters.AddWithValue("@id", int.Parse(idDokumentu));
-            DataTable dok = Tabela(cmd);
-            if (dok.Rows.Count == 0)
+            DataRow[] szablon = szablony.Select(Sz.IdSzablonu + " = " + int.Parse(idSzablonu));
+            if (szablon.Length == 0)
             {
-                MsgU.UwagaStandart("Nie znaleziono dokumentu");
+                MsgU.UwagaStandart("Nie znaleziono szablonu");
                 Dispose();
                 return;
             }
-            if (dok.Rows[0][1] is DateTime) dateCelOkresOd.DateTime = (DateTime)dok.Rows[0][1];
-            if (dok.Rows[0][2] is DateTime) dateCelOkresDo.DateTime = (DateTime)dok.Rows[0][2];
-            Wybierz((int)dok.Rows[0][0], eTypPodmiotu.Podmiot);
+            comboSzablon.SelectedIndex = szablony.Rows.IndexOf(szablon[0]);
         }
 
         protected override string Sprawdz()

@@ -113,7 +113,7 @@ namespace Pelmeto
                     cmd.Parameters.AddWithValue("@pod", rPod[t.pd.PdId.ToString()]);
                     cmd.Parameters.AddWithValue("@potw", Convert.ToBoolean(rSzab[Sz.IsPotwierdzenieOdczytuWiad.ToString()]));
                     cmd.Parameters.AddWithValue("@tresc", wTresc);
-                    cmd.Parameters.AddWithValue("@podtyp", (int)eTypSzab.Rozrachunki);
+                    cmd.Parameters.AddWithValue("@podtyp", (int)eTypPodmiotu.Podmiot);
                     cmd.Parameters.AddWithValue("@typ", (int)typWiad);
                     cmd.Parameters.AddWithValue("@html", Convert.ToBoolean(rSzab[Sz.IsHtml.ToString()]));
                     cmd.ExecuteNonQuery();

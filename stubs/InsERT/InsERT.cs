@@ -60,7 +60,17 @@ namespace InsERT
             using (SqlTransaction tr = baza.BeginTransaction())
             {
                 int idDok = Convert.ToInt32(Skalar("SELECT ISNULL(MAX(dok_Id), 0) + 1 FROM dok_NaglowekHandlowy", null, tr));
-                int nr = Convert.ToInt32(Skalar("SELECT COUNT(*) + 1 FROM dok_NaglowekHandlowy WHERE dok_Typ = 2 AND dok_DataWyst >= @p", new DateTime(dzis.Year, 1, 1), tr));
+                // The next number after the highest of the year's invoices (FS n/yyyy).
+                int nr = 1;
+                SqlCommand numery = new SqlCommand("SELECT dok_NrPelny FROM dok_NaglowekHandlowy WHERE dok_Typ = 2 AND dok_DataWyst >= @p", baza, tr);
+                numery.Parameters.AddWithValue("@p", new DateTime(dzis.Year, 1, 1));
+                using (SqlDataReader r = numery.ExecuteReader())
+                    while (r.Read())
+                    {
+                        int n;
+                        string s = r.GetString(0);
+                        if (s.StartsWith("FS ") && s.IndexOf('/') > 3 && int.TryParse(s.Substring(3, s.IndexOf('/') - 3), out n) && n >= nr) nr = n + 1;
+                    }
                 string numer = "FS " + nr + "/" + dzis.Year;
                 decimal netto = 0;
                 foreach (PozycjaDokumentu p in pozycje) netto += Math.Round(p.Ilosc * p.CenaNetto, 2);
@@ -75,8 +85,8 @@ namespace InsERT
                 cmd.ExecuteNonQuery();
                 foreach (PozycjaDokumentu p in pozycje)
                 {
-                    cmd = new SqlCommand("INSERT INTO dok_ObrotHandlowy(ob_DokHanId, ob_StanId, ob_TowarNazwa, ob_TowarJm, ob_IloscPoMagJm, ob_Wartosc)"
-                        + " VALUES(@dok, @tw, @nazwa, @jm, @ilosc, @wartosc)", baza, tr);
+                    cmd = new SqlCommand("INSERT INTO dok_ObrotHandlowy(ob_DokHanId, ob_DokId, ob_StanId, ob_TowarNazwa, ob_TowarJm, ob_IloscPoMagJm, ob_Wartosc)"
+                        + " VALUES(@dok, @dok, @tw, @nazwa, @jm, @ilosc, @wartosc)", baza, tr);
                     cmd.Parameters.AddWithValue("@dok", idDok);
                     cmd.Parameters.AddWithValue("@tw", p.IdTowaru);
                     cmd.Parameters.AddWithValue("@nazwa", p.Nazwa);

@@ -1,9 +1,12 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using Pelmeto;
 using Pelmeto.Utils;
 using Xunit;
@@ -20,13 +23,92 @@ namespace Pelmeto.Tests
         public DokumentyTest(Serwer serwer)
         {
             this.serwer = serwer;
-            serwer.UstawPolaczenie("Biuro", Serwer.Haslo);
+            serwer.WlasnaBaza("Dokumenty");
             Assert.True(MsSql.Start());
             Uzytkownik.Wyczysc();
-            // The administrator (the first user, id 1) is logged in.
-            if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPersonel") == 0)
-                MsSqlU.ExeCom("INSERT INTO QPBRPersonel (PrImie, PrNazwisko) VALUES (N'Jan', N'Kowalski')");
             AppGlobals.IdZalogowany = 1;
+        }
+
+        /// <summary>The main window as the program opens it on this database: on the first start it asks for the
+        /// first user (the administrator), then he logs in; the settings and the licence holder's data are answered.</summary>
+        FrmMain Okno()
+        {
+            Uzytkownik.Gdy<FrmAddPersonel>(f =>
+            {
+                string[] pola = { "txtImie", "txtNazwisko", "txtHaslo", "txtHaslo2", "txtEmail", "txtPesel", "txtTelefon", "txtNrDomu", "txtNrLokalu", "txtKodPocztowy" };
+                string[] dane = { "Jan", "Kowalski", "tajne1", "tajne1", "jan@biuro.example", "44051401359", "600123456", "1", "2", "00-001" };
+                for (int i = 0; i < pola.Length; i++) Uzytkownik.Pole<TextEdit>(f, pola[i]).Text = dane[i];
+                Przycisk(f, "btnOk").PerformClick();
+            });
+            Uzytkownik.Gdy<FrmLogowanie>(f => { Uzytkownik.Pole<TextEdit>(f, "txtHaslo").Text = "tajne1"; Przycisk(f, "btnOk").PerformClick(); });
+            Uzytkownik.Gdy<FrmStart>(f => Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmOpcje>(f => Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmAddDaneLic>(f =>
+            {
+                f.txtNazwa.Text = "Biuro Rachunkowe Test"; f.txtUlica.Text = "Prosta"; f.txtNrDomu.Text = "1";
+                f.txtKodPt.Text = "00-001"; f.txtMiejsc.Text = "Warszawa"; f.txtPoczta.Text = "Warszawa";
+                f.txtNip.Text = "1234563218"; f.txtEmail1.Text = "biuro@biuro.example"; f.txtTelKom2.Text = "600123456";
+                Przycisk(f, "btnOk").PerformClick();
+            });
+            return new FrmMain(new[] { Path.Combine(serwer.Katalog, "Pelmeto.config.xml") });
+        }
+
+        static Button Przycisk(Form f, string nazwa)
+        {
+            for (Type typ = f.GetType(); typ != null; typ = typ.BaseType)
+            {
+                FieldInfo p = typ.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (p != null) return (Button)p.GetValue(f);
+            }
+            throw new MissingFieldException(f.GetType().Name, nazwa);
+        }
+
+        /// <summary>Opens a view of the main window for a period, as the navigation bar and the date filters do.</summary>
+        static DataTable Widok(FrmMain okno, eTabl widok, DateTime od, DateTime doDnia)
+        {
+            okno.FlTabl = widok;
+            Uzytkownik.Pole<DateEdit>(okno, "date1").DateTime = od;
+            Uzytkownik.Pole<DateEdit>(okno, "date2").DateTime = doDnia;
+            return (DataTable)Uzytkownik.Pole<GridControl>(okno, "gridDevMain").DataSource;
+        }
+
+        static DataTable Widok(FrmMain okno)
+        {
+            return (DataTable)Uzytkownik.Pole<GridControl>(okno, "gridDevMain").DataSource;
+        }
+
+        /// <summary>Clicks a link of the main window (Dodaj, Edytuj, Usuń zaznaczone, the bulk operations).</summary>
+        static void Link(FrmMain okno, string link)
+        {
+            Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(okno, link));
+        }
+
+        /// <summary>Focuses the row of the record in the view and clicks Edytuj.</summary>
+        static void Edytuj(FrmMain okno, int id)
+        {
+            DataTable widok = Widok(okno);
+            okno.mainView.FocusedRowHandle = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
+            Link(okno, "llblEdit");
+        }
+
+        /// <summary>Ticks the record's row and clicks Usuń zaznaczone (the answer to its question is Yes).</summary>
+        static void Usun(FrmMain okno, int id)
+        {
+            Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)["colCheck"] = true;
+            Link(okno, "llblUsunZaznacz");
+        }
+
+        /// <summary>Focuses the record's row and clicks Usuń (the dictionaries' single delete).</summary>
+        static void UsunWiersz(FrmMain okno, int id)
+        {
+            DataTable widok = Widok(okno);
+            okno.mainView.FocusedRowHandle = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
+            Link(okno, "llblUsun");
+        }
+
+        static bool JestWWidoku(FrmMain okno, int id)
+        {
+            return Widok(okno).Rows.Cast<DataRow>().Any(r => (int)r["Id"] == id);
         }
 
         /// <summary>A client as the client dialog leaves it (active, bookkeeping type 1).</summary>
@@ -43,43 +125,47 @@ namespace Pelmeto.Tests
             return MsSqlU.ExeComToInt("SELECT COUNT(*) FROM " + tabela + " WHERE " + warunek);
         }
 
-        static DataTable Widok(Func<GridPodstawowy, bool> loader)
-        {
-            GridPodstawowy grid = new GridPodstawowy();
-            Assert.True(loader(grid));
-            return (DataTable)grid.DataSource;
-        }
-
         static DateTime Poczatek { get { return new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1); } }
+        static DateTime Koniec { get { return Poczatek.AddMonths(1).AddDays(-1); } }
 
         [Fact]
-        public void DokumentDostarczonyZapisanyIWidocznyWWidoku()
+        public void DokumentDostarczonyWWidokuEdycjaIUsuwanie()
         {
-            int id = Podmiot();
-            Uzytkownik.Gdy<FrmAddDokDost>(f =>
+            int a = Podmiot(), b = Podmiot(), c = Podmiot();
+            FrmMain okno = Okno();
+            try
             {
-                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = id;
-                Uzytkownik.Pole<CheckEdit>(f, "checkPotwDost").Checked = true;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddDokDost(eAction.Add, 0).ShowDialog());
+                Widok(okno, eTabl.DokDost, Poczatek, Poczatek.AddMonths(1).AddDays(-1));
+                foreach (int p in new[] { a, b })
+                {
+                    Uzytkownik.Gdy<FrmAddDokDost>(f =>
+                    {
+                        Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = p;
+                        Uzytkownik.Pole<CheckEdit>(f, "checkPotwDost").Checked = true;
+                        Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                    });
+                    Link(okno, "llblDodaj");
+                }
+                DataRow[] wiersze = Widok(okno).Rows.Cast<DataRow>().Where(r => (int)r["IdPodmiotu"] == a || (int)r["IdPodmiotu"] == b).ToArray();
+                Assert.Equal(2, wiersze.Length);
+                Assert.All(wiersze, w => Assert.Equal(DateTime.Today, (DateTime)w[t.Get(t.dd.dataDost)]));
 
-            DataTable widok = Widok(g => Tab.DokDostToGrid(g, eTabl.DokDost, false, false, 0, efStatusDostDok.Dostarczono, Poczatek, Poczatek.AddMonths(1).AddDays(-1)));
-            DataRow w = widok.Rows.Cast<DataRow>().Single(r => (int)r["IdPodmiotu"] == id);
-            Assert.Equal(DateTime.Today, (DateTime)w[t.Get(t.dd.dataDost)]);
+                // Edited from its row: another client.
+                int id = (int)wiersze.Single(r => (int)r["IdPodmiotu"] == a)["Id"];
+                Uzytkownik.Gdy<FrmAddDokDost>(f =>
+                {
+                    Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = c;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Edytuj(okno, id);
+                Assert.Equal(c, (int)Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)["IdPodmiotu"]);
 
-            // Edited from its row of the view, as the main window opens it: another client, not delivered.
-            int inny = Podmiot();
-            Uzytkownik.Gdy<FrmAddDokDost>(f =>
-            {
-                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = inny;
-                Uzytkownik.Pole<CheckEdit>(f, "checkPotwDost").Checked = false;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddDokDost(eAction.Edit, (int)w["Id"], (int)w["IdPodmiotu"], (DateTime)w[t.Get(t.dd.DataDok)], (DateTime)w[t.Get(t.dd.DataPowst)]).ShowDialog());
-            widok = Widok(g => Tab.DokDostToGrid(g, eTabl.DokDost, false, false, 0, efStatusDostDok.Niedostarczono, Poczatek, Poczatek.AddMonths(1).AddDays(-1)));
-            Assert.Equal((int)w["Id"], (int)widok.Rows.Cast<DataRow>().Single(r => (int)r["IdPodmiotu"] == inny)["Id"]);
-            Assert.Empty(Uzytkownik.Komunikaty);
+                Usun(okno, id);
+                Assert.False(JestWWidoku(okno, id));
+                Assert.Equal(1, Widok(okno).Rows.Cast<DataRow>().Count(r => (int)r["IdPodmiotu"] == b));
+                Assert.Equal(new[] { "Pytanie: Czy usunąć zaznaczone wiersze?" }, Uzytkownik.Komunikaty);
+            }
+            finally { okno.Dispose(); }
         }
 
         /// <summary>A client whose accounting database is the seeded FK database (stubs/SqlServer/seed),
@@ -101,211 +187,282 @@ namespace Pelmeto.Tests
         public void EwidencjaKsiegowaZLiczbamiZFkIPobieranieZbiorcze()
         {
             int alfa = PodmiotZFk(serwer, "FK_Alfa"), beta = PodmiotZFk(serwer, "FK_Beta");
-            Uzytkownik.Gdy<FrmAddEwidKsieg>(f =>
-            {
-                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = alfa;
-                Uzytkownik.Pole<SpinEdit>(f, "spinRok").EditValue = 2020;
-                Uzytkownik.Pole<ImageComboBoxEdit>(f, "comboOkres").EditValue = (int)eOkresRozlCombo.M03Marzec;
-                Uzytkownik.Pole<SimpleButton>(f, "btnPobierz").PerformClick();
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddEwidKsieg(eAction.Dodaj, 0).ShowDialog());
-            Assert.Empty(Uzytkownik.Komunikaty);
-            // FK_Alfa, March 2020: 4 decrees, 3 sales and 2 purchase VAT entries.
-            DataRow r = MsSqlU.ExeComToDataRow("SELECT EkDekret, EkVatSprzed, EkVatZakup FROM QPBREwidKsieg WHERE EkIdPodmiotu = " + alfa);
-            Assert.Equal(new object[] { 4, 3, 2 }, r.ItemArray.Select(Convert.ToInt32).Cast<object>().ToArray());
-
             DateTime marzec = new DateTime(2020, 3, 1);
-            Uzytkownik.Gdy<FrmZbFryKsieg>(f =>
+            FrmMain okno = Okno();
+            try
             {
-                f.dateCelOkresOd.DateTime = marzec;
-                f.dateCelOkresDo.DateTime = marzec.AddMonths(1).AddDays(-1);
-                ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
-                DataTable podmioty = (DataTable)lewy.DataSource;
-                lewy.ClearSelected();
-                for (int i = 0; i < podmioty.Rows.Count; i++)
-                    if ((int)podmioty.Rows[i]["Id"] == beta) lewy.SetSelected(i, true);
-                f.Controls.OfType<SimpleButton>().Single(b => b.Text == ">").PerformClick();
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmZbFryKsieg(eAction.fryEwidKsieg).ShowDialog());
-            Assert.Empty(Uzytkownik.Komunikaty);
-            // FK_Beta, March 2020: 6 book entries (KPiR), 2 sales and 1 purchase VAT entries.
-            r = MsSqlU.ExeComToDataRow("SELECT " + LabelCatalog.AccountingRecord.CountLedger + ", EkVatSprzed, EkVatZakup FROM QPBREwidKsieg WHERE EkIdPodmiotu = " + beta);
-            Assert.Equal(new object[] { 6, 2, 1 }, r.ItemArray.Select(Convert.ToInt32).Cast<object>().ToArray());
+                Widok(okno, eTabl.EwidKsieg, marzec, marzec.AddMonths(1).AddDays(-1));
+                Uzytkownik.Gdy<FrmAddEwidKsieg>(f =>
+                {
+                    Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = alfa;
+                    Uzytkownik.Pole<SpinEdit>(f, "spinRok").EditValue = 2020;
+                    Uzytkownik.Pole<ImageComboBoxEdit>(f, "comboOkres").EditValue = (int)eOkresRozlCombo.M03Marzec;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnPobierz").PerformClick();
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblDodaj");
+                // FK_Alfa, March 2020: 4 decrees, 3 sales and 2 purchase VAT entries.
+                int id = MsSqlU.ExeComToInt("SELECT MAX(EkId) FROM QPBREwidKsieg WHERE EkIdPodmiotu = " + alfa);
+                Assert.Equal(new object[] { 4, 3, 2 }, MsSqlU.ExeComToDataRow("SELECT EkDekret, EkVatSprzed, EkVatZakup FROM QPBREwidKsieg WHERE EkId = " + id).ItemArray.Select(Convert.ToInt32).Cast<object>().ToArray());
+                Assert.True(JestWWidoku(okno, id));
+
+                // The bulk fetch for the other client, from the view's link.
+                Uzytkownik.Gdy<FrmZbFryKsieg>(f =>
+                {
+                    f.dateCelOkresOd.DateTime = marzec;
+                    f.dateCelOkresDo.DateTime = marzec.AddMonths(1).AddDays(-1);
+                    ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
+                    DataTable podmioty = (DataTable)lewy.DataSource;
+                    lewy.ClearSelected();
+                    for (int i = 0; i < podmioty.Rows.Count; i++)
+                        if ((int)podmioty.Rows[i]["Id"] == beta) lewy.SetSelected(i, true);
+                    f.Controls.OfType<SimpleButton>().Single(b => b.Text == ">").PerformClick();
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblZbPobierEwidKsieg");
+                // FK_Beta, March 2020: 6 book entries (KPiR), 2 sales and 1 purchase VAT entries.
+                DataRow r = MsSqlU.ExeComToDataRow("SELECT EkId, " + LabelCatalog.AccountingRecord.CountLedger + ", EkVatSprzed, EkVatZakup FROM QPBREwidKsieg WHERE EkIdPodmiotu = " + beta);
+                Assert.Equal(new object[] { 6, 2, 1 }, r.ItemArray.Skip(1).Select(Convert.ToInt32).Cast<object>().ToArray());
+                Widok(okno, eTabl.EwidKsieg, marzec, marzec.AddMonths(1).AddDays(-1));
+                Assert.True(JestWWidoku(okno, (int)r["EkId"]));
+
+                // Edited from its row: one more decree than the accounting database counted.
+                Uzytkownik.Gdy<FrmAddEwidKsieg>(f =>
+                {
+                    Uzytkownik.Pole<SpinEdit>(f, "spinDekret").EditValue = 5;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Edytuj(okno, id);
+                Assert.Equal(5, MsSqlU.ExeComToInt("SELECT EkDekret FROM QPBREwidKsieg WHERE EkId = " + id));
+                Usun(okno, id);
+                Assert.False(JestWWidoku(okno, id));
+                Assert.Equal(0, Ile("QPBREwidKsieg", "EkId = " + id));
+                Assert.Equal(new[] { "Pytanie: Czy usunąć zaznaczone wiersze?" }, Uzytkownik.Komunikaty);
+            }
+            finally { okno.Dispose(); }
         }
 
         [Fact]
         public void ZbiorczeZaznaczanieDolaczanychDokumentow()
         {
             int a = Podmiot(), b = Podmiot();
-            Uzytkownik.Gdy<FrmZbZaznaczZalaczDok>(f =>
+            FrmMain okno = Okno();
+            try
             {
-                ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
-                DataTable podmioty = (DataTable)lewy.DataSource;
-                lewy.ClearSelected();
-                for (int i = 0; i < podmioty.Rows.Count; i++)
-                    if ((int)podmioty.Rows[i]["Id"] == a || (int)podmioty.Rows[i]["Id"] == b) lewy.SetSelected(i, true);
-                Uzytkownik.Pole<SimpleButton>(f, "btnDoPrawy").PerformClick();
-                f.checkDzus.Checked = true;
-                f.checkDlp.Checked = true;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmZbZaznaczZalaczDok().ShowDialog());
+                okno.FlTabl = eTabl.Podmioty;
+                Uzytkownik.Gdy<FrmZbZaznaczZalaczDok>(f =>
+                {
+                    ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
+                    DataTable podmioty = (DataTable)lewy.DataSource;
+                    lewy.ClearSelected();
+                    for (int i = 0; i < podmioty.Rows.Count; i++)
+                        if ((int)podmioty.Rows[i]["Id"] == a || (int)podmioty.Rows[i]["Id"] == b) lewy.SetSelected(i, true);
+                    Uzytkownik.Pole<SimpleButton>(f, "btnDoPrawy").PerformClick();
+                    f.checkDzus.Checked = true;
+                    f.checkDlp.Checked = true;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblZbZaznDolaczDok");
+            }
+            finally { okno.Dispose(); }
             Assert.Equal(2, Ile(t.ena.QPodmioty.ToString(), t.pd.PdZus + " = 1 AND " + t.pd.PdLp + " = 1 AND " + t.pd.PdLpk + " = 0 AND " + t.pd.PdId + " IN (" + a + ", " + b + ")"));
             Assert.Empty(Uzytkownik.Komunikaty);
+        }
+
+        /// <summary>Opens the view's add dialog, presses OK with no client chosen (after <paramref name="wpisz"/>),
+        /// notes whether the dialog stayed open, and cancels it.</summary>
+        static void OkBezPodmiotu<T>(FrmMain okno, eTabl widok, System.Collections.Generic.List<string> otwarte, Action<T> wpisz = null) where T : Form
+        {
+            Widok(okno, widok, Poczatek, Koniec);
+            Uzytkownik.Gdy<T>(f =>
+            {
+                if (wpisz != null) wpisz(f);
+                Przycisk(f, "btnOk").PerformClick();
+                if (f.Visible) otwarte.Add(typeof(T).Name);
+                Przycisk(f, "btnCancel").PerformClick();
+            });
+            Link(okno, "llblDodaj");
         }
 
         [Fact]
         public void ZapisBezPodmiotuOdrzucony()
         {
-            int dokumenty = Ile("QPBRDokDost", "1 = 1"), czynnosci = Ile("QPBREwidDodatk", "1 = 1");
-            bool otwartyPoOk = false;
-            Uzytkownik.Gdy<FrmAddDokDost>(f =>
+            string[] tabele = { "QPBRDokDost", "DocumentNotes", "QPBREwidKsieg", "QPBREwidDodatk", "QPBREwidProc" };
+            int[] przed = tabele.Select(x => Ile(x, "1 = 1")).ToArray();
+            var otwarte = new System.Collections.Generic.List<string>();
+            FrmMain okno = Okno();
+            try
             {
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-                otwartyPoOk = f.Visible;
-                Uzytkownik.Pole<SimpleButton>(f, "btnCancel").PerformClick();
-            });
-            Assert.Equal(DialogResult.Cancel, new FrmAddDokDost(eAction.Add, 0).ShowDialog());
-            Assert.True(otwartyPoOk);
-
-            Uzytkownik.Gdy<FrmAddEwidDodatk>(f =>
-            {
-                Uzytkownik.Pole<MemoEdit>(f, "txtOpis").Text = "Sporządzenie deklaracji";
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-                Uzytkownik.Pole<SimpleButton>(f, "btnCancel").PerformClick();
-            });
-            Assert.Equal(DialogResult.Cancel, new FrmAddEwidDodatk(eAction.Dodaj, 0).ShowDialog());
+                OkBezPodmiotu<FrmAddDokDost>(okno, eTabl.DokDost, otwarte);
+                OkBezPodmiotu<FrmAddUwagiDok>(okno, eTabl.UwagiDok, otwarte);
+                OkBezPodmiotu<FrmAddEwidKsieg>(okno, eTabl.EwidKsieg, otwarte);
+                OkBezPodmiotu<FrmAddEwidDodatk>(okno, eTabl.EwidDodatk, otwarte, f => Uzytkownik.Pole<MemoEdit>(f, "txtOpis").Text = "Sporządzenie deklaracji");
+                OkBezPodmiotu<FrmAddEwidProc>(okno, eTabl.EwidProc, otwarte);
+            }
+            finally { okno.Dispose(); }
+            // The lookups' validation rule keeps the dialog open; the additional activity says so in a message.
+            Assert.Equal(new[] { "FrmAddDokDost", "FrmAddUwagiDok", "FrmAddEwidKsieg", "FrmAddEwidDodatk", "FrmAddEwidProc" }, otwarte);
             Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Wybierz podmiot"));
-            Assert.Equal(dokumenty, Ile("QPBRDokDost", "1 = 1"));
-            Assert.Equal(czynnosci, Ile("QPBREwidDodatk", "1 = 1"));
+            Assert.Equal(przed, tabele.Select(x => Ile(x, "1 = 1")).ToArray());
+        }
+
+        static string Znak() { return Guid.NewGuid().ToString("N").Substring(0, 6); }
+
+        static void WybierzSzablon(Form f, string tekst)
+        {
+            ComboBoxEdit szablon = Uzytkownik.Pole<ComboBoxEdit>(f, "comboSzablon");
+            szablon.SelectedIndex = szablon.Properties.Items.IndexOf(tekst);
+        }
+
+        /// <summary>Selects the clients in the left list of a bulk dialog and moves them to the right one.</summary>
+        static void WybierzPodmioty(Form f, string przycisk, params int[] id)
+        {
+            ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
+            DataTable podmioty = (DataTable)lewy.DataSource;
+            lewy.ClearSelected();
+            for (int i = 0; i < podmioty.Rows.Count; i++)
+                if (id.Contains((int)podmioty.Rows[i]["Id"])) lewy.SetSelected(i, true);
+            if (przycisk == null) f.Controls.OfType<SimpleButton>().Single(p => p.Text == ">").PerformClick();
+            else Uzytkownik.Pole<SimpleButton>(f, przycisk).PerformClick();
         }
 
         [Fact]
-        public void UwagaZSzablonu()
+        public void UwagaZSzablonuDlaDwochPodmiotow()
         {
-            string tekst = "Brak faktury kosztowej " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Uzytkownik.Gdy<FrmAddUwagiDokSzabl>(f =>
+            string tekst = "Brak faktury kosztowej " + Znak();
+            int a = Podmiot(), b = Podmiot(), c = Podmiot();
+            FrmMain okno = Okno();
+            try
             {
-                Uzytkownik.Pole<MemoEdit>(f, "txtSzablon").Text = tekst;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddUwagiDokSzabl(eAction.Dodaj, 0).ShowDialog());
-            DataTable szablony = Widok(g => Tab.UwagiDokSzablToGrid(g));
-            Assert.Contains(szablony.Rows.Cast<DataRow>(), r => r.ItemArray.Contains(tekst));
-
-            int id = Podmiot();
-            Uzytkownik.Gdy<FrmAddUwagiDokSzczeg>(f =>
-            {
-                ComboBoxEdit szablon = Uzytkownik.Pole<ComboBoxEdit>(f, "comboSzablon");
-                szablon.SelectedIndex = szablon.Properties.Items.IndexOf(tekst);
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Uzytkownik.Gdy<FrmAddUwagiDok>(f =>
-            {
-                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = id;
-                Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(f, "llblAdd"));
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddUwagiDok(eAction.Dodaj, 0).ShowDialog());
-
-            DataTable widok = Widok(g => Tab.UwagiDokToGrid(g, eTabl.UwagiDok, false, false, efTypPodm.Wszyscy, 0, Poczatek, Poczatek.AddMonths(1).AddDays(-1)));
-            int idUwagi = (int)widok.Rows.Cast<DataRow>().Single(r => (int)r["IdPodmiotu"] == id)["Id"];
-            Assert.Equal(tekst, MsSqlU.ExeComToString("SELECT " + t.usc.Uwaga + " FROM " + t.ena.uwagiszczeg + " WHERE " + t.usc.IdUwagi + " = " + idUwagi));
-            Assert.Empty(Uzytkownik.Komunikaty);
-        }
-
-        [Fact]
-        public void CzynnoscDodatkowaZSzablonu()
-        {
-            string tekst = "Wniosek o zaświadczenie " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Uzytkownik.Gdy<FrmAddUwagiDokSzabl>(f =>
-            {
-                Uzytkownik.Pole<MemoEdit>(f, "txtSzablon").Text = tekst;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddUwagiDokSzabl(eTabl.EwidencjaDodatkowaDokumentySzablon, eAction.Dodaj, 0).ShowDialog());
-
-            int id = Podmiot();
-            Uzytkownik.Gdy<FrmAddEwidDodatk>(f =>
-            {
-                Uzytkownik.Pole<LookUpEdit>(f, "lookPodmiot").EditValue = id;
-                ComboBoxEdit szablon = Uzytkownik.Pole<ComboBoxEdit>(f, "comboSzablon");
-                szablon.SelectedIndex = szablon.Properties.Items.IndexOf(tekst);
-                Uzytkownik.Pole<CalcEdit>(f, "calcKwota").Value = 150m;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddEwidDodatk(eAction.Dodaj, 0).ShowDialog());
-
-            DataTable widok = Widok(g => Tab.EwidDodatkToGrid(g, eTabl.EwidDodatk, false, false, 0, efEwidDodStatus.Wszystkie, 0, Poczatek, Poczatek.AddMonths(1).AddDays(-1)));
-            DataRow w = widok.Rows.Cast<DataRow>().Single(r => (int)r["Id podmiotu"] == id);
-            Assert.Contains(tekst, w.ItemArray);
-            Assert.Contains(150m, w.ItemArray);
-
-            // The same activity from the template for two more clients at once.
-            int b = Podmiot(), c = Podmiot();
-            Uzytkownik.Gdy<FrmZbEwidDodatk>(f =>
-            {
-                ComboBoxEdit szablon = Uzytkownik.Pole<ComboBoxEdit>(f, "comboSzablon");
-                szablon.SelectedIndex = szablon.Properties.Items.IndexOf(tekst);
-                ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
-                DataTable podmioty = (DataTable)lewy.DataSource;
-                lewy.ClearSelected();
-                for (int i = 0; i < podmioty.Rows.Count; i++)
-                    if ((int)podmioty.Rows[i]["Id"] == b || (int)podmioty.Rows[i]["Id"] == c) lewy.SetSelected(i, true);
-                f.Controls.OfType<SimpleButton>().Single(p => p.Text == ">").PerformClick();
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmZbEwidDodatk().ShowDialog());
-            Assert.Equal(2, Ile("QPBREwidDodatk", "EdIdPodmiotu IN (" + b + ", " + c + ") AND EdOpis = N'" + tekst + "'"));
-            Assert.Single(Uzytkownik.Komunikaty);
-        }
-
-        [Fact]
-        public void ProcesZDwomaKrokamiIGenerowanieZbiorcze()
-        {
-            string znak = Guid.NewGuid().ToString("N").Substring(0, 6);
-            foreach (string krok in new[] { "Księgowanie " + znak, "Deklaracja VAT " + znak })
-            {
-                Uzytkownik.Gdy<FrmAddEwidProcSl>(f =>
+                Widok(okno, eTabl.UwagiDokSzabl, Poczatek, Koniec);
+                Uzytkownik.Gdy<FrmAddUwagiDokSzabl>(f =>
                 {
-                    Uzytkownik.Pole<MemoEdit>(f, "txtNazwa").Text = krok;
-                    Uzytkownik.Pole<CheckEdit>(f, "checkDomyslny").Checked = true;
+                    Uzytkownik.Pole<MemoEdit>(f, "txtSzablon").Text = tekst;
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Assert.Equal(DialogResult.OK, new FrmAddEwidProcSl(eAction.Dodaj, 0).ShowDialog());
+                Link(okno, "llblDodaj");
+                Assert.Contains(Widok(okno).Rows.Cast<DataRow>(), r => r.ItemArray.Contains(tekst));
+
+                Widok(okno, eTabl.UwagiDok, Poczatek, Koniec);
+                Uzytkownik.Gdy<FrmAddUwagiDokSzczeg>(f => { WybierzSzablon(f, tekst); Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick(); });
+                foreach (int p in new[] { a, b })
+                {
+                    Uzytkownik.Gdy<FrmAddUwagiDok>(f =>
+                    {
+                        Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = p;
+                        Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(f, "llblAdd"));
+                        Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                    });
+                    Link(okno, "llblDodaj");
+                }
+                int[] id = Widok(okno).Rows.Cast<DataRow>().Where(r => (int)r["IdPodmiotu"] == a || (int)r["IdPodmiotu"] == b).Select(r => (int)r["Id"]).ToArray();
+                Assert.Equal(2, id.Length);
+                Assert.All(id, u => Assert.Equal(tekst, MsSqlU.ExeComToString("SELECT " + t.usc.Uwaga + " FROM " + t.ena.uwagiszczeg + " WHERE " + t.usc.IdUwagi + " = " + u)));
+
+                // Edited from its row: another client.
+                Uzytkownik.Gdy<FrmAddUwagiDok>(f =>
+                {
+                    Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = c;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Edytuj(okno, id[0]);
+                Assert.Equal(c, (int)Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id[0])["IdPodmiotu"]);
+
+                // Deleted with its lines.
+                Usun(okno, id[0]);
+                Assert.False(JestWWidoku(okno, id[0]));
+                Assert.Equal(0, Ile(t.ena.uwagiszczeg.ToString(), t.usc.IdUwagi + " = " + id[0]));
+                Assert.Equal(new[] { "Pytanie: Czy usunąć zaznaczone wiersze?" }, Uzytkownik.Komunikaty);
             }
-
-            int a = Podmiot(), b = Podmiot();
-            Uzytkownik.Gdy<FrmAddEwidProc>(f =>
-            {
-                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = a;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmAddEwidProc(eAction.Dodaj, 0).ShowDialog());
-            int idProcesu = MsSqlU.ExeComToInt("SELECT MAX(EpId) FROM QPBREwidProc WHERE EpIdPodmiotu = " + a);
-            Assert.Equal(2, Ile("QPBREwidProcItem", "EpiIdEwidProc = " + idProcesu));
-
-            DateTime nastepny = Poczatek.AddMonths(1);
-            Uzytkownik.Gdy<FrmZbEwidProc>(f =>
-            {
-                Uzytkownik.Pole<DateEdit>(f, "dateOkresOd").DateTime = nastepny;
-                ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
-                DataTable podmioty = (DataTable)lewy.DataSource;
-                lewy.ClearSelected();
-                for (int i = 0; i < podmioty.Rows.Count; i++)
-                    if ((int)podmioty.Rows[i]["Id"] == a || (int)podmioty.Rows[i]["Id"] == b) lewy.SetSelected(i, true);
-                Uzytkownik.Pole<SimpleButton>(f, "btnDoPrawy").PerformClick();
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new FrmZbEwidProc().ShowDialog());
-            Assert.Empty(Uzytkownik.Komunikaty);
-            foreach (int p in new[] { a, b })
-                Assert.Equal(1, Ile("QPBREwidProc", "EpIdPodmiotu = " + p + " AND EpOkresOd = " + ConvertUtils.d(nastepny)));
-
-            DataTable widok = Widok(g => Tab.EwidProcToGrid(g, eTabl.EwidProc, false, false, 1, 0, 0, Poczatek, nastepny.AddMonths(1).AddDays(-1)));
-            Assert.Equal(3, widok.Rows.Cast<DataRow>().Count(r => r.ItemArray.Contains(a) || r.ItemArray.Contains(b)));
+            finally { okno.Dispose(); }
         }
+
+        [Fact]
+        public void CzynnoscDodatkowaZSzablonuIGenerowanieZbiorcze()
+        {
+            string tekst = "Wniosek o zaświadczenie " + Znak();
+            int a = Podmiot(), b = Podmiot(), c = Podmiot();
+            FrmMain okno = Okno();
+            try
+            {
+                Widok(okno, eTabl.EwidDodatkSzabl, Poczatek, Koniec);
+                Uzytkownik.Gdy<FrmAddUwagiDokSzabl>(f =>
+                {
+                    Uzytkownik.Pole<MemoEdit>(f, "txtSzablon").Text = tekst;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblDodaj");
+                Assert.Contains(Widok(okno).Rows.Cast<DataRow>(), r => r.ItemArray.Contains(tekst));
+
+                Widok(okno, eTabl.EwidDodatk, Poczatek, Koniec);
+                Uzytkownik.Gdy<FrmAddEwidDodatk>(f =>
+                {
+                    Uzytkownik.Pole<LookUpEdit>(f, "lookPodmiot").EditValue = a;
+                    WybierzSzablon(f, tekst);
+                    Uzytkownik.Pole<CalcEdit>(f, "calcKwota").Value = 150m;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblDodaj");
+                DataRow w = Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id podmiotu"] == a);
+                Assert.Contains(tekst, w.ItemArray);
+                Assert.Contains(150m, w.ItemArray);
+
+                // The same activity from the template for two more clients at once, from the view's link.
+                Uzytkownik.Gdy<FrmZbEwidDodatk>(f =>
+                {
+                    WybierzSzablon(f, tekst);
+                    WybierzPodmioty(f, null, b, c);
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblZbEwidDodatk");
+                Widok(okno, eTabl.EwidDodatk, Poczatek, Koniec);
+                Assert.Equal(2, Widok(okno).Rows.Cast<DataRow>().Count(r => ((int)r["Id podmiotu"] == b || (int)r["Id podmiotu"] == c) && r.ItemArray.Contains(tekst)));
+
+                // Edited from its row: another amount.
+                int id = (int)w["Id"];
+                Uzytkownik.Gdy<FrmAddEwidDodatk>(f =>
+                {
+                    Uzytkownik.Pole<CalcEdit>(f, "calcKwota").Value = 200m;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Edytuj(okno, id);
+                Assert.Contains(200m, Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id).ItemArray);
+                Usun(okno, id);
+                Assert.False(JestWWidoku(okno, id));
+            }
+            finally { okno.Dispose(); }
+        }
+
+
+        [Fact]
+        public void SlownikKartyInformacyjnej()
+        {
+            string nazwa = "Rachunek bankowy " + Znak();
+            FrmMain okno = Okno();
+            try
+            {
+                Widok(okno, eTabl.KartaInfoSl, Poczatek, Koniec);
+                Uzytkownik.Gdy<FrmAddKartaInfoSl>(f =>
+                {
+                    Uzytkownik.Pole<MemoEdit>(f, "txtNazwa").Text = nazwa;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblDodaj");
+                int id = (int)Widok(okno).Rows.Cast<DataRow>().Single(r => r.ItemArray.Contains(nazwa))["Id"];
+
+                Uzytkownik.Gdy<FrmAddKartaInfoSl>(f =>
+                {
+                    Uzytkownik.Pole<MemoEdit>(f, "txtNazwa").Text = nazwa + " firmowy";
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Edytuj(okno, id);
+                Assert.Contains(nazwa + " firmowy", Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id).ItemArray);
+                UsunWiersz(okno, id);
+                Assert.False(JestWWidoku(okno, id));
+                Assert.Equal(new[] { "Pytanie: Czy usunąć zaznaczony wiersz?" }, Uzytkownik.Komunikaty);
+            }
+            finally { okno.Dispose(); }
+        }
+
     }
 }

@@ -78,11 +78,12 @@ namespace Pelmeto.Tests
             Assert.Contains("Wczytano bez błędów wierszy: 2 z 2", Log());
 
             string csv = Path.Combine(serwer.Katalog, "podatki.csv");
-            File.WriteAllText(csv, "Typ;Symbol;VAT\n\"pd\";\"IMP-A\";\"250\"\npd;BRAK-X;10\n", Encoding.UTF8);
+            File.WriteAllText(csv, "Typ;Symbol;VAT\n\"pd\";\"IMP-A\";\"250\"\npd;IMP-B;75\npd;BRAK-X;10\n", Encoding.UTF8);
             Importuj(csv, new DateTime(2025, 4, 1));
             Assert.Equal(250m, Vat("IMP-A", new DateTime(2025, 4, 1)));
+            Assert.Equal(75m, Vat("IMP-B", new DateTime(2025, 4, 1)));
             Assert.Contains("Nie znaleziono podmiotu o symbolu BRAK-X", Log());
-            Assert.Contains("Wystąpiły błędy podczas wczytywania wierszy: 1 z 2", Log());
+            Assert.Contains("Wystąpiły błędy podczas wczytywania wierszy: 1 z 3", Log());
             Assert.Empty(Uzytkownik.Komunikaty);
         }
 

@@ -116,6 +116,17 @@ namespace Pelmeto.Tests
         public static void Wyczysc()
         {
             lock (dialogi) { dialogi.Clear(); Komunikaty.Clear(); Odpowiedzi.Clear(); }
+            // A main window of an earlier test leaves its own timers (the licence, notice and
+            // message timers made with new Timer()) running after Dispose: stop them all (Mono's
+            // X11 driver keeps them per thread in XEventQueue.timer_list).
+            Assembly winforms = typeof(Form).Assembly;
+            System.Collections.Hashtable kolejki = (System.Collections.Hashtable)winforms.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("MessageQueues", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            FieldInfo lista = winforms.GetType("System.Windows.Forms.XEventQueue").GetField("timer_list", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (kolejki != null)
+                foreach (object kolejka in kolejki.Values.Cast<object>().ToArray())
+                    foreach (System.Windows.Forms.Timer t in ((System.Collections.ArrayList)lista.GetValue(kolejka)).ToArray())
+                        t.Stop();
         }
 
         static void Obserwuj()

@@ -108,8 +108,8 @@ namespace Pelmeto.Tests
                     widokow++;
                 }
                 Assert.True(widokow >= 16, widokow.ToString());
-                // Still open (see the report): partners' ZUS, powers of attorney, settlements and the event log load no grid.
-                string[] otwarte = { "nitWidZusWspol", "nbWidPelnomocnictwa", "bbWidZusWsPlatnik", "bbWidPelnomocnictwa", "nitWidRozrach", "bbWidRozrachunki", "nitWidDziennik" };
+                // Partners' ZUS and settlements read the outside databases: with no client linked to them they say so and load no grid.
+                string[] otwarte = { "nitWidZusWspol", "bbWidZusWsPlatnik", "nitWidRozrach", "bbWidRozrachunki" };
                 Assert.Empty(nieotwarte.Except(otwarte));
             }
             finally
@@ -123,7 +123,8 @@ namespace Pelmeto.Tests
         [Fact]
         public void ZleHasloJestOdrzucaneAPoprawneLoguje()
         {
-            serwer.UstawPolaczenie("Biuro", Serwer.Haslo);
+            // Its own database: the first user is made as the program makes him, with his permissions.
+            serwer.WlasnaBaza("Logowanie");
             Assert.True(MsSql.Start());
             if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPersonel WHERE PrId = 1") == 0)
             {

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Pelmeto;
 using Pelmeto.Utils;
 using Xunit;
@@ -38,7 +39,7 @@ namespace Pelmeto.Tests
                 Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPersonel (PrImie, PrNazwisko) VALUES ('Anna', 'Biurowa')"));
             Assert.True(MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailEmail = 'biuro@example.pl', PrMailName = 'Biuro Anna', PrMailUser = 'biuro', PrMailPass = "
                 + SzyfrHaslaU.ZaKoduj("tajne").s() + ", PrMailSMTP = '127.0.0.1', PrMailPort = 25, PrMailSsl = 0 WHERE PrId = 1"));
-            Assert.True(MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsLicNazwa = 'Biuro Rachunkowe Test', UsLicMiejsc = 'Lublin', UsMailPowrot = 'kopia@example.pl' WHERE UsId = 1"));
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsLicNazwa = 'Biuro Rachunkowe Test', UsLicMiejsc = 'Lublin', UsMailCopyUkr = 'kopia@example.pl' WHERE UsId = 1"));
         }
 
         static int Klient(string nazwa, string email, string telefon)
@@ -51,30 +52,43 @@ namespace Pelmeto.Tests
         // chosen from the "Podmiot" menu by caption.
         static void Szablon(string nazwa, int typWiad, bool html, params string[] znaczniki)
         {
+            Szablon(nazwa, typWiad, 0, "bmnuPodmiot", html, znaczniki);
+        }
+
+        // typPodm: 0 client, 1 partner, 2 settlements; menu: the marker menu (bmnuPodmiot, bmnuRozrachunki).
+        static int Szablon(string nazwa, int typWiad, int typPodm, string menu, bool html, params string[] znaczniki)
+        {
             Uzytkownik.Gdy<FrmAddSzablon>(f =>
             {
                 Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypWiad").SelectedIndex = typWiad;
+                Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypPodm").SelectedIndex = typPodm;
                 Uzytkownik.Pole<TextEdit>(f, "txtNazwa").Text = nazwa;
                 Uzytkownik.Pole<MemoEdit>(f, "txtTemat").Text = "Rozliczenie";
                 Uzytkownik.Pole<CheckEdit>(f, "checkIsHtml").Checked = html;
                 UsDevEditorRtfBr tresc = Uzytkownik.Pole<UsDevEditorRtfBr>(f, "txtTresc");
                 tresc.rtf.Text = "Dzień dobry, ";
-                BarSubItem menu = Uzytkownik.Pole<BarSubItem>(f, "bmnuPodmiot");
+                BarSubItem podmenu = Uzytkownik.Pole<BarSubItem>(f, menu);
                 foreach (string z in znaczniki)
                 {
                     tresc.rtf.SelectionStart = tresc.rtf.TextLength;
-                    BarItem item = menu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).First(i => i.Caption.EndsWith(" : " + z));
+                    BarItem item = podmenu.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).First(i => i.Caption.EndsWith(" : " + z));
                     typeof(BarItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { null });
                 }
                 Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
             });
             Assert.Equal(DialogResult.OK, new FrmAddSzablon(eAction.Dodaj, 0).ShowDialog());
+            return MsSqlU.ExeComToInt("SELECT MAX(SzId) FROM QPBRSzablony");
         }
 
         // Step 2 of the wizard: messages from the template for the chosen clients.
         static int[] Przygotuj(string szablon, params int[] klienci)
         {
-            FrmWiadomoscNowa frm = new FrmWiadomoscNowa(klienci.Select(k => new Podmiot(k)).ToArray(), DateTime.Today, DateTime.Today);
+            return Przygotuj(szablon, klienci.Select(k => new Podmiot(k)).ToArray());
+        }
+
+        static int[] Przygotuj(string szablon, Podmiot[] podmioty)
+        {
+            FrmWiadomoscNowa frm = new FrmWiadomoscNowa(podmioty, DateTime.Today, DateTime.Today);
             Uzytkownik.Gdy<FrmWiadomoscNowa>(f =>
             {
                 ComboBoxEdit combo = Uzytkownik.Pole<ComboBoxEdit>(f, "comboSzablon");
@@ -109,6 +123,8 @@ namespace Pelmeto.Tests
                 Assert.Contains(maile, m => m.Contains("Beta S.A.") && m.Contains("beta@example.pl"));
                 Assert.All(maile, m => Assert.Contains("Content-Type: text/html", m));
                 Assert.All(maile, m => Assert.Contains("Licencja nr 100000 (testowa) dla: Biuro Rachunkowe Test", m));
+                // The hidden copy goes to the address of the options ("Kopia wiadomości na adres").
+                Assert.All(Directory.GetFiles(Path.Combine(smtp.Katalog, "new")), p => Assert.Contains(", kopia@example.pl", File.ReadAllLines(p).First(l => l.StartsWith("X-RcptTo:"))));
 
                 // The sent-messages view (e-mails, sent today by anyone).
                 GridPodstawowy grid = new GridPodstawowy();
@@ -118,6 +134,116 @@ namespace Pelmeto.Tests
                     .Where(r => r["Odbiorca"].ToString() == "alfa@example.pl" || r["Odbiorca"].ToString() == "beta@example.pl")
                     .Select(r => r["Nazwa podmiotu"].ToString()).OrderBy(n => n).ToArray());
                 Assert.Empty(Uzytkownik.Komunikaty);
+            }
+        }
+
+        // The main window's own code on a window that is never shown, in the given view with the
+        // given grid, as the view's menu leaves it.
+        static FrmMain Okno(eTabl widok, GridPodstawowy grid)
+        {
+            FrmMain okno = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            GC.SuppressFinalize(okno);
+            typeof(FrmMain).GetField("_flTabl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(okno, widok);
+            typeof(FrmMain).GetField("gridDevMain", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(okno, grid);
+            okno.mainView = (GridView)grid.MainView;
+            return okno;
+        }
+
+        static void NowaWiadomosc(FrmMain okno)
+        {
+            typeof(FrmMain).GetMethod("llblNowaWiadomosc_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, new object[] { null, null });
+        }
+
+        [Fact]
+        public void NowaWiadomoscWWidokuSzablonowTworzyJeZeSzablonu()
+        {
+            int e = Klient("Epsilon z szablonu", "epsilon@example.pl", "");
+            int id = Szablon("Z widoku szablonów", 0, 0, "bmnuPodmiot", false, "PdNazwa");
+            GridPodstawowy grid = new GridPodstawowy();
+            Assert.True(Tab.SzablonyToGrid(grid, eTabl.SmsSzablon, false, false, efTypWiad.Wszystkie));
+            ((GridView)grid.MainView).FocusedRowHandle = ((DataTable)grid.DataSource).Rows.IndexOf(((DataTable)grid.DataSource).Select("Id = " + id)[0]);
+            string wybrany = null;
+            Uzytkownik.Gdy<FrmWiadomoscNowa>(f =>
+            {
+                wybrany = Uzytkownik.Pole<ComboBoxEdit>(f, "comboSzablon").Text;
+                ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
+                DataTable podmioty = (DataTable)lewy.DataSource;
+                lewy.ClearSelected();
+                lewy.SetSelected(podmioty.Rows.IndexOf(podmioty.Select("Id = " + e + " AND Typ = 0")[0]), true);
+                f.Controls.OfType<SimpleButton>().First(b => b.Text == ">").PerformClick();
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            NowaWiadomosc(Okno(eTabl.SmsSzablon, grid));
+            Assert.Equal("Z widoku szablonów", wybrany);
+            Assert.Contains("Epsilon z szablonu", MsSqlU.ExeComToString("SELECT WiTresc FROM QPBRWiadomosci WHERE WiEmailOdbiorcy = 'epsilon@example.pl'"));
+
+            // A template that is gone (deleted meanwhile) closes the window at once.
+            FrmWiadomoscNowa brak = new FrmWiadomoscNowa("999999");
+            Assert.True(brak.IsDisposed);
+            Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Nie znaleziono szablonu"));
+        }
+
+        [Fact]
+        public void PrzypomnienieZWidokuRozrachunkowWypelniaListeFaktur()
+        {
+            // The sales program (Subiekt GT) of the office on the same server; the client linked to
+            // its contractor 1, who owes two invoices.
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsSubSerwer = " + serwer.NazwaSerwera.s() + ", UsSubLogin = 'sa', UsSubHaslo = "
+                + SzyfrHaslaU.ZaKoduj(Serwer.Haslo).s() + ", UsSubBaza = 'Subiekt_Biuro', UsSubAutent = 0, UsSubTyp = " + (int)eTypSubiekta.SubiektGT + " WHERE UsId = 1"));
+            int a = Klient("Alfa Handel", "alfa.handel@example.pl", "");
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRPodmioty SET ContractorId = 1 WHERE PdId = " + a));
+            // Interest is counted from the statutory rates (downloaded with the reference data).
+            if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROdsetkiKarne") == 0)
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBROdsetkiKarne (OkDataOd, OkStopa) VALUES ('20230101', 11.25)"));
+            int id = Szablon("Przypomnienie o fakturach", 0, 2, "bmnuRozrachunki", false, "Początek listy", "Nr dokumentu", "Koniec listy", "Suma kwot pozostałych");
+
+            // The main window's grid, with its second view for the invoices' items.
+            GridPodstawowy grid = new GridPodstawowy();
+            grid.ViewCollection.Add(new GridView());
+            Assert.True(Tab.RozrachunkiToGrid(grid, eTabl.Rozrachunki, false, false, efTypFaktury.Wszystkie, 1, eStatusSciag.Wszystkie, 0, DateTime.Today.AddYears(-1), DateTime.Today));
+            foreach (DataRow r in ((DataTable)grid.DataSource).Rows) r["colCheck"] = true;
+            Uzytkownik.Gdy<FrmWyborSzablonu>(f =>
+            {
+                f.comboSzablon.EditValue = id;
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            NowaWiadomosc(Okno(eTabl.EwidRozr, grid));
+
+            string tresc = MsSqlU.ExeComToString("SELECT WiTresc FROM QPBRWiadomosci WHERE WiEmailOdbiorcy = 'alfa.handel@example.pl'");
+            Assert.Contains("FS 21/2026", tresc);
+            Assert.Contains("FS 27/2026", tresc);
+            Assert.Contains((1845m + 1152.50m).ToString("N2"), tresc);
+            Assert.DoesNotContain("[Rozrachunki", tresc);
+            Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Czy utworzyć wiadomości do zaznaczonych rozrachunków?"));
+        }
+
+        [Fact]
+        public void WyslanaDoWspolnikaNosiJegoTyp()
+        {
+            using (Proces smtp = Proces.Smtp(serwer.Katalog))
+            {
+                MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailPort = " + smtp.Port + " WHERE PrId = 1");
+                int z = Klient("Zeta Sp. z o.o.", "zeta@example.pl", "");
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRWspolnicy (WsIdPodmiotu, WsAktywny, WsNazwisko, WsImie, WsEmail1) VALUES (" + z + ", 1, 'Kowalski', 'Jan', 'jan.kowalski@example.pl')"));
+                int ws = MsSqlU.ExeComToInt("SELECT MAX(WsId) FROM QPBRWspolnicy");
+                Szablon("Do wspólnika", 0, 1, "bmnuPodmiot", false);
+                int[] id = Przygotuj("Do wspólnika", new[] { new Podmiot(ws, eTypPodmiotu.Wspolnik) });
+
+                // The prepared message names its partner in the edit dialog.
+                string odbiorca = null;
+                Uzytkownik.Gdy<FrmAddWiadomosc>(f =>
+                {
+                    odbiorca = Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").Text;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnCancel").PerformClick();
+                });
+                new FrmAddWiadomosc(eAction.Edytuj, id[0]).ShowDialog();
+                Assert.Equal("Kowalski Jan (Zeta Sp. z o.o.)", odbiorca);
+
+                new FrmWiadomoscWysylanie(id, 0, 1, "").ShowDialog();
+                Assert.Single(smtp.Maile(1));
+                GridPodstawowy grid = new GridPodstawowy();
+                Assert.True(Tab.WiadomosciWyslaneToGrid(grid, eTabl.WiadomosciWyslane, false, false, efTypWiad.Email, 0, 0, DateTime.Today, DateTime.Today));
+                Assert.Equal("Kowalski Jan", ((DataTable)grid.DataSource).Select("Odbiorca = 'jan.kowalski@example.pl'").Single()["Nazwa podmiotu"]);
             }
         }
 

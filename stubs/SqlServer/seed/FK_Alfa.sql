@@ -18,6 +18,8 @@ INSERT INTO pl_UmowaCP VALUES (1, '20200302', 1, 1, 1, 0, 1, 0, 0), (2, '2020030
 INSERT INTO pl_RachunekDoUmowyCP VALUES (1, 1, '20200331'), (2, 2, '20200331')
 INSERT INTO pl_ListaPlac VALUES (1, '20200331', '20200301')
 INSERT INTO pl_Wyplata VALUES (1, 1), (2, 1), (3, 1)
--- Declarations of March 2020: VAT-7 (template 313, field 54: tax due) and PIT-4R (342, field 76).
+-- Declarations of March 2020: VAT-7 (template 313, field 54: tax due; 57, 59-62: refunds and
+-- carry-over) and CIT-2 (342, field 76), as DaneFromFK.WartosciFromInsert reads them.
 INSERT INTO dekl__Ewid VALUES (1, 0, NULL, '20200301', '20200331', 313), (2, 0, NULL, '20200301', '20200331', 342)
-INSERT INTO dekl_Pole VALUES (1, 1, 54, '4321.00'), (2, 1, 53, '0.00'), (3, 2, 76, '812.00')
+INSERT INTO dekl_Pole VALUES (1, 1, 54, '4321.00'), (2, 1, 53, '0.00'), (3, 2, 76, '812.00'),
+    (4, 1, 57, '0.00'), (5, 1, 59, '0.00'), (6, 1, 60, '0.00'), (7, 1, 61, '0.00'), (8, 1, 62, '0.00')

@@ -25,10 +25,11 @@ INSERT INTO plb_UmowaCP VALUES (1, '20200305', 1, 1, 1, 1, 1, 1, 1), (2, '202003
 INSERT INTO plb_RachunekDoUmowyCP VALUES (1, 1, '20200331'), (2, 2, '20200331'), (3, 2, '20200415')
 INSERT INTO plb_ListaPlac VALUES (1, '20200331', '20200301')
 INSERT INTO plb_Wyplata VALUES (1, 1)
--- Declarations of March 2020: VAT-7K (314, field 54) of the company; PIT-5L of each partner
+-- Declarations of March 2020: VAT-7K (314, field 54; 57, 59-62: refunds and carry-over) of the company; PIT-5L of each partner
 -- (template 348 monthly, field 32: tax due).
 INSERT INTO dekl__Ewid VALUES (1, 0, NULL, '20200301', '20200331', 314), (2, 1, 1, '20200301', '20200331', 348), (3, 1, 2, '20200301', '20200331', 348)
-INSERT INTO dekl_Pole VALUES (1, 1, 54, '1250.00'), (2, 2, 32, '640.00'), (3, 3, 32, '415.00')
+INSERT INTO dekl_Pole VALUES (1, 1, 54, '1250.00'), (2, 2, 32, '640.00'), (3, 3, 32, '415.00'),
+    (4, 1, 57, '0.00'), (5, 1, 59, '0.00'), (6, 1, 60, '0.00'), (7, 1, 61, '0.00'), (8, 1, 62, '0.00')
 -- Flat-rate revenue of March 2011 (the spRach_ procedures, used for periods before 2012).
 INSERT INTO ewp__Przychod VALUES (1, 1, '20110304', 0.0850, 10000), (2, 1, '20110318', 0.0850, 5000), (3, 1, '20110322', 0.0300, 2000), (4, 1, '20110405', 0.0850, 900)
 INSERT INTO ewp_OdliczDolicz VALUES (1, 1, '20110325', 0, 300), (2, 1, '20110328', 1, 100)

@@ -13,11 +13,11 @@ CREATE TABLE tw__Towar (tw_Id int NOT NULL PRIMARY KEY, tw_Symbol varchar(20) NO
 CREATE TABLE dok_NaglowekHandlowy (dok_Id int NOT NULL PRIMARY KEY, dok_Typ int NOT NULL, dok_NrPelny varchar(30) NOT NULL, dok_DataWyst datetime NOT NULL,
     dok_OdbiorcaId int NULL, dok_MagId int NULL, dok_WartNetto money NOT NULL)
 -- Items: ob_DokHanId is the document (ob_DokId the same, as Tab.2.cs reads it), ob_StanId the
--- service (tw_Id and tw_Symbol carried with it, as Tab.2.cs joins them).
+-- service (tw__Towar.tw_Id, as Tab.2.cs joins them).
 CREATE TABLE dok_ObrotHandlowy (ob_Id int IDENTITY(1,1) NOT NULL PRIMARY KEY, ob_DokHanId int NOT NULL, ob_DokId int NULL, ob_StanId int NULL,
-    ob_KodTw varchar(20) NULL, ob_TowarNazwa varchar(50) NULL, ob_TowarJm varchar(10) NULL, ob_IloscPoMagJm money NULL, ob_Wartosc money NULL,
-    tw_Id int NULL, tw_Symbol varchar(20) NULL)
--- Settlements: nzf_Typ 39 a receivable, nzf_Status 1 unpaid; nzf_Wartosc what is left to pay.
+    ob_KodTw varchar(20) NULL, ob_TowarNazwa varchar(255) NULL, ob_TowarJm varchar(10) NULL, ob_IloscPoMagJm money NULL, ob_Wartosc money NULL)
+-- Settlements: nzf_Typ 39 a receivable, nzf_Status 1 unpaid; nzf_Wartosc what is left to pay;
+-- nzf_Sciagalnosc 1 collectable, 2 not (eStatusSciag).
 CREATE TABLE nz__Finanse (nzf_Id int NOT NULL PRIMARY KEY, nzf_Typ int NOT NULL, nzf_Status int NOT NULL, nzf_IdObiektu int NOT NULL, nzf_IdDokumentAuto int NULL,
     nzf_NumerPelny varchar(30) NOT NULL, nzf_Data datetime NOT NULL, nzf_TerminPlatnosci datetime NOT NULL, nzf_WartoscPierwotna money NOT NULL,
     nzf_Wartosc money NOT NULL, nzf_Sciagalnosc int NOT NULL)
@@ -32,11 +32,11 @@ INSERT INTO adr__Ewid VALUES (1, 1, 1, 'Alfa Handel sp. z o.o.', '7120000011', '
 INSERT INTO tw__Towar VALUES (1, 'KSIEG', 'Prowadzenie ksiąg rachunkowych', 2, 0), (2, 'KADRY', 'Obsługa kadrowo-płacowa', 2, 0),
     (3, 'DEKL', 'Sporządzenie deklaracji rocznej', 2, 0), (4, 'STARA', 'Usługa wycofana', 2, 1), (5, 'SEGR', 'Segregator', 1, 0)
 INSERT INTO dok_NaglowekHandlowy VALUES (1, 2, 'FS 21/2026', '20261005', 1, 1, 1500), (2, 2, 'FS 27/2026', '20261130', 1, 1, 1750), (3, 2, 'FS 25/2026', '20261105', 2, 1, 900)
-INSERT INTO dok_ObrotHandlowy (ob_DokHanId, ob_DokId, ob_StanId, ob_KodTw, ob_TowarNazwa, ob_TowarJm, ob_IloscPoMagJm, ob_Wartosc, tw_Id, tw_Symbol) VALUES
-    (1, 1, 1, 'KSIEG', 'Prowadzenie ksiąg rachunkowych', 'usł.', 1, 1200, 1, 'KSIEG'), (1, 1, 2, 'KADRY', 'Obsługa kadrowo-płacowa', 'usł.', 3, 300, 2, 'KADRY'),
-    (2, 2, 1, 'KSIEG', 'Prowadzenie ksiąg rachunkowych', 'usł.', 1, 1200, 1, 'KSIEG'), (2, 2, 2, 'KADRY', 'Obsługa kadrowo-płacowa', 'usł.', 5, 550, 2, 'KADRY'),
-    (3, 3, 1, 'KSIEG', 'Prowadzenie ksiąg rachunkowych', 'usł.', 1, 900, 1, 'KSIEG')
+INSERT INTO dok_ObrotHandlowy (ob_DokHanId, ob_DokId, ob_StanId, ob_KodTw, ob_TowarNazwa, ob_TowarJm, ob_IloscPoMagJm, ob_Wartosc) VALUES
+    (1, 1, 1, 'KSIEG', 'Prowadzenie ksiąg rachunkowych', 'usł.', 1, 1200), (1, 1, 2, 'KADRY', 'Obsługa kadrowo-płacowa', 'usł.', 3, 300),
+    (2, 2, 1, 'KSIEG', 'Prowadzenie ksiąg rachunkowych', 'usł.', 1, 1200), (2, 2, 2, 'KADRY', 'Obsługa kadrowo-płacowa', 'usł.', 5, 550),
+    (3, 3, 1, 'KSIEG', 'Prowadzenie ksiąg rachunkowych', 'usł.', 1, 900)
 -- Alfa Handel owes two invoices (one overdue, one partly paid and not yet due); Beta has paid.
-INSERT INTO nz__Finanse VALUES (1, 39, 1, 1, 1, 'FS 21/2026', '20261005', '20261019', 1845, 1845, 0),
+INSERT INTO nz__Finanse VALUES (1, 39, 1, 1, 1, 'FS 21/2026', '20261005', '20261019', 1845, 1845, 1),
     (2, 39, 1, 1, 2, 'FS 27/2026', '20261130', '20261230', 2152.50, 1152.50, 1),
-    (3, 39, 0, 2, 3, 'FS 25/2026', '20261105', '20261119', 1107, 0, 0)
+    (3, 39, 0, 2, 3, 'FS 25/2026', '20261105', '20261119', 1107, 0, 1)

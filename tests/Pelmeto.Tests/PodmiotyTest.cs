@@ -1,0 +1,260 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Pelmeto;
+using Pelmeto.Utils;
+using Xunit;
+
+namespace Pelmeto.Tests
+{
+    /// <summary>Clients, their partners and powers of attorney through the program's own main
+    /// window and dialogs (FrmAddPodmiot, FrmWspolnicy, FrmAddWspolnik), on a database of its own.</summary>
+    [Collection("Baza")]
+    public class PodmiotyTest
+    {
+        readonly Serwer serwer;
+
+        public PodmiotyTest(Serwer serwer)
+        {
+            this.serwer = serwer;
+            serwer.WlasnaBaza("Podmioty");
+            Assert.True(MsSql.Start());
+            Uzytkownik.Wyczysc();
+            AppGlobals.IdZalogowany = 1;
+        }
+
+        /// <summary>The main window on this database: on its first start the administrator is made (the
+        /// first user, with his permissions), then he logs in.</summary>
+        FrmMain Okno()
+        {
+            Uzytkownik.Gdy<FrmAddPersonel>(f =>
+            {
+                string[] pola = { "txtImie", "txtNazwisko", "txtHaslo", "txtHaslo2", "txtEmail", "txtPesel", "txtTelefon", "txtNrDomu", "txtNrLokalu", "txtKodPocztowy" };
+                string[] dane = { "Jan", "Kowalski", "tajne1", "tajne1", "jan@biuro.example", "44051401359", "600123456", "1", "2", "00-001" };
+                for (int i = 0; i < pola.Length; i++) Uzytkownik.Pole<TextEdit>(f, pola[i]).Text = dane[i];
+                Przycisk(f, "btnOk").PerformClick();
+            });
+            // OK as the button does it (its DialogResult), also while the dialog is still being shown.
+            Uzytkownik.Gdy<FrmLogowanie>(f => { Uzytkownik.Pole<TextEdit>(f, "txtHaslo").Text = "tajne1"; f.DialogResult = DialogResult.OK; });
+            Uzytkownik.Gdy<FrmStart>(f => Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmOpcje>(f => Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmAddDaneLic>(f =>
+            {
+                f.txtNazwa.Text = "Biuro Rachunkowe Test"; f.txtUlica.Text = "Prosta"; f.txtNrDomu.Text = "1";
+                f.txtKodPt.Text = "00-001"; f.txtMiejsc.Text = "Warszawa"; f.txtPoczta.Text = "Warszawa";
+                f.txtNip.Text = "1234563218"; f.txtEmail1.Text = "biuro@biuro.example"; f.txtTelKom2.Text = "600123456";
+                Przycisk(f, "btnOk").PerformClick();
+            });
+            return new FrmMain(new[] { Path.Combine(serwer.Katalog, "Pelmeto.config.xml") });
+        }
+
+        static Button Przycisk(Form f, string nazwa)
+        {
+            for (Type typ = f.GetType(); typ != null; typ = typ.BaseType)
+            {
+                FieldInfo p = typ.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (p != null) return (Button)p.GetValue(f);
+            }
+            throw new MissingFieldException(f.GetType().Name, nazwa);
+        }
+
+        /// <summary>Acts once the dialog is shown and no message box (the load warning of the sales
+        /// program) is open; then presses OK, and Cancel a second later if the dialog refused its data.</summary>
+        static void Zatwierdz(Form f, Action wypelnij)
+        {
+            Timer czekaj = new Timer { Interval = 200 };
+            czekaj.Tick += (s, e) =>
+            {
+                if (Application.OpenForms.Cast<Form>().Any(o => o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)) return;
+                czekaj.Dispose();
+                wypelnij();
+                Przycisk(f, "btnOk").PerformClick();
+                Timer anuluj = new Timer { Interval = 1000 };
+                anuluj.Tick += (s2, e2) =>
+                {
+                    anuluj.Dispose();
+                    if (!f.IsDisposed && f.Visible) Przycisk(f, "btnCancel").PerformClick();
+                };
+                anuluj.Start();
+            };
+            czekaj.Start();
+        }
+
+        static void Link(Form okno, string link)
+        {
+            Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(okno, link));
+        }
+
+        static DataTable Widok(FrmMain okno)
+        {
+            return (DataTable)Uzytkownik.Pole<GridControl>(okno, "gridDevMain").DataSource;
+        }
+
+        static void Zaznacz(FrmMain okno, int id)
+        {
+            DataTable widok = Widok(okno);
+            okno.mainView.FocusedRowHandle = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
+        }
+
+        /// <summary>Clicks a cell of the main grid as the mouse does (GridView.RowCellClick).</summary>
+        static void KliknijKomorke(GridView widok, int wiersz, string kolumna)
+        {
+            var kol = widok.Columns[kolumna];
+            typeof(GridView).GetMethod("OnRowCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(widok, new object[] {
+                new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), wiersz, kol, widok.GetRowCellValue(wiersz, kol)) });
+        }
+
+        static void Podmiot(FrmAddPodmiot f, string symbol, string nazwa, bool vat, bool pit4)
+        {
+            Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = symbol;
+            f.txtNazwa.Text = nazwa;
+            Uzytkownik.Pole<CheckEdit>(f, "checkVat").Checked = vat;
+            if (vat) Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypVat").SelectedIndex = 1;
+            Uzytkownik.Pole<CheckEdit>(f, "checkPit4").Checked = pit4;
+        }
+
+        static int Operacje(string polecenie)
+        {
+            return MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROperacje WHERE OpTabela = 'QPBRPodmioty' AND OpPolecenie LIKE '" + polecenie + "%'");
+        }
+
+        [Fact]
+        public void KlienciDodanieEdycjaPowielenieIUsuniecieWDziennikuOperacji()
+        {
+            string znak = Guid.NewGuid().ToString("N").Substring(0, 5).ToUpper();
+            int wstawien = Operacje("INSERT"), zmian = Operacje("UPDATE"), usuniec = Operacje("DELETE");
+            FrmMain okno = Okno();
+            try
+            {
+                okno.FlTabl = eTabl.Podmioty;
+                Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => Podmiot(f, "A" + znak, "Alfa " + znak, true, false)));
+                Link(okno, "llblDodaj");
+                Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => Podmiot(f, "B" + znak, "Beta " + znak, false, true)));
+                Link(okno, "llblDodaj");
+                DataRow a = MsSqlU.ExeComToDataRow("SELECT * FROM QPBRPodmioty WHERE PdSymbol = 'A" + znak + "'");
+                DataRow b = MsSqlU.ExeComToDataRow("SELECT * FROM QPBRPodmioty WHERE PdSymbol = 'B" + znak + "'");
+                Assert.Equal(new object[] { true, 2, false }, new[] { a["VatTax"], a["VatType"], a["Pit4Tax"] });
+                Assert.Equal(new object[] { false, true }, new[] { b["VatTax"], b["Pit4Tax"] });
+                int idA = (int)a["PdId"];
+
+                Zaznacz(okno, idA);
+                Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => f.txtNazwa.Text = "Alfa Handel " + znak));
+                Link(okno, "llblEdit");
+                Assert.Equal("Alfa Handel " + znak, MsSqlU.ExeComToString("SELECT PdNazwa FROM QPBRPodmioty WHERE PdId = " + idA));
+
+                Zaznacz(okno, idA);
+                Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = "C" + znak));
+                Link(okno, "llblPowiel");
+                int idKopii = MsSqlU.ExeComToInt("SELECT PdId FROM QPBRPodmioty WHERE PdSymbol = 'C" + znak + "'");
+                Assert.Equal(true, MsSqlU.ExeComToDataRow("SELECT VatTax FROM QPBRPodmioty WHERE PdId = " + idKopii)[0]);
+
+                Zaznacz(okno, idKopii);
+                Link(okno, "llblUsun");
+                Assert.Equal(0, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdId = " + idKopii));
+                Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Czy usunąć dane wybranego Podmiotu?"));
+                Assert.Equal(new[] { wstawien + 3, zmian + 1, usuniec + 1 }, new[] { Operacje("INSERT"), Operacje("UPDATE"), Operacje("DELETE") });
+            }
+            finally { okno.Dispose(); }
+        }
+
+        /// <summary>A client as the client dialog leaves it; its id.</summary>
+        static int NowyPodmiot(string nazwa)
+        {
+            SqlCommand cmd = new SqlCommand("INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny, PdTypKsiegowosci) VALUES (@s, @n, 1, 1)", MsSqlU.Connect);
+            cmd.Parameters.AddWithValue("@s", nazwa.ToUpper());
+            cmd.Parameters.AddWithValue("@n", nazwa);
+            cmd.ExecuteNonQuery();
+            return MsSqlU.ExeComToInt("SELECT MAX(PdId) FROM QPBRPodmioty");
+        }
+
+        [Fact]
+        public void KomorkaWspolnicyOtwieraWspolnikowAUdzialPonadCaloscJestOdrzucany()
+        {
+            int id = NowyPodmiot("Spółka " + Guid.NewGuid().ToString("N").Substring(0, 5));
+            FrmMain okno = Okno();
+            try
+            {
+                okno.FlTabl = eTabl.Podmioty;
+                DataTable widok = Widok(okno);
+                int wiersz = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
+                decimal[] udzialy = { 60, 40, 10 };
+                int ktory = 0;
+                bool odrzucony = false;
+                Uzytkownik.Gdy<FrmAddWspolnik>(f =>
+                {
+                    int n = ktory++;
+                    Zatwierdz(f, () =>
+                    {
+                        f.txtSymbol.Text = "W" + id + "_" + n;
+                        f.txtNazwisko.Text = "Wspólnik" + n;
+                        f.txtImie.Text = "Jan";
+                        Uzytkownik.Pole<CalcEdit>(f, "calcUdzial").Value = udzialy[n];
+                    });
+                    f.FormClosed += (s, e) => { if (n == 2) odrzucony = f.DialogResult == DialogResult.Cancel; };
+                });
+                Uzytkownik.Gdy<FrmWspolnicy>(f =>
+                {
+                    try { for (int i = 0; i < udzialy.Length; i++) Link(f, "llblAdd"); }
+                    finally { f.Close(); }
+                });
+                KliknijKomorke(okno.mainView, wiersz, "colWspolnicy");
+
+                Assert.Equal(3, ktory);
+                Assert.True(odrzucony);
+                Assert.Equal(100m, MsSqlU.ExeComToDecimal("SELECT SUM(WsUdzial) FROM QPBRWspolnicy WHERE WsIdPodmiotu = " + id));
+                Assert.Equal(2, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRWspolnicy WHERE WsIdPodmiotu = " + id));
+            }
+            finally { okno.Dispose(); }
+        }
+
+        [Fact]
+        public void KlientBezNazwyJestOdrzucanyWlasnymKomunikatemProgramu()
+        {
+            string symbol = "X" + Guid.NewGuid().ToString("N").Substring(0, 5);
+            string blad = null;
+            bool zostalo = false;
+            Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () =>
+            {
+                Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = symbol;
+                f.txtNazwa.Text = " ";
+                f.FormClosing += (s, e) =>
+                {
+                    if (f.DialogResult != DialogResult.OK) return;
+                    zostalo = e.Cancel;
+                    var reguly = (System.Collections.IDictionary)typeof(DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider)
+                        .GetField("rules", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Uzytkownik.Pole<object>(f, "ValidatorDane"));
+                    blad = ((DevExpress.XtraEditors.DXErrorProvider.ValidationRule)reguly[f.txtNazwa]).ErrorText;
+                };
+            }));
+            Assert.Equal(DialogResult.Cancel, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
+            Assert.True(zostalo);
+            Assert.Equal("Nazwa podmiotu nie może być któtsza niż 2 symbole", blad);
+            Assert.Equal(0, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdSymbol = '" + symbol + "'"));
+        }
+
+        [Fact]
+        public void ZasadaUdzialuPrzyjmujeResztePonadNiaOdmawia()
+        {
+            int id = NowyPodmiot("Udziały " + Guid.NewGuid().ToString("N").Substring(0, 5));
+            MsSqlU.ExeCom("INSERT INTO QPBRWspolnicy (WsIdPodmiotu, WsNazwisko, WsUdzial) VALUES (" + id + ", 'Pierwszy', 70)");
+            int pierwszy = MsSqlU.ExeComToInt("SELECT MAX(WsId) FROM QPBRWspolnicy");
+            CalcEdit udzial = new CalcEdit();
+            VrUdzial nowy = new VrUdzial(0, id);
+            udzial.Value = 30;
+            Assert.True(nowy.Validate(udzial, udzial.Value));
+            udzial.Value = 30.5m;
+            Assert.False(nowy.Validate(udzial, udzial.Value));
+            Assert.StartsWith("Udział nie może być większy od 30", nowy.ErrorText);
+            // The partner's own share is not counted against him when he is edited.
+            udzial.Value = 100;
+            Assert.True(new VrUdzial(pierwszy, id).Validate(udzial, udzial.Value));
+        }
+    }
+}
