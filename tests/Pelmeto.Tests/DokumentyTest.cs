@@ -29,40 +29,6 @@ namespace Pelmeto.Tests
             AppGlobals.IdZalogowany = 1;
         }
 
-        /// <summary>The main window as the program opens it on this database: on the first start it asks for the
-        /// first user (the administrator), then he logs in; the settings and the licence holder's data are answered.</summary>
-        FrmMain Okno()
-        {
-            Uzytkownik.Gdy<FrmAddPersonel>(f =>
-            {
-                string[] pola = { "txtImie", "txtNazwisko", "txtHaslo", "txtHaslo2", "txtEmail", "txtPesel", "txtTelefon", "txtNrDomu", "txtNrLokalu", "txtKodPocztowy" };
-                string[] dane = { "Jan", "Kowalski", "tajne1", "tajne1", "jan@biuro.example", "44051401359", "600123456", "1", "2", "00-001" };
-                for (int i = 0; i < pola.Length; i++) Uzytkownik.Pole<TextEdit>(f, pola[i]).Text = dane[i];
-                Przycisk(f, "btnOk").PerformClick();
-            });
-            Uzytkownik.Gdy<FrmLogowanie>(f => { Uzytkownik.Pole<TextEdit>(f, "txtHaslo").Text = "tajne1"; Przycisk(f, "btnOk").PerformClick(); });
-            Uzytkownik.Gdy<FrmStart>(f => Przycisk(f, "btnCancel").PerformClick());
-            Uzytkownik.Gdy<FrmOpcje>(f => Przycisk(f, "btnCancel").PerformClick());
-            Uzytkownik.Gdy<FrmAddDaneLic>(f =>
-            {
-                f.txtNazwa.Text = "Biuro Rachunkowe Test"; f.txtUlica.Text = "Prosta"; f.txtNrDomu.Text = "1";
-                f.txtKodPt.Text = "00-001"; f.txtMiejsc.Text = "Warszawa"; f.txtPoczta.Text = "Warszawa";
-                f.txtNip.Text = "1234563218"; f.txtEmail1.Text = "biuro@biuro.example"; f.txtTelKom2.Text = "600123456";
-                Przycisk(f, "btnOk").PerformClick();
-            });
-            return new FrmMain(new[] { Path.Combine(serwer.Katalog, "Pelmeto.config.xml") });
-        }
-
-        static Button Przycisk(Form f, string nazwa)
-        {
-            for (Type typ = f.GetType(); typ != null; typ = typ.BaseType)
-            {
-                FieldInfo p = typ.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (p != null) return (Button)p.GetValue(f);
-            }
-            throw new MissingFieldException(f.GetType().Name, nazwa);
-        }
-
         /// <summary>Opens a view of the main window for a period, as the navigation bar and the date filters do.</summary>
         static DataTable Widok(FrmMain okno, eTabl widok, DateTime od, DateTime doDnia)
         {
@@ -132,7 +98,7 @@ namespace Pelmeto.Tests
         public void DokumentDostarczonyWWidokuEdycjaIUsuwanie()
         {
             int a = Podmiot(), b = Podmiot(), c = Podmiot();
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 Widok(okno, eTabl.DokDost, Poczatek, Poczatek.AddMonths(1).AddDays(-1));
@@ -188,7 +154,7 @@ namespace Pelmeto.Tests
         {
             int alfa = PodmiotZFk(serwer, "FK_Alfa"), beta = PodmiotZFk(serwer, "FK_Beta");
             DateTime marzec = new DateTime(2020, 3, 1);
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 Widok(okno, eTabl.EwidKsieg, marzec, marzec.AddMonths(1).AddDays(-1));
@@ -246,7 +212,7 @@ namespace Pelmeto.Tests
         public void ZbiorczeZaznaczanieDolaczanychDokumentow()
         {
             int a = Podmiot(), b = Podmiot();
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 okno.FlTabl = eTabl.Podmioty;
@@ -277,9 +243,9 @@ namespace Pelmeto.Tests
             Uzytkownik.Gdy<T>(f =>
             {
                 if (wpisz != null) wpisz(f);
-                Przycisk(f, "btnOk").PerformClick();
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
                 if (f.Visible) otwarte.Add(typeof(T).Name);
-                Przycisk(f, "btnCancel").PerformClick();
+                Uzytkownik.Przycisk(f, "btnCancel").PerformClick();
             });
             Link(okno, "llblDodaj");
         }
@@ -290,7 +256,7 @@ namespace Pelmeto.Tests
             string[] tabele = { "QPBRDokDost", "DocumentNotes", "QPBREwidKsieg", "QPBREwidDodatk", "QPBREwidProc" };
             int[] przed = tabele.Select(x => Ile(x, "1 = 1")).ToArray();
             var otwarte = new System.Collections.Generic.List<string>();
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 OkBezPodmiotu<FrmAddDokDost>(okno, eTabl.DokDost, otwarte);
@@ -331,7 +297,7 @@ namespace Pelmeto.Tests
         {
             string tekst = "Brak faktury kosztowej " + Znak();
             int a = Podmiot(), b = Podmiot(), c = Podmiot();
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 Widok(okno, eTabl.UwagiDokSzabl, Poczatek, Koniec);
@@ -382,7 +348,7 @@ namespace Pelmeto.Tests
         {
             string tekst = "Wniosek o zaświadczenie " + Znak();
             int a = Podmiot(), b = Podmiot(), c = Podmiot();
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 Widok(okno, eTabl.EwidDodatkSzabl, Poczatek, Koniec);
@@ -438,7 +404,7 @@ namespace Pelmeto.Tests
         public void SlownikKartyInformacyjnej()
         {
             string nazwa = "Rachunek bankowy " + Znak();
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 Widok(okno, eTabl.KartaInfoSl, Poczatek, Koniec);

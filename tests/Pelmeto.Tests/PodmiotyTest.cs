@@ -39,30 +39,20 @@ namespace Pelmeto.Tests
                 string[] pola = { "txtImie", "txtNazwisko", "txtHaslo", "txtHaslo2", "txtEmail", "txtPesel", "txtTelefon", "txtNrDomu", "txtNrLokalu", "txtKodPocztowy" };
                 string[] dane = { "Jan", "Kowalski", "tajne1", "tajne1", "jan@biuro.example", "44051401359", "600123456", "1", "2", "00-001" };
                 for (int i = 0; i < pola.Length; i++) Uzytkownik.Pole<TextEdit>(f, pola[i]).Text = dane[i];
-                Przycisk(f, "btnOk").PerformClick();
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
             });
             // OK as the button does it (its DialogResult), also while the dialog is still being shown.
             Uzytkownik.Gdy<FrmLogowanie>(f => { Uzytkownik.Pole<TextEdit>(f, "txtHaslo").Text = "tajne1"; f.DialogResult = DialogResult.OK; });
-            Uzytkownik.Gdy<FrmStart>(f => Przycisk(f, "btnCancel").PerformClick());
-            Uzytkownik.Gdy<FrmOpcje>(f => Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmStart>(f => Uzytkownik.Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmOpcje>(f => Uzytkownik.Przycisk(f, "btnCancel").PerformClick());
             Uzytkownik.Gdy<FrmAddDaneLic>(f =>
             {
                 f.txtNazwa.Text = "Biuro Rachunkowe Test"; f.txtUlica.Text = "Prosta"; f.txtNrDomu.Text = "1";
                 f.txtKodPt.Text = "00-001"; f.txtMiejsc.Text = "Warszawa"; f.txtPoczta.Text = "Warszawa";
                 f.txtNip.Text = "1234563218"; f.txtEmail1.Text = "biuro@biuro.example"; f.txtTelKom2.Text = "600123456";
-                Przycisk(f, "btnOk").PerformClick();
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
             });
             return new FrmMain(new[] { Path.Combine(serwer.Katalog, "Pelmeto.config.xml") });
-        }
-
-        static Button Przycisk(Form f, string nazwa)
-        {
-            for (Type typ = f.GetType(); typ != null; typ = typ.BaseType)
-            {
-                FieldInfo p = typ.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (p != null) return (Button)p.GetValue(f);
-            }
-            throw new MissingFieldException(f.GetType().Name, nazwa);
         }
 
         /// <summary>Acts once the dialog is shown and no message box (the load warning of the sales
@@ -75,12 +65,12 @@ namespace Pelmeto.Tests
                 if (Application.OpenForms.Cast<Form>().Any(o => o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)) return;
                 czekaj.Dispose();
                 wypelnij();
-                Przycisk(f, "btnOk").PerformClick();
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
                 Timer anuluj = new Timer { Interval = 1000 };
                 anuluj.Tick += (s2, e2) =>
                 {
                     anuluj.Dispose();
-                    if (!f.IsDisposed && f.Visible) Przycisk(f, "btnCancel").PerformClick();
+                    if (!f.IsDisposed && f.Visible) Uzytkownik.Przycisk(f, "btnCancel").PerformClick();
                 };
                 anuluj.Start();
             };

@@ -11,6 +11,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Pelmeto;
 using Pelmeto.Utils;
 using Xunit;
@@ -48,6 +49,30 @@ namespace Pelmeto.Tests
             SaverConfigU.ReadStartArgs(new[] { Path.Combine(Katalog, "Pelmeto.config.xml") });
             UstawPolaczenie("Biuro", Haslo);
             Assert.True(Baza.CreateDatabase());
+        }
+
+        /// <summary>The main window as the program opens it on this database: on the first start it asks for the
+        /// first user (the administrator), then he logs in; the settings and the licence holder's data are answered.</summary>
+        public FrmMain OknoGlowne()
+        {
+            Uzytkownik.Gdy<FrmAddPersonel>(f =>
+            {
+                string[] pola = { "txtImie", "txtNazwisko", "txtHaslo", "txtHaslo2", "txtEmail", "txtPesel", "txtTelefon", "txtNrDomu", "txtNrLokalu", "txtKodPocztowy" };
+                string[] dane = { "Jan", "Kowalski", "tajne1", "tajne1", "jan@biuro.example", "44051401359", "600123456", "1", "2", "00-001" };
+                for (int i = 0; i < pola.Length; i++) Uzytkownik.Pole<TextEdit>(f, pola[i]).Text = dane[i];
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+            });
+            Uzytkownik.Gdy<FrmLogowanie>(f => { Uzytkownik.Pole<TextEdit>(f, "txtHaslo").Text = "tajne1"; Uzytkownik.Przycisk(f, "btnOk").PerformClick(); });
+            Uzytkownik.Gdy<FrmStart>(f => Uzytkownik.Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmOpcje>(f => Uzytkownik.Przycisk(f, "btnCancel").PerformClick());
+            Uzytkownik.Gdy<FrmAddDaneLic>(f =>
+            {
+                f.txtNazwa.Text = "Biuro Rachunkowe Test"; f.txtUlica.Text = "Prosta"; f.txtNrDomu.Text = "1";
+                f.txtKodPt.Text = "00-001"; f.txtMiejsc.Text = "Warszawa"; f.txtPoczta.Text = "Warszawa";
+                f.txtNip.Text = "1234563218"; f.txtEmail1.Text = "biuro@biuro.example"; f.txtTelKom2.Text = "600123456";
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+            });
+            return new FrmMain(new[] { Path.Combine(Katalog, "Pelmeto.config.xml") });
         }
 
         /// <summary>The settings file pointing at a database of the test's own, made by Baza.CreateDatabase()
@@ -95,6 +120,16 @@ namespace Pelmeto.Tests
     /// </summary>
     public static class Uzytkownik
     {
+        public static Button Przycisk(Form f, string nazwa)
+        {
+            for (Type typ = f.GetType(); typ != null; typ = typ.BaseType)
+            {
+                FieldInfo p = typ.GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (p != null) return (Button)p.GetValue(f);
+            }
+            throw new MissingFieldException(f.GetType().Name, nazwa);
+        }
+
         public static readonly List<string> Komunikaty = new List<string>();
         public static readonly Queue<DialogResult> Odpowiedzi = new Queue<DialogResult>();
         static readonly Dictionary<Type, Action<Form>> dialogi = new Dictionary<Type, Action<Form>>();
