@@ -25,6 +25,9 @@ if ! listening 2525 && /usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null; then
 fi
 for i in $(seq 1 50); do listening 1433 && break; sleep 0.2; done
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:18080
+# The program sets no culture of its own: it takes the office's Polish regional settings (złoty, dd.MM.yyyy,
+# decimal comma), here from the locale (.ci/run makes pl_PL.UTF-8).
+export LC_ALL=pl_PL.UTF-8
 case "${1:-pelmeto}" in
   archiwizator) shift; exe=bin/PelmetoArchiwizator/PelmetoArchiwizator.exe ;;
   pelmeto) [ $# -gt 0 ] && shift; exe=bin/Pelmeto/Pelmeto.exe ;;

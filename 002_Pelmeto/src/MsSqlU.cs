@@ -25,8 +25,38 @@ namespace Pelmeto.Utils
         /// <summary>Zmiana stanu głównego połączenia</summary>
         public static event ConnectStateChangeDelegate ConnectStateChange;
 
-        /// <summary>Główne połączenie programu</summary>
-        public static SqlConnection Connect = new SqlConnection();
+        private static SqlConnection polaczenieGlowne = new SqlConnection();
+        private static string ciagGlowny = string.Empty;
+
+        /// <summary>Połączenie wątku roboczego (WlasnePolaczenie), gdy jest</summary>
+        [ThreadStatic]
+        private static SqlConnection polaczenieWatku;
+
+        /// <summary>
+        /// Główne połączenie programu; w wątku roboczym (WlasnePolaczenie) jego własne połączenie
+        /// z tą samą bazą.
+        /// </summary>
+        public static SqlConnection Connect
+        {
+            get { return polaczenieWatku ?? polaczenieGlowne; }
+        }
+
+        /// <summary>
+        /// Wykonuje pracę wątku roboczego na jego własnym połączeniu z bazą głównego połączenia:
+        /// SqlConnection obsługuje jeden wątek naraz, a wątek okna (jego timery) korzysta w tym
+        /// czasie z głównego.
+        /// </summary>
+        public static void WlasnePolaczenie(Action praca)
+        {
+            if (ciagGlowny.Length == 0) { praca(); return; }
+            using (SqlConnection polaczenie = new SqlConnection(ciagGlowny))
+            {
+                polaczenie.Open();
+                polaczenieWatku = polaczenie;
+                try { praca(); }
+                finally { polaczenieWatku = null; }
+            }
+        }
 
         /// <summary>Główne połączenie programu (to samo co Connect)</summary>
         public static SqlConnection Connection { get { return Connect; } }
@@ -80,6 +110,7 @@ namespace Pelmeto.Utils
                     connect.StateChange += PolaczenieStateChange;
                 }
                 connect.Open();
+                if (connect == polaczenieGlowne) ciagGlowny = sb.ConnectionString;
                 return "";
             }
             catch (SqlException ex)

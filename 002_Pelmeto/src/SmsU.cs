@@ -16,6 +16,9 @@ namespace Pelmeto.Utils
         /// <summary>Format numeru telefonu</summary>
         public enum FormatNumerow { Sms, Krajowy, FormX3Numery, CyfryDwanacie, mieszany }
 
+        /// <summary>Adres bramki operatora SMSAPI (interfejs HTTP), gdy ustawienia (UsSmsAdres) nie podają innego</summary>
+        public const string AdresSmsApi = "http://api.smsapi.pl/sms.do";
+
         /// <summary>Kod stanu wiadomości przyjętej przez bramkę (w kolejce)</summary>
         public const string StatusWKolejce = "1";
 
@@ -61,7 +64,7 @@ namespace Pelmeto.Utils
                           "&message=" + Uri.EscapeDataString(tresc ?? "") +
                           (string.IsNullOrEmpty(nadawca) ? "" : "&from=" + Uri.EscapeDataString(nadawca)) +
                           "&encoding=utf-8";
-            string odp = HttpPytU.Wykonaj(string.IsNullOrEmpty(url) ? "https://api.smsapi.pl/sms.do" : url, dane, "POST").Trim();
+            string odp = HttpPytU.Wykonaj(string.IsNullOrEmpty(url) ? AdresSmsApi : url, dane, "POST").Trim();
             // Odpowiedź bramki: OK:<id>:<punkty> albo ERROR:<kod>
             string[] cz = odp.Split(':');
             if (cz.Length < 2 || cz[0] != "OK") throw new Exception("Bramka SMS odpowiedziała: " + odp);
@@ -82,7 +85,7 @@ namespace Pelmeto.Utils
             if (op != OperatorSms.SMSAPI) throw new Exception("Nie wybrano operatora bramki SMS");
             string dane = "username=" + Uri.EscapeDataString(login ?? "") + "&password=" + Md5(haslo ?? "") +
                           "&status=" + Uri.EscapeDataString(id ?? "");
-            string odp = HttpPytU.Wykonaj(string.IsNullOrEmpty(url) ? "https://api.smsapi.pl/sms.do" : url, dane, "POST").Trim();
+            string odp = HttpPytU.Wykonaj(string.IsNullOrEmpty(url) ? AdresSmsApi : url, dane, "POST").Trim();
             // Odpowiedź bramki: OK:<id>:<stan> albo ERROR:<kod>
             string[] cz = odp.Split(':');
             if (cz.Length < 3 || cz[0] != "OK") throw new Exception("Bramka SMS odpowiedziała: " + odp);

@@ -433,8 +433,13 @@ namespace Pelmeto
 
         public static bool InstytucjeToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout)
         {
-            string com = "SELECT * FROM " + t.ena.tab_instytucje + " ORDER BY " + t.it.nazwa;
-            return Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.it.id, t.it.L);
+            // With the PUE flag of each institution as FrmMain's LoginToPu cell toggles it: its row of
+            // QPBRZUSInstyt (IdStanowiska, 0 when none yet) and the institution as IdPodmiotu.
+            string com = "SELECT i.*, CAST(ISNULL(z." + t.dd.LoginToPu + ", 0) AS bit) AS '" + t.Get(t.dd.LoginToPu) + "', ISNULL(z." + t.dd.IdStanowiska + ", 0) AS '" + t.dd.IdStanowiska + "', i." + t.it.id + " AS 'IdPodmiotu'"
+                + " FROM " + t.ena.tab_instytucje + " i LEFT JOIN " + t.ena.QPBRZUSInstyt + " z ON z." + t.dd.IdPodmiotu + " = i." + t.it.id + " ORDER BY i." + t.it.nazwa;
+            if (!Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.it.id, t.it.L)) return false;
+            Ukryj(grid.MainView as GridView, t.dd.IdStanowiska.ToString());
+            return true;
         }
 
         /// <summary>
@@ -576,19 +581,37 @@ namespace Pelmeto
         }
 
         /// <summary>
-        /// The other companies where the same person (same PESEL or NIP) is a partner.
+        /// The companies where the same person (same PESEL or NIP) is a partner, the partner
+        /// himself among them, as FrmAddWspolnik's "Edytuj" cell (colAkcja) reads them: "Powiązany
+        /// z" is the company of the main partner that the row's ZUS contributions are linked to
+        /// (empty when none), and the column named t.wz.WzIdWspolnika holds that main partner's id.
         /// </summary>
         public static bool PowiazaniaWspolnikowToGrid(GridPodstawowy grid, int idWspolnika, string pesel, string nip)
         {
-            string warunek = (pesel.Trim().Length > 0 ? t.ws.WsPesel + " = " + ConvertUtils.s(pesel.Trim()) : "")
-                + (pesel.Trim().Length > 0 && nip.Trim().Length > 0 ? " OR " : "")
-                + (nip.Trim().Length > 0 ? t.ws.WsNip + " = " + ConvertUtils.s(nip.Trim()) : "");
-            if (warunek.Length == 0) warunek = "1 = 0";
-            string com = "SELECT " + t.ws.WsId + " AS 'Id', " + t.pd.PdNazwa + " AS 'Podmiot', " + t.pd.Nip + " AS 'NIP podmiotu', "
-                + t.ws.WsUdzial + " AS 'Udział' FROM " + t.ena.QPBRWspolnicy + ", " + t.ena.QPBRPodmioty
-                + " WHERE " + t.ws.WsIdPodmiot + " = " + t.pd.PdId + " AND " + t.ws.WsId + " <> " + idWspolnika + " AND (" + warunek + ")";
-            if (!MsSqlU.ExeComToGrid(com, grid, false)) return false;
-            Ukryj(grid.MainView as GridView, "Id");
+            string glowny = "(SELECT MIN(z." + t.wz.ID_CZAS_WSP + ") FROM " + t.ena.WspolnicyZus + " z WHERE z." + t.wz.ID_WSP + " = w." + t.ws.WsId + ")";
+            string com = "SELECT w." + t.ws.WsId + " AS 'Id', p." + t.pd.PdNazwa + " AS 'Podmiot', p." + t.pd.Nip + " AS 'NIP podmiotu', w." + t.ws.WsUdzial + " AS 'Udział', "
+                + "ISNULL((SELECT gp." + t.pd.PdNazwa + " FROM " + t.ena.QPBRPodmioty + " gp, " + t.ena.QPBRWspolnicy + " g WHERE gp." + t.pd.PdId + " = g." + t.ws.WsIdPodmiot
+                + " AND g." + t.ws.WsId + " = " + glowny + "), '') AS 'Powiązany z', " + glowny + " AS '" + t.wz.WzIdWspolnika + "', 'Edytuj' AS 'colAkcja'"
+                + " FROM " + t.ena.QPBRWspolnicy + " w, " + t.ena.QPBRPodmioty + " p WHERE w." + t.ws.WsIdPodmiot + " = p." + t.pd.PdId
+                + " AND (w." + t.ws.WsId + " = @id OR (@pesel <> '' AND w." + t.ws.WsPesel + " = @pesel) OR (@nip <> '' AND w." + t.ws.WsNip + " = @nip))";
+            DataTable tab = new DataTable();
+            try
+            {
+                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(com, MsSqlU.Connect);
+                cmd.Parameters.AddWithValue("@id", idWspolnika);
+                cmd.Parameters.AddWithValue("@pesel", pesel.Trim());
+                cmd.Parameters.AddWithValue("@nip", nip.Trim());
+                new System.Data.SqlClient.SqlDataAdapter(cmd).Fill(tab);
+            }
+            catch (Exception ex)
+            {
+                MsgU.ErrorStandart(ex.Message);
+                return false;
+            }
+            Pokaz(grid, tab, false);
+            GridView view = grid.MainView as GridView;
+            Ukryj(view, "Id", t.wz.WzIdWspolnika.ToString());
+            view.Columns["colAkcja"].Caption = "Akcja";
             return true;
         }
 

@@ -42,7 +42,8 @@ namespace Pelmeto.Utils
 
         /// <summary>
         /// Numer telefonu komórkowego w podanym formacie: Krajowy i FormX3Numery 9 cyfr, Sms 48 i 9 cyfr,
-        /// CyfryDwanacie +48 i 9 cyfr, mieszany dowolny z nich; pusteDozwolone = puste pole nie jest błędem.
+        /// CyfryDwanacie (do 12 znaków, jak numery zapisane przy podmiotach) i mieszany dowolny z nich;
+        /// pusteDozwolone = puste pole nie jest błędem.
         /// </summary>
         public static string TelKom(string numer, bool pusteDozwolone, SmsU.FormatNumerow format)
         {
@@ -54,7 +55,6 @@ namespace Pelmeto.Utils
                 case SmsU.FormatNumerow.Krajowy:
                 case SmsU.FormatNumerow.FormX3Numery: ok = Regex.IsMatch(n, @"^\d{9}$"); break;
                 case SmsU.FormatNumerow.Sms: ok = Regex.IsMatch(n, @"^48\d{9}$"); break;
-                case SmsU.FormatNumerow.CyfryDwanacie: ok = Regex.IsMatch(n, @"^\+48\d{9}$"); break;
                 default: ok = Cyfry(n).Length > 0; break;
             }
             return ok ? "" : "Nieprawidłowy numer telefonu '" + numer.Trim() + "' (" + Opis(format) + ")";
@@ -79,7 +79,7 @@ namespace Pelmeto.Utils
             switch (format)
             {
                 case SmsU.FormatNumerow.Sms: return "wymagany format 48XXXXXXXXX";
-                case SmsU.FormatNumerow.CyfryDwanacie: return "wymagany format +48XXXXXXXXX";
+                case SmsU.FormatNumerow.CyfryDwanacie:
                 case SmsU.FormatNumerow.mieszany: return "wymagane 9 cyfr, można z prefiksem 48 lub +48";
                 default: return "wymagane 9 cyfr";
             }

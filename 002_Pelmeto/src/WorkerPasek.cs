@@ -17,5 +17,11 @@ namespace Pelmeto.Utils
         {
             WorkerReportsProgress = true;
         }
+
+        /// <summary>Praca idzie obok timerów okna, które pytają główne połączenie: ma własne.</summary>
+        protected override void OnDoWork(DoWorkEventArgs e)
+        {
+            MsSqlU.WlasnePolaczenie(() => base.OnDoWork(e));
+        }
     }
 }

@@ -216,7 +216,8 @@ namespace Pelmeto
             this.errorProv.Clear();
             this.errorProv.BlinkStyle = ErrorBlinkStyle.NeverBlink;
 
-            foreach (Control con in this.Controls)
+            // Over a copy: Mono's error provider adds each control's icon to this same collection.
+            foreach (Control con in new System.Collections.ArrayList(this.Controls))
             {
                 this.errorProv.SetIconPadding(con, 3);
             }

@@ -508,7 +508,7 @@ namespace Pelmeto
                          {
                             if ((Boolean)e.CellValue == false) isBlock = true;
                          }
-                         Int32 idInst = (Int32)(sender as GridView).GetRowCellValue(e.RowHandle, "Id");
+                         Int32 idInst = (Int32)(sender as GridView).GetRowCellValue(e.RowHandle, t.dd.IdStanowiska.ToString());
                          if (idInst != 0)
                          {
                             string As = "UPDATE " + t.ena.QPBRZUSInstyt + " SET " + t.dd.LoginToPu + " = " + kU.b(isBlock) + ", " +

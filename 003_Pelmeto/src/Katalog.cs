@@ -41,8 +41,9 @@ namespace Pelmeto
     /// <summary>The second argument of fnPodmiotyOpiekuna.</summary>
     public enum eOper { Podmioty = 0, Wspolnicy = 1 }
 
-    /// <summary>Owner type of an info-card value or process setting, as eTypPodmiotu numbers it.</summary>
-    public enum eTypObiektu { Podmiot = 0, Wspolnik = 1 }
+    /// <summary>Owner type of an info-card value or process setting, as their readers number it
+    /// (efTypPodm, eTypProc: 1 a client, 2 a partner).</summary>
+    public enum eTypObiektu { Podmiot = 1, Wspolnik = 2 }
 
     public enum eColumns { Domyslna = 0 }
 

@@ -40,7 +40,7 @@ namespace HttpStandIn
             if (z.Host == "downloads.example" && sc.StartsWith("/qpomocnik/") && sc.EndsWith(".xml"))
                 return Slownik(Path.GetFileNameWithoutExtension(sc));
             if (z.Host == "messages.example" && sc == "/komunikatytest.php") return Tekst(Komunikaty(z));
-            // The SMS gateway's address is the user's setting (QPBRUstawienia), so any host.
+            // The SMS gateway (SmsU: the operator's address, e.g. api.smsapi.pl), under any host.
             if (sc.EndsWith("/sms.do")) return Tekst(Sms(z));
             return new Odpowiedz(404, "text/plain", "Not found: " + z.Host + z.Sciezka);
         }

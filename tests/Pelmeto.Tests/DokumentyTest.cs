@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Pelmeto;
 using Pelmeto.Utils;
 using Xunit;
@@ -134,13 +135,12 @@ namespace Pelmeto.Tests
             finally { okno.Dispose(); }
         }
 
-        /// <summary>A client whose accounting database is the seeded FK database (stubs/SqlServer/seed),
-        /// with the free-document limits that the client dialog saves (0).</summary>
+        /// <summary>A client whose accounting database is the seeded FK database (stubs/SqlServer/seed);
+        /// its free-document limits are the schema's defaults (0), which the bulk fetch's SQL takes as they are.</summary>
         static int PodmiotZFk(Serwer serwer, string baza)
         {
             int id = Podmiot();
-            SqlCommand cmd = new SqlCommand("UPDATE QPBRPodmioty SET PdSerwer = @s, PdLogin = 'sa', PdHaslo = @h, PdBd = @b, PdUprawnUpo = 1, PdLimitKpir = 0, PdLimitDekret = 0, "
-                + "PdLimitVatSprzed = 0, PdLimitVatZakup = 0, PdLimitWyplata = 0, PdLimitRachunek = 0, PdLimitRachUbZdrow = 0, PdLimitRachUbPelne = 0, PdLimitUmCp = 0, PdLimitUmPrace = 0 WHERE PdId = @id", MsSqlU.Connect);
+            SqlCommand cmd = new SqlCommand("UPDATE QPBRPodmioty SET PdSerwer = @s, PdLogin = 'sa', PdHaslo = @h, PdBd = @b, PdUprawnUpo = 1 WHERE PdId = @id", MsSqlU.Connect);
             cmd.Parameters.AddWithValue("@s", serwer.NazwaSerwera);
             cmd.Parameters.AddWithValue("@h", SzyfrHaslaU.ZaKoduj(Serwer.Haslo));
             cmd.Parameters.AddWithValue("@b", baza);
@@ -191,6 +191,23 @@ namespace Pelmeto.Tests
                 Assert.Equal(new object[] { 6, 2, 1 }, r.ItemArray.Skip(1).Select(Convert.ToInt32).Cast<object>().ToArray());
                 Widok(okno, eTabl.EwidKsieg, marzec, marzec.AddMonths(1).AddDays(-1));
                 Assert.True(JestWWidoku(okno, (int)r["EkId"]));
+
+                // Once invoiced, its cell "Pokaż fakturę" shows the invoice in the sales program (Subiekt GT).
+                SqlCommand ust = new SqlCommand("UPDATE QPBRUstawienia SET UsSubSerwer = @s, UsSubLogin = 'sa', UsSubHaslo = @h, UsSubBaza = 'Subiekt_Biuro', UsSubAutent = 0, UsSubTyp = @typ WHERE UsId = 1", MsSqlU.Connect);
+                ust.Parameters.AddWithValue("@s", serwer.NazwaSerwera);
+                ust.Parameters.AddWithValue("@h", SzyfrHaslaU.ZaKoduj(Serwer.Haslo));
+                ust.Parameters.AddWithValue("@typ", (int)eTypSubiekta.SubiektGT);
+                ust.ExecuteNonQuery();
+                MsSqlU.ExeCom("UPDATE QPBREwidKsieg SET EkNrFaktury = 'FS 21/2026' WHERE EkId = " + r["EkId"]);
+                Widok(okno, eTabl.EwidKsieg, marzec, marzec.AddMonths(1).AddDays(-1));
+                string pokazana = null;
+                Uzytkownik.Gdy<Form>(f => { pokazana = f.Text; f.Close(); });
+                DataTable widok = Widok(okno);
+                int wiersz = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(w => (int)w["Id"] == (int)r["EkId"])));
+                typeof(GridView).GetMethod("OnRowCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno.mainView, new object[] {
+                    new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), wiersz, okno.mainView.Columns["colPokazFakture"], "Pokaż fakturę") });
+                Sfera.Zakoncz();
+                Assert.Equal("Dokument FS 21/2026", pokazana);
 
                 // Edited from its row: one more decree than the accounting database counted.
                 Uzytkownik.Gdy<FrmAddEwidKsieg>(f =>
@@ -270,6 +287,23 @@ namespace Pelmeto.Tests
             Assert.Equal(new[] { "FrmAddDokDost", "FrmAddUwagiDok", "FrmAddEwidKsieg", "FrmAddEwidDodatk", "FrmAddEwidProc" }, otwarte);
             Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Wybierz podmiot"));
             Assert.Equal(przed, tabele.Select(x => Ile(x, "1 = 1")).ToArray());
+        }
+
+        /// <summary>Acts on the dialog once no message box is open (the client dialog warns on load that the
+        /// sales program is not set), and cancels it a second later if it refused its data.</summary>
+        static void PoKomunikatach(Form f, Action akcja)
+        {
+            Timer czekaj = new Timer { Interval = 200 };
+            czekaj.Tick += (s, e) =>
+            {
+                if (Application.OpenForms.Cast<Form>().Any(o => o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) != null)) return;
+                czekaj.Dispose();
+                akcja();
+                Timer anuluj = new Timer { Interval = 1000 };
+                anuluj.Tick += (s2, e2) => { anuluj.Dispose(); if (!f.IsDisposed && f.Visible) Uzytkownik.Przycisk(f, "btnCancel").PerformClick(); };
+                anuluj.Start();
+            };
+            czekaj.Start();
         }
 
         static string Znak() { return Guid.NewGuid().ToString("N").Substring(0, 6); }
@@ -426,6 +460,84 @@ namespace Pelmeto.Tests
                 UsunWiersz(okno, id);
                 Assert.False(JestWWidoku(okno, id));
                 Assert.Equal(new[] { "Pytanie: Czy usunąć zaznaczony wiersz?" }, Uzytkownik.Komunikaty);
+            }
+            finally { okno.Dispose(); }
+        }
+
+        [Fact]
+        public void ProcesZeSlownikaWWidokuEdycjaUsuwanieIGenerowanieZbiorcze()
+        {
+            string[] kroki = { "Księgowanie faktur " + Znak(), "Deklaracja VAT " + Znak() };
+            int a = Podmiot(), c = Podmiot();
+            FrmMain okno = serwer.OknoGlowne();
+            try
+            {
+                // Two default monthly steps in the dictionary.
+                Widok(okno, eTabl.EwidProcSl, Poczatek, Koniec);
+                foreach (string krok in kroki)
+                {
+                    Uzytkownik.Gdy<FrmAddEwidProcSl>(f =>
+                    {
+                        Uzytkownik.Pole<MemoEdit>(f, "txtNazwa").Text = krok;
+                        Uzytkownik.Pole<CheckEdit>(f, "checkDomyslny").Checked = true;
+                        Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                    });
+                    Link(okno, "llblDodaj");
+                }
+                int[] idKrokow = kroki.Select(k => (int)Widok(okno).Rows.Cast<DataRow>().Single(r => r.ItemArray.Contains(k))["Id"]).ToArray();
+
+                // A process of client a starts with the dictionary's default steps; the first one is done.
+                Widok(okno, eTabl.EwidProc, Poczatek, Koniec);
+                Uzytkownik.Gdy<FrmAddEwidProc>(f =>
+                {
+                    Uzytkownik.Pole<LookUpEditFind>(f, "comboPodmiot").EditValue = a;
+                    DataTable procesy = (DataTable)Uzytkownik.Pole<GridPodstawowy>(f, "gridProcesy").DataSource;
+                    procesy.Rows.Cast<DataRow>().Single(r => (int)r[Tab.zmprocproc] == idKrokow[0])[Tab.zmprocb] = true;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Link(okno, "llblDodaj");
+                int id = MsSqlU.ExeComToInt("SELECT MAX(EpId) FROM QPBREwidProc WHERE EpIdPodmiotu = " + a);
+                Assert.True(JestWWidoku(okno, id));
+                Assert.Equal(idKrokow.OrderBy(k => k), MsSqlU.ExeComToDataTable("SELECT EpiIdProcSl FROM QPBREwidProcItem WHERE EpiIdEwidProc = " + id).Rows.Cast<DataRow>().Select(r => (int)r[0]).OrderBy(k => k));
+                Assert.Equal(1, Ile("QPBREwidProcItem", "EpiIdEwidProc = " + id + " AND EpiIsRealiz = 1"));
+
+                // Edited from its row: a quarterly process.
+                Uzytkownik.Gdy<FrmAddEwidProc>(f =>
+                {
+                    Uzytkownik.Pole<ImageComboBoxEdit>(f, "comboRealizacja").EditValue = (int)eRealizProc.Kwartal;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Edytuj(okno, id);
+                DataRow zapis = MsSqlU.ExeComToDataRow("SELECT EpRealiz, EpOkresOd, EpOkresDo FROM QPBREwidProc WHERE EpId = " + id);
+                DateTime kwartal = new DateTime(Poczatek.Year, (Poczatek.Month - 1) / 3 * 3 + 1, 1);
+                Assert.Equal(new object[] { (int)eRealizProc.Kwartal, kwartal, kwartal.AddMonths(3).AddDays(-1) }, zapis.ItemArray);
+                Widok(okno, eTabl.EwidProc, kwartal, kwartal.AddMonths(3).AddDays(-1));
+                Usun(okno, id);
+                Assert.False(JestWWidoku(okno, id));
+                Assert.Equal(0, Ile("QPBREwidProc", "EpId = " + id));
+
+                // Bulk generation for b and c; the steps come from the client's own process settings:
+                // b's are the dictionary's defaults, taken in the client dialog; c has none.
+                Uzytkownik.Gdy<FrmAddPodmiot>(f => PoKomunikatach(f, () =>
+                {
+                    Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = "P" + Znak();
+                    f.txtNazwa.Text = "Firma z procesami " + Znak();
+                    Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypKsiegowosci").SelectedIndex = 1;
+                    Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(f, "llblProcDomyslne"));
+                    Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+                }));
+                Assert.Equal(DialogResult.OK, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
+                int b = MsSqlU.ExeComToInt("SELECT MAX(PdId) FROM QPBRPodmioty");
+                Uzytkownik.Gdy<FrmZbEwidProc>(f =>
+                {
+                    WybierzPodmioty(f, "btnDoPrawy", b, c);
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Widok(okno, eTabl.EwidProc, Poczatek, Koniec);
+                Link(okno, "llblZbEwidProc");
+                DataRow[] wiersze = Widok(okno).Rows.Cast<DataRow>().Where(r => (int)r[LabelCatalog.Get(LabelCatalog.ProcessRecord.EpIdPodmiotu)] == b || (int)r[LabelCatalog.Get(LabelCatalog.ProcessRecord.EpIdPodmiotu)] == c).ToArray();
+                Assert.Equal(2, wiersze.Length);
+                Assert.Equal(new[] { 2, 0 }, new[] { b, c }.Select(p => (int)wiersze.Single(r => (int)r[LabelCatalog.Get(LabelCatalog.ProcessRecord.EpIdPodmiotu)] == p)["Ilość procesów"]));
             }
             finally { okno.Dispose(); }
         }

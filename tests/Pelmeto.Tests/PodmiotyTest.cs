@@ -14,8 +14,9 @@ using Xunit;
 
 namespace Pelmeto.Tests
 {
-    /// <summary>Clients, their partners and powers of attorney through the program's own main
-    /// window and dialogs (FrmAddPodmiot, FrmWspolnicy, FrmAddWspolnik), on a database of its own.</summary>
+    /// <summary>Clients, their partners (with their ZUS links and the FK fetch) and institutions through
+    /// the program's own main window and dialogs (FrmAddPodmiot, FrmWspolnicy, FrmAddWspolnik,
+    /// FrmWsPowiazZus, FrmAddZusWspolnik), on a database of its own.</summary>
     [Collection("Baza")]
     public class PodmiotyTest
     {
@@ -57,7 +58,7 @@ namespace Pelmeto.Tests
 
         /// <summary>Acts once the dialog is shown and no message box (the load warning of the sales
         /// program) is open; then presses OK, and Cancel a second later if the dialog refused its data.</summary>
-        static void Zatwierdz(Form f, Action wypelnij)
+        static void Zatwierdz(Form f, Action wypelnij, int anulujPo = 1000)
         {
             Timer czekaj = new Timer { Interval = 200 };
             czekaj.Tick += (s, e) =>
@@ -66,7 +67,7 @@ namespace Pelmeto.Tests
                 czekaj.Dispose();
                 wypelnij();
                 Uzytkownik.Przycisk(f, "btnOk").PerformClick();
-                Timer anuluj = new Timer { Interval = 1000 };
+                Timer anuluj = new Timer { Interval = anulujPo };
                 anuluj.Tick += (s2, e2) =>
                 {
                     anuluj.Dispose();
@@ -245,6 +246,132 @@ namespace Pelmeto.Tests
             // The partner's own share is not counted against him when he is edited.
             udzial.Value = 100;
             Assert.True(new VrUdzial(pierwszy, id).Validate(udzial, udzial.Value));
+        }
+
+        /// <summary>A partner as the partner dialog leaves it; his id.</summary>
+        static int NowyWspolnik(int idPodmiotu, string nazwisko, string pesel)
+        {
+            SqlCommand cmd = new SqlCommand("INSERT INTO QPBRWspolnicy (WsIdPodmiotu, WsSymbol, WsAktywny, WsNazwisko, WsImie, WsPesel, WsNip, WsUdzial, WsOkresRozl, WsTypPit, WsPit, WsDzus, WsDrmua, WsDpit, WsPobZus52) "
+                + "VALUES (@p, @s, 1, @n, 'Jan', @e, '', 50, 0, 1, 1, 0, 0, 0, 0)", MsSqlU.Connect);
+            cmd.Parameters.AddWithValue("@p", idPodmiotu);
+            cmd.Parameters.AddWithValue("@s", nazwisko.ToUpper() + idPodmiotu);
+            cmd.Parameters.AddWithValue("@n", nazwisko);
+            cmd.Parameters.AddWithValue("@e", pesel);
+            cmd.ExecuteNonQuery();
+            return MsSqlU.ExeComToInt("SELECT MAX(WsId) FROM QPBRWspolnicy");
+        }
+
+        static int WierszSiatki(GridView widok, int id)
+        {
+            DataTable tab = (DataTable)widok.GridControl.DataSource;
+            return widok.GetRowHandle(tab.Rows.IndexOf(tab.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
+        }
+
+        [Fact]
+        public void PowiazanieZusWspolnikaZInnymPodmiotemDodajeIEdytujeSkladki()
+        {
+            string znak = Guid.NewGuid().ToString("N").Substring(0, 5);
+            int alfa = NowyPodmiot("Alfa " + znak), beta = NowyPodmiot("Beta " + znak);
+            string pesel = "8" + new Random().Next(100000000, 999999999) + "1";
+            int glowny = NowyWspolnik(alfa, "Nowak", pesel), drugi = NowyWspolnik(beta, "Nowak", pesel);
+            int operacji = MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROperacje WHERE OpTabela = 'PartnerZusContributions'");
+            int skladek = 0;
+            string[] powiazany = new string[2];
+            int wierszy = 0;
+            Uzytkownik.Gdy<FrmAddZusWspolnik>(f => Zatwierdz(f, () =>
+            {
+                Uzytkownik.Pole<CheckEdit>(f, "checkSpoleczne").Checked = true;
+                Uzytkownik.Pole<UsCalcCombo>(f, "calcSpoleczne").Value = skladek++ == 0 ? 1000m : 1234.56m;
+            }));
+            Uzytkownik.Gdy<FrmWsPowiazZus>(f =>
+            {
+                try
+                {
+                    Link(f, "llblAdd");
+                    Link(f, "llblEdit");
+                    wierszy = ((DataTable)Uzytkownik.Pole<GridControl>(f, "gridDevWspolnicy").DataSource).Rows.Count;
+                }
+                finally { Uzytkownik.Przycisk(f, "btnOk").PerformClick(); }
+            });
+            Uzytkownik.Gdy<FrmAddWspolnik>(f =>
+            {
+                try
+                {
+                    GridView firmy = Uzytkownik.Pole<GridView>(f, "viewFirmy");
+                    powiazany[0] = firmy.GetRowCellValue(WierszSiatki(firmy, glowny), "Powiązany z").ToString();
+                    KliknijKomorke(firmy, WierszSiatki(firmy, drugi), "colAkcja");
+                    powiazany[1] = firmy.GetRowCellValue(WierszSiatki(firmy, drugi), "Powiązany z").ToString();
+                }
+                finally { Uzytkownik.Przycisk(f, "btnCancel").PerformClick(); }
+            });
+            Uzytkownik.Gdy<FrmWspolnicy>(f =>
+            {
+                try { Link(f, "llblEdit"); }
+                finally { f.Close(); }
+            });
+            FrmMain okno = Okno();
+            try
+            {
+                okno.FlTabl = eTabl.Podmioty;
+                KliknijKomorke(okno.mainView, WierszSiatki(okno.mainView, alfa), "colWspolnicy");
+            }
+            finally { okno.Dispose(); }
+
+            Assert.True(new[] { "", "Alfa " + znak }.SequenceEqual(powiazany), string.Join(" | ", Uzytkownik.Komunikaty));
+            Assert.Equal(1, wierszy);
+            DataRow r = MsSqlU.ExeComToDataRow("SELECT * FROM PartnerZusContributions WHERE PartnerId = " + drugi);
+            Assert.Equal(new object[] { glowny, true, 1234.56m }, new[] { r["MainPartnerId"], r["WzLiczycSpoleczne"], r["WzKwotaSpoleczne"] });
+            Assert.Equal(operacji + 2, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROperacje WHERE OpTabela = 'PartnerZusContributions'"));
+        }
+
+        [Fact]
+        public void KomorkaPueWidokuInstytucjiPrzelaczaFlage()
+        {
+            string nazwa = "ZUS " + Guid.NewGuid().ToString("N").Substring(0, 5);
+            MsSqlU.ExeCom("INSERT INTO QPBRInstytucje (Name) VALUES (" + nazwa.s() + ")");
+            int id = MsSqlU.ExeComToInt("SELECT MAX(ItId) FROM QPBRInstytucje");
+            FrmMain okno = Okno();
+            try
+            {
+                okno.FlTabl = eTabl.Instytucje;
+                KliknijKomorke(okno.mainView, WierszSiatki(okno.mainView, id), "LoginToPu");
+                Assert.Equal(true, MsSqlU.ExeComToDataRow("SELECT LoginToPu FROM QPBRZUSInstyt WHERE DdIdPodmiotu = " + id)[0]);
+                Assert.Equal(true, okno.mainView.GetRowCellValue(WierszSiatki(okno.mainView, id), "LoginToPu"));
+                KliknijKomorke(okno.mainView, WierszSiatki(okno.mainView, id), "LoginToPu");
+                Assert.Equal(1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRZUSInstyt WHERE DdIdPodmiotu = " + id));
+                Assert.Equal(false, MsSqlU.ExeComToDataRow("SELECT LoginToPu FROM QPBRZUSInstyt WHERE DdIdPodmiotu = " + id)[0]);
+                Assert.Empty(Uzytkownik.Komunikaty);
+            }
+            finally { okno.Dispose(); }
+        }
+
+        [Fact]
+        public void KlientZBazaFkPobieraJejDaneIWspolnikowZUdzialami()
+        {
+            string symbol = "FK" + Guid.NewGuid().ToString("N").Substring(0, 5);
+            int wspolnikow = MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROperacje WHERE OpTabela = 'QPBRWspolnicy' AND OpPolecenie LIKE 'INSERT%'");
+            // Saving asks on the way whether to add the partners found in the FK database: Cancel
+            // (if the dialog refused its data) only after five seconds.
+            Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () =>
+            {
+                Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = symbol;
+                f.checkPowFK.Checked = true;
+                f.txtServer.Text = serwer.NazwaSerwera;
+                f.checkAutenty.Checked = false;
+                f.txtLogin.Text = "sa";
+                f.txtHaslo.Text = Serwer.Haslo;
+                f.comboBaza_Enter(f, EventArgs.Empty);
+                Uzytkownik.Pole<LookUpEdit>(f, "lookBaza").EditValue = "FK_Beta";
+                Uzytkownik.Przycisk(f, "btnPobierzDane").PerformClick();
+            }, 5000));
+            Assert.Equal(DialogResult.OK, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
+
+            DataRow pd = MsSqlU.ExeComToDataRow("SELECT * FROM QPBRPodmioty WHERE PdSymbol = '" + symbol + "'");
+            Assert.Equal(new object[] { true, "FK_Beta", "Beta Usługi s.c. Nowak, Kowalska" }, new[] { pd["PdPowFK"], pd["PdBd"], pd["PdNazwa"] });
+            DataTable ws = MsSqlU.ExeComToDataTable("SELECT WsNazwisko, WsUdzial FROM QPBRWspolnicy WHERE WsIdPodmiotu = " + pd["PdId"] + " ORDER BY WsNazwisko");
+            Assert.Equal(new object[] { "Kowalska", 50m, "Nowak", 50m }, ws.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).ToArray());
+            Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("znaleziono Wspólników/Udziałowców"));
+            Assert.Equal(wspolnikow + 2, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBROperacje WHERE OpTabela = 'QPBRWspolnicy' AND OpPolecenie LIKE 'INSERT%'"));
         }
     }
 }

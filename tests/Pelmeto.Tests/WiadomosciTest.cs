@@ -266,31 +266,61 @@ namespace Pelmeto.Tests
         }
 
         [Fact]
+        public void SmsDoKlientaNaNumerZJegoKartoteki()
+        {
+            int e = Klient("Eta SMS", "", "600300400");
+            bool odrzucony = false;
+            Uzytkownik.Gdy<FrmAddWiadomosc>(f =>
+            {
+                Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypWiad").SelectedIndex = 1;
+                Uzytkownik.Pole<UsDevEditorRtfBr>(f, "txtTresc").rtf.Text = "Termin VAT";
+                Uzytkownik.Pole<TextEdit>(f, "txtAdresOdbiorcy").Text = "12345";
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                odrzucony = f.DialogResult != DialogResult.OK;
+                // The client's own number (9 digits, as the client's form takes it) fills the field.
+                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = e;
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                if (f.DialogResult != DialogResult.OK) Uzytkownik.Pole<SimpleButton>(f, "btnCancel").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new FrmAddWiadomosc(eAction.Dodaj, 0).ShowDialog());
+            Assert.True(odrzucony);
+            Assert.Equal(1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRWiadomosci WHERE WiEmailOdbiorcy = '600300400' AND WiTypWiad = 1 AND WiIdPodmiotu = " + e));
+        }
+
+        [Fact]
         public void SmsPrzezBramkeIAktualizacjaStatusu()
         {
             using (Proces http = Proces.Http(serwer.Katalog))
             {
-                MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsSmsAdres = 'http://127.0.0.1:" + http.Port + "/sms.do', UsSmsLogin = 'biuro', UsSmsHaslo = "
-                    + SzyfrHaslaU.ZaKoduj("bramka").s() + ", UsSmsOperator = " + (int)SmsU.OperatorSms.SMSAPI + " WHERE UsId = 1");
-                int d = Klient("Delta SMS", "", "600100200");
-                Szablon("Przypomnienie SMS", 1, false, "PdNazwa");
-                int[] id = Przygotuj("Przypomnienie SMS", d);
+                // The operator's gateway address is fixed in SmsU (the settings page hides its address field):
+                // the program reaches the stand-in as its HTTP proxy, as start.sh sets http_proxy.
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", http.Port);
+                try
+                {
+                    MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsSmsAdres = '', UsSmsLogin = 'biuro', UsSmsHaslo = "
+                        + SzyfrHaslaU.ZaKoduj("bramka").s() + ", UsSmsOperator = " + (int)SmsU.OperatorSms.SMSAPI + " WHERE UsId = 1");
+                    int d = Klient("Delta SMS", "", "600100200");
+                    Szablon("Przypomnienie SMS", 1, false, "PdNazwa");
+                    int[] id = Przygotuj("Przypomnienie SMS", d);
 
-                new FrmWiadomoscWysylanie(id, 1, 0, "").ShowDialog();
+                    new FrmWiadomoscWysylanie(id, 1, 0, "").ShowDialog();
 
-                string sms = File.ReadAllText(Directory.GetFiles(Path.Combine(http.Katalog, "sms")).Single());
-                Assert.Contains("do: 48600100200", sms);
-                Assert.Contains("Delta SMS", sms);
-                string warunek = "WiEmailOdbiorcy = '600100200' AND WiSmsStatus = ";
-                Assert.Equal(1, Wyslane(warunek + SmsU.StatusWKolejce));
+                    string sms = File.ReadAllText(Directory.GetFiles(Path.Combine(http.Katalog, "sms")).Single());
+                    Assert.Contains("do: 48600100200", sms);
+                    Assert.Contains("Delta SMS", sms);
+                    string warunek = "WiEmailOdbiorcy = '600100200' AND WiSmsStatus = ";
+                    Assert.Equal(1, Wyslane(warunek + SmsU.StatusWKolejce));
 
-                Thread.Sleep(10500);
-                Wiadomosci.AktualizujStatusSms();
-                Assert.Equal(1, Wyslane(warunek + "2"));
-                Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Zaktualizowano status 1 wiadomości SMS"));
+                    Thread.Sleep(10500);
+                    Wiadomosci.AktualizujStatusSms();
+                    Assert.Equal(1, Wyslane(warunek + "2"));
+                    Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Zaktualizowano status 1 wiadomości SMS"));
+                }
+                finally { WebRequest.DefaultWebProxy = proxy; }
             }
         }
-            // The main window's own code on a window that is never shown (its fields stay empty): the
+        // The main window's own code on a window that is never shown (its fields stay empty): the
         // 60-second notice poll and the vendor notice check.
         static void Okno(string metoda, params object[] argumenty)
         {
@@ -307,7 +337,8 @@ namespace Pelmeto.Tests
             Uzytkownik.Gdy<FrmAddKomunikat>(f =>
             {
                 Uzytkownik.Pole<TextEdit>(f, "txtTemat").Text = "Zebranie o 15";
-                Uzytkownik.Pole<UsDevEditorRtfBr>(f, "txtTresc").rtf.Text = "Sala konferencyjna";
+                // A notice of a few sentences (its RTF is longer than 255 characters).
+                Uzytkownik.Pole<UsDevEditorRtfBr>(f, "txtTresc").rtf.Text = string.Join(" ", Enumerable.Repeat("Sala konferencyjna na drugim piętrze, proszę zabrać raporty.", 5));
                 Uzytkownik.Pole<CheckedComboBoxEdit>(f, "comboOdbiorcy").EditValue = drugi.ToString();
                 Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
             });
@@ -327,15 +358,16 @@ namespace Pelmeto.Tests
             Okno("timerKomunikaty_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
             Assert.Equal(new[] { "Zebranie o 15 / " + MsSqlU.ExeComToString("SELECT PrNazwisko + ' ' + PrImie FROM QPBRPersonel WHERE PrId = 1") }, pokazane);
 
-            // The vendor's notices (HTTP stand-in as messages.example) arrive for the user too.
+            // The vendor's notices (HTTP stand-in as messages.example) arrive once, even when checked twice.
             using (Proces http = Proces.Http(serwer.Katalog))
             {
                 IWebProxy proxy = WebRequest.DefaultWebProxy;
                 WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", http.Port);
-                try { Okno("SprawdzKomunikatyPelmeto"); }
+                try { Okno("SprawdzKomunikatyPelmeto"); Okno("SprawdzKomunikatyPelmeto"); }
                 finally { WebRequest.DefaultWebProxy = proxy; }
             }
             pokazane.Clear();
+            Okno("timerKomunikaty_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
             Okno("timerKomunikaty_Tick", new System.Windows.Forms.Timer(), EventArgs.Empty);
             Assert.Equal(3, pokazane.Count);
             Assert.Contains("Nowa wersja programu / Pelmeto.pl", pokazane);

@@ -135,7 +135,9 @@ namespace Pelmeto.Tests
                 f.txtNip.Text = "1234563218"; f.txtEmail1.Text = "biuro@biuro.example"; f.txtTelKom2.Text = "600123456";
                 Kliknij(f, "btnOk");
             });
-            // The look that Program.Main sets before the main window.
+            // The look that Program.Main sets before the main window, in a new process where nobody
+            // is logged in yet (the main windows of the earlier logins still hear StyleChanged).
+            glo.IdZalogowany = 0;
             UserLookAndFeel.Default.SkinName = "Caramel";
             UserLookAndFeel.Default.Style = LookAndFeelStyle.Skin;
             glo.ex = true;
@@ -198,6 +200,15 @@ namespace Pelmeto.Tests
                 Assert.Equal(szerokosc, ((GridView)Uzytkownik.Pole<GridControl>(main, "gridDevMain").MainView).Columns[pole].Width);
                 Assert.Equal(2, Uzytkownik.Pole<LookUpEditFind>(main, "lookGrid1").ItemIndex);
             }
+            Assert.Empty(Uzytkownik.Komunikaty);
+        }
+
+        [Fact]
+        public void StylZMenuWracaPrzyNastepnymLogowaniuTegoUzytkownika()
+        {
+            using (FrmMain main = Zaloguj(1)) Klik(main, "bbSkinFlat");
+            using (FrmMain main = Zaloguj(2)) Assert.Equal(LookAndFeelStyle.Skin, UserLookAndFeel.Default.Style);
+            using (FrmMain main = Zaloguj(1)) Assert.Equal(LookAndFeelStyle.Flat, UserLookAndFeel.Default.Style);
             Assert.Empty(Uzytkownik.Komunikaty);
         }
     }

@@ -123,6 +123,35 @@ namespace DevExpress.XtraEditors
         }
 
         protected static bool IsNullValue(object v) { return v == null || v is DBNull; }
+
+        static readonly Dictionary<string, Font> smallerFonts = new Dictionary<string, Font>();
+
+        /// <summary>
+        /// The forms were laid out for DevExpress's face (Tahoma 8.25), narrower than this system's default one:
+        /// text that would not fit in the room the form gives is shown in the same face a little smaller, down to
+        /// 6 points, till it fits.
+        /// </summary>
+        protected void FitText(Control inner, string text, int room)
+        {
+            var a = properties.Appearance;
+            bool own = a.Options.UseFont && a.Font != null;
+            Font font = own ? a.Font : Font, shown = font;
+            if (room > 0 && !string.IsNullOrEmpty(text))
+                for (float size = font.SizeInPoints - 0.25f; Width(text, shown) > room && size >= 6f; size -= 0.25f)
+                {
+                    string key = font.Name + "|" + size + "|" + font.Style;
+                    lock (smallerFonts)
+                        if (!smallerFonts.TryGetValue(key, out shown))
+                            smallerFonts[key] = shown = new Font(font.FontFamily, size, font.Style, GraphicsUnit.Point);
+                }
+            if (ReferenceEquals(shown, font) && !own) { if (!Equals(inner.Font, Font)) inner.ResetFont(); }
+            else if (!Equals(inner.Font, shown)) inner.Font = shown;
+        }
+
+        static int Width(string text, Font font)
+        {
+            return TextRenderer.MeasureText(text, font, Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.SingleLine).Width;
+        }
     }
 
     /// <summary>A text box editor. EditValue is the text.</summary>
@@ -343,7 +372,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateEditorControl()
         {
-            var link = new LinkLabel { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+            var link = new LinkText { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
             link.LinkClicked += (s, e) => { if (Enabled && !Properties.ReadOnly) Properties.RaiseOpenLink(this, new OpenLinkEventArgs(EditValue)); };
             return link;
         }
@@ -357,9 +386,33 @@ namespace DevExpress.XtraEditors
         protected override void UpdateDisplay()
         {
             var link = (LinkLabel)EditorControl;
+            if (link == null) return;
             ApplyAppearance(link);
             string text = Convert.ToString(EditValue);
             if (link.Text != text) link.Text = text;
+            FitText(link, text, link.ClientSize.Width - 2);
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            RefreshDisplay();
+        }
+
+        /// <summary>
+        /// The link label, its text drawn as a Label draws it: Mono's LinkLabel clips its text to regions that
+        /// are a pixel off at some font sizes, and wraps a text that does not fit onto a second, hidden line.
+        /// </summary>
+        sealed class LinkText : LinkLabel
+        {
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                OnPaintBackground(e);
+                var r = new Rectangle(Padding.Left, Padding.Top, ClientSize.Width - Padding.Horizontal, ClientSize.Height - Padding.Vertical);
+                TextRenderer.DrawText(e.Graphics, Text, Font, r, Enabled ? LinkColor : DisabledLinkColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPrefix | TextFormatFlags.NoPadding);
+                if (Focused && ShowFocusCues) ControlPaint.DrawFocusRectangle(e.Graphics, ClientRectangle);
+            }
         }
     }
 }

@@ -402,38 +402,44 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A date editor on a DateTimePicker; an empty value shows blank.</summary>
+    /// <summary>
+    /// A date editor: a text box with the date in the mask's format ("d": the culture's short date) and a
+    /// drop-down button with a calendar. Typed text becomes the value once it is a whole date; text that is not
+    /// one gives way to the old value when the box is left. EditValue is a DateTime or null.
+    /// </summary>
     public class DateEdit : PopupBaseEdit
     {
+        readonly DropDownButton dropButton;
+        ToolStripDropDown popup;
+        MonthCalendar calendar;
+
+        public DateEdit()
+        {
+            dropButton = new DropDownButton { Dock = DockStyle.Right };
+            dropButton.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) { if (IsPopupOpen) ClosePopup(); else ShowPopup(); } };
+            Controls.Add(dropButton);
+            TextBox.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) { ShowPopup(); e.Handled = true; }
+            };
+            RefreshDisplay();
+        }
+
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
-        protected DateTimePicker Picker { get { return (DateTimePicker)EditorControl; } }
-
-        protected override Control CreateEditorControl()
+        /// <summary>The editor's own arrow stands for the Combo button (shown when the form gives one).</summary>
+        protected override bool ShowsButton(EditorButton button)
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Short };
-            p.ValueChanged += (s, e) =>
-            {
-                if (updatingDisplay) return;
-                if (Properties.ReadOnly) { RefreshDisplay(); return; }
-                DateTime v = DateOnly() ? p.Value.Date : p.Value;
-                SetEditValue(v, true);
-            };
-            p.KeyDown += (s, e) =>
-            {
-                if ((e.KeyCode == Keys.Delete) && !Properties.ReadOnly && Properties.AllowNullInput != DefaultBoolean.False)
-                { SetEditValue(null, true); e.Handled = true; }
-            };
-            return p;
+            return button.Visible && button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.Down;
         }
 
-        protected override bool ShowsButton(EditorButton button) { return false; }
+        string Mask() { string m = Properties.Mask.EditMask; return string.IsNullOrEmpty(m) ? "d" : m; }
 
         bool DateOnly()
         {
-            string m = Properties.Mask.EditMask;
-            return string.IsNullOrEmpty(m) || m == "d" || m == "D" || (m.IndexOf('H') < 0 && m.IndexOf('h') < 0 && m.IndexOf('m') < 0);
+            string m = Mask();
+            return m == "d" || m == "D" || (m.Length > 1 && m.IndexOf('H') < 0 && m.IndexOf('h') < 0 && m.IndexOf('m') < 0);
         }
 
         /// <summary>The date; DateTime.MinValue when empty.</summary>
@@ -443,42 +449,124 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
-        public override bool IsPopupOpen { get { return false; } }
-        public override void ShowPopup() { Picker.Focus(); SendKeys.Send("{F4}"); }
-
-        protected override void UpdateDisplay()
+        protected override string FormatValue(object value, bool editing)
         {
-            if (Properties == null || EditorControl == null) return;
-            var p = Picker;
-            ApplyAppearance(p);
-            string mask = Properties.Mask.EditMask;
-            if (IsNullValue(EditValue) || !(EditValue is DateTime))
+            if (!(value is DateTime)) return base.FormatValue(value, editing);
+            FormatInfo f = editing ? Properties.EditFormat : Properties.DisplayFormat;
+            if (!f.IsEmpty) return f.GetDisplayText(value);
+            return ((DateTime)value).ToString(Mask(), CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>A whole date in the mask's format, the culture's short date or ISO (yyyy-MM-dd); null otherwise.</summary>
+        protected override object ParseEditText(string text)
+        {
+            text = (text ?? "").Trim();
+            if (text.Length == 0) return null;
+            var c = CultureInfo.CurrentCulture;
+            foreach (string f in new[] { Mask(), Properties.EditFormat.FormatString, Properties.DisplayFormat.FormatString, "d", "yyyy-MM-dd", "dd.MM.yyyy", "d.M.yyyy", "yyyyMMdd", "ddMMyyyy" })
             {
-                p.Format = DateTimePickerFormat.Custom;
-                p.CustomFormat = " ";
+                DateTime d;
+                if (!string.IsNullOrEmpty(f) && DateTime.TryParseExact(text, f, c, DateTimeStyles.AllowWhiteSpaces, out d))
+                    return DateOnly() ? d.Date : d;
             }
-            else
-            {
-                if (string.IsNullOrEmpty(mask) || mask == "d") p.Format = DateTimePickerFormat.Short;
-                else if (mask == "D") p.Format = DateTimePickerFormat.Long;
-                else { p.Format = DateTimePickerFormat.Custom; p.CustomFormat = mask; }
-                var d = (DateTime)EditValue;
-                if (d < p.MinDate) d = p.MinDate;
-                if (d > p.MaxDate) d = p.MaxDate;
-                if (p.Value != d) p.Value = d;
-            }
+            return null;
+        }
+
+        protected override void OnEditTextChanged(string text)
+        {
+            if (text.Trim().Length == 0 && Properties.AllowNullInput == DefaultBoolean.False) return;
+            base.OnEditTextChanged(text);
         }
 
         protected override void SetTextCore(string text)
         {
             DateTime d;
-            if (DateTime.TryParse(text, out d)) EditValue = d; else if (string.IsNullOrEmpty(text)) EditValue = null;
+            if (ParseEditText(text) == null && DateTime.TryParse(text, out d)) EditValue = d;
+            else base.SetTextCore(text);
         }
 
-        public override string Text
+        public override bool IsPopupOpen { get { return popup != null && popup.Visible; } }
+
+        /// <summary>Opens a calendar under the editor at the current date; a click on a day takes it.</summary>
+        public override void ShowPopup()
         {
-            get { return EditValue is DateTime ? Properties.GetDisplayText(EditValue) : ""; }
-            set { SetTextCore(value); }
+            if (Properties.ReadOnly || !Enabled) return;
+            if (popup == null)
+            {
+                calendar = new MonthCalendar { MaxSelectionCount = 1 };
+                calendar.DateSelected += (s, e) => Pick(e.Start);
+                calendar.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Pick(calendar.SelectionStart); else if (e.KeyCode == Keys.Escape) CancelPopup(); };
+                var host = new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty };
+                popup = new ToolStripDropDown { Padding = Padding.Empty };
+                popup.Items.Add(host);
+            }
+            calendar.SetDate(EditValue is DateTime ? (DateTime)EditValue : DateTime.Today);
+            popup.Show(this, new Point(0, Height));
+            calendar.Focus();
+        }
+
+        void Pick(DateTime day)
+        {
+            DateTime v = day.Date;
+            if (!DateOnly() && EditValue is DateTime) v += ((DateTime)EditValue).TimeOfDay;
+            SetEditValue(v, true);
+            ClosePopup();
+        }
+
+        public override void ClosePopup()
+        {
+            if (IsPopupOpen) { popup.Close(); RaiseCloseUp(EditValue, PopupCloseMode.Normal); }
+        }
+
+        public override void CancelPopup()
+        {
+            if (IsPopupOpen) { popup.Close(); RaiseCloseUp(EditValue, PopupCloseMode.Cancel); }
+        }
+
+        protected override void UpdateDisplay()
+        {
+            base.UpdateDisplay();
+            if (dropButton != null)
+            {
+                bool arrow = false;
+                foreach (EditorButton b in Properties.Buttons)
+                    arrow |= b.Visible && (b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.Down);
+                dropButton.Visible = arrow;
+                dropButton.Enabled = !Properties.ReadOnly;
+            }
+            FitDate();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            FitDate();
+        }
+
+        /// <summary>A date as long as the longest one of the format fits in the box.</summary>
+        void FitDate()
+        {
+            if (TextBox != null) FitText(TextBox, FormatValue(new DateTime(2000, 12, 28, 23, 58, 58), false), TextBox.ClientSize.Width - 4);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && popup != null) { popup.Dispose(); popup = null; }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>The arrow of a drop-down editor.</summary>
+        sealed class DropDownButton : Control
+        {
+            bool pressed;
+            public DropDownButton() { Width = 15; TabStop = false; SetStyle(ControlStyles.Selectable, false); }
+            protected override void OnMouseDown(MouseEventArgs e) { pressed = true; Invalidate(); base.OnMouseDown(e); }
+            protected override void OnMouseUp(MouseEventArgs e) { pressed = false; Invalidate(); base.OnMouseUp(e); }
+            protected override void OnEnabledChanged(EventArgs e) { Invalidate(); base.OnEnabledChanged(e); }
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                ControlPaint.DrawComboButton(e.Graphics, ClientRectangle, !Enabled ? ButtonState.Inactive : pressed ? ButtonState.Pushed : ButtonState.Normal);
+            }
         }
     }
 

@@ -32,7 +32,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             public override string ToString() { return Text; }
         }
 
-        DataGridView grid;
+        /// <summary>
+        /// The DataGridView inside. Mono's keeps the index of its first scrolled column when its columns are removed,
+        /// and its painting then reads past the end of fewer columns: before the columns are replaced, the view
+        /// scrolls back to the left (OnResize rereads the scroll bar's position).
+        /// </summary>
+        class ScrollingGrid : DataGridView
+        {
+            internal void ScrollToLeft()
+            {
+                if (HorizontalScrollBar.Value == 0) return;
+                HorizontalScrollBar.Value = 0;
+                OnResize(EventArgs.Empty);
+            }
+        }
+
+        ScrollingGrid grid;
         Panel panel, footer;
         bool syncing, userEditing;
         int columnPanelRowHeight = -1, rowHeight = -1, footerPanelHeight = -1, indicatorWidth = -1;
@@ -87,7 +102,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void CreateDisplay()
         {
             // A plain DataGridView: the tooltip controller takes the nearest DevExpress control above the mouse, the GridControl.
-            grid = new DataGridView
+            grid = new ScrollingGrid
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
@@ -161,6 +176,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool was = syncing; syncing = true;
             try
             {
+                grid.ScrollToLeft();
                 grid.Columns.Clear();
                 foreach (GridColumn c in Columns) grid.Columns.Add(CreateDisplayColumn(c));
                 ApplyColumnOrder();

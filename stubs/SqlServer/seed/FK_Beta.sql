@@ -10,8 +10,8 @@ INSERT INTO adr__Ewid VALUES (1, 1, 8, 'Beta Usługi s.c. Nowak, Kowalska', '679
     (2, 1, 6, 'Jan Nowak', '6790000033', 'ul. Polna', '7', NULL, '30-100', 'Kraków', 'Kraków'),
     (3, 2, 6, 'Ewa Kowalska', '6790000044', 'ul. Leśna', '21', '4', '32-050', 'Skawina', 'Skawina')
 INSERT INTO tel__Ewid VALUES (1, 1, 0, 3, 'komórka', '600333444', 1), (2, 2, 0, 3, 'komórka', '601555666', 1), (3, 3, 0, 1, 'dom', '126667788', 1)
-INSERT INTO pd_Wspolnik VALUES (1, 'Nowak', 'Jan', NULL, '80010112345', '6790000033', '1/2', 'jan.nowak@example.pl', 1),
-    (2, 'Kowalska', 'Ewa', 'Maria', '85020254321', '6790000044', '1/2', 'ewa.kowalska@example.pl', 3)
+INSERT INTO pd_Wspolnik VALUES (1, 'Nowak', 'Jan', NULL, '80010112345', '6790000033', '50', 'jan.nowak@example.pl', 1),
+    (2, 'Kowalska', 'Ewa', 'Maria', '85020254321', '6790000044', '50', 'ewa.kowalska@example.pl', 3)
 INSERT INTO pd_WspolnikRodzaj VALUES (1, 1, '20190101', 0, 0), (2, 1, '20200101', 1, 0), (3, 2, '20200101', 0, 1)
 INSERT INTO pd_WspolnikPodatek VALUES (1, 1, '20200101', 1, 0), (2, 2, '20200101', 0, 1)
 INSERT INTO rb__RachBankowy VALUES (1, '49999900010000000000003333', 3, 1, 0, NULL, 1, NULL), (2, '60999900010000000000004444', 3, 2, 1, NULL, 0, NULL),
