@@ -57,7 +57,8 @@ namespace Pelmeto
 
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            WysylanieWiadomosci((BackgroundWorker)sender, e);
+            // On its own connection: the main window's timers use the main one meanwhile.
+            Pelmeto.Utils.MsSqlU.WlasnePolaczenie(() => WysylanieWiadomosci((BackgroundWorker)sender, e));
         }
 
         /// <summary>
