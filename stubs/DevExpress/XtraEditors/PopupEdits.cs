@@ -739,7 +739,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateEditorControl()
         {
-            var n = new NumericUpDown { Minimum = -1000000000000m, Maximum = 1000000000000m };
+            var n = new SpinBox { Minimum = -1000000000000m, Maximum = 1000000000000m };
             n.ValueChanged += (s, e) =>
             {
                 if (updatingDisplay) return;
@@ -787,6 +787,8 @@ namespace DevExpress.XtraEditors
             n.ReadOnly = Properties.ReadOnly;
             n.Increment = Properties.ReadOnly ? 0 : 1;
             n.DecimalPlaces = DecimalPlaces();
+            string m = Properties.Mask.EditMask ?? "";
+            ((SpinBox)n).Percent = m.Length >= 1 && char.ToLower(m[0]) == 'p' ? m : null;
             bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
             decimal min = limited ? Properties.MinValue : -1000000000000m, max = limited ? Math.Max(Properties.MaxValue, Properties.MinValue) : 1000000000000m;
             decimal v = Value;
@@ -796,7 +798,22 @@ namespace DevExpress.XtraEditors
             if (n.Value != v) n.Value = v;
             n.Minimum = Math.Min(min, v);
             n.Maximum = Math.Max(max, v);
+            ((SpinBox)n).ShowValue();
             if (IsNullValue(EditValue)) n.Text = "";
+        }
+
+        /// <summary>The up/down box; with a percent mask ("p") it shows the value as a percentage (0.5 as 50 %).</summary>
+        sealed class SpinBox : NumericUpDown
+        {
+            public string Percent;
+
+            public void ShowValue() { UpdateEditText(); }
+
+            protected override void UpdateEditText()
+            {
+                if (Percent == null) base.UpdateEditText();
+                else Text = Value.ToString(Percent, CultureInfo.CurrentCulture);
+            }
         }
 
         public override string Text
