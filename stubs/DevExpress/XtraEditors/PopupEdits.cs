@@ -802,7 +802,7 @@ namespace DevExpress.XtraEditors
             if (IsNullValue(EditValue)) n.Text = "";
         }
 
-        /// <summary>The up/down box; with a percent mask ("p") it shows the value as a percentage (0.5 as 50 %).</summary>
+        /// <summary>The up/down box; with a percent mask it shows the value as a percentage ("p": 0.5 as 50 %, "P": 50 as 50 %).</summary>
         sealed class SpinBox : NumericUpDown
         {
             public string Percent;
@@ -812,7 +812,7 @@ namespace DevExpress.XtraEditors
             protected override void UpdateEditText()
             {
                 if (Percent == null) base.UpdateEditText();
-                else Text = Value.ToString(Percent, CultureInfo.CurrentCulture);
+                else Text = (Percent[0] == 'P' ? Value / 100 : Value).ToString(Percent, CultureInfo.CurrentCulture);
             }
         }
 

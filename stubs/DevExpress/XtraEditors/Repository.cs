@@ -88,6 +88,8 @@ namespace DevExpress.XtraEditors.Repository
                 && (Mask.MaskType == MaskType.Numeric || Mask.MaskType == MaskType.DateTime || Mask.MaskType == MaskType.None))
             {
                 var f = editValue as IFormattable;
+                // the mask "P" shows the value as it is (50 as 50 %), "p" as a fraction (0.5 as 50 %), as .NET does
+                if (f != null && Mask.EditMask[0] == 'P' && !(editValue is DateTime)) f = Convert.ToDecimal(editValue) / 100;
                 if (f != null)
                 {
                     try { return f.ToString(Mask.EditMask, null); } catch (FormatException) { }
