@@ -788,7 +788,7 @@ namespace DevExpress.XtraEditors
             n.Increment = Properties.ReadOnly ? 0 : 1;
             n.DecimalPlaces = DecimalPlaces();
             string m = Properties.Mask.EditMask ?? "";
-            ((SpinBox)n).Percent = m.Length >= 1 && char.ToLower(m[0]) == 'p' ? m : null;
+            ((SpinBox)n).Shown = m.Length >= 1 && char.ToLower(m[0]) == 'p' ? (Func<decimal, string>)(x => Properties.GetDisplayText(x)) : null;
             bool limited = Properties.MinValue != 0 || Properties.MaxValue != 0;
             decimal min = limited ? Properties.MinValue : -1000000000000m, max = limited ? Math.Max(Properties.MaxValue, Properties.MinValue) : 1000000000000m;
             decimal v = Value;
@@ -802,17 +802,17 @@ namespace DevExpress.XtraEditors
             if (IsNullValue(EditValue)) n.Text = "";
         }
 
-        /// <summary>The up/down box; with a percent mask it shows the value as a percentage ("p": 0.5 as 50 %, "P": 50 as 50 %).</summary>
+        /// <summary>The up/down box; with a percent mask it shows the value as the editor's display text does.</summary>
         sealed class SpinBox : NumericUpDown
         {
-            public string Percent;
+            public Func<decimal, string> Shown;
 
             public void ShowValue() { UpdateEditText(); }
 
             protected override void UpdateEditText()
             {
-                if (Percent == null) base.UpdateEditText();
-                else Text = (Percent[0] == 'P' ? Value / 100 : Value).ToString(Percent, CultureInfo.CurrentCulture);
+                if (Shown == null) base.UpdateEditText();
+                else Text = Shown(Value);
             }
         }
 
