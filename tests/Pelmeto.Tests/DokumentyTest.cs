@@ -44,33 +44,25 @@ namespace Pelmeto.Tests
             return (DataTable)Uzytkownik.Pole<GridControl>(okno, "gridDevMain").DataSource;
         }
 
-        /// <summary>Clicks a link of the main window (Dodaj, Edytuj, Usuń zaznaczone, the bulk operations).</summary>
-        static void Link(FrmMain okno, string link)
-        {
-            Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(okno, link));
-        }
-
         /// <summary>Focuses the row of the record in the view and clicks Edytuj.</summary>
         static void Edytuj(FrmMain okno, int id)
         {
-            DataTable widok = Widok(okno);
-            okno.mainView.FocusedRowHandle = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
-            Link(okno, "llblEdit");
+            okno.mainView.FocusedRowHandle = Uzytkownik.Wiersz(okno.mainView, id);
+            Uzytkownik.Kliknij(okno, "llblEdit");
         }
 
         /// <summary>Ticks the record's row and clicks Usuń zaznaczone (the answer to its question is Yes).</summary>
         static void Usun(FrmMain okno, int id)
         {
             Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)["colCheck"] = true;
-            Link(okno, "llblUsunZaznacz");
+            Uzytkownik.Kliknij(okno, "llblUsunZaznacz");
         }
 
         /// <summary>Focuses the record's row and clicks Usuń (the dictionaries' single delete).</summary>
         static void UsunWiersz(FrmMain okno, int id)
         {
-            DataTable widok = Widok(okno);
-            okno.mainView.FocusedRowHandle = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
-            Link(okno, "llblUsun");
+            okno.mainView.FocusedRowHandle = Uzytkownik.Wiersz(okno.mainView, id);
+            Uzytkownik.Kliknij(okno, "llblUsun");
         }
 
         static bool JestWWidoku(FrmMain okno, int id)
@@ -111,7 +103,7 @@ namespace Pelmeto.Tests
                         Uzytkownik.Pole<CheckEdit>(f, "checkPotwDost").Checked = true;
                         Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                     });
-                    Link(okno, "llblDodaj");
+                    Uzytkownik.Kliknij(okno, "llblDodaj");
                 }
                 DataRow[] wiersze = Widok(okno).Rows.Cast<DataRow>().Where(r => (int)r["IdPodmiotu"] == a || (int)r["IdPodmiotu"] == b).ToArray();
                 Assert.Equal(2, wiersze.Length);
@@ -166,7 +158,7 @@ namespace Pelmeto.Tests
                     Uzytkownik.Pole<SimpleButton>(f, "btnPobierz").PerformClick();
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Link(okno, "llblDodaj");
+                Uzytkownik.Kliknij(okno, "llblDodaj");
                 // FK_Alfa, March 2020: 4 decrees, 3 sales and 2 purchase VAT entries.
                 int id = MsSqlU.ExeComToInt("SELECT MAX(EkId) FROM QPBREwidKsieg WHERE EkIdPodmiotu = " + alfa);
                 Assert.Equal(new object[] { 4, 3, 2 }, MsSqlU.ExeComToDataRow("SELECT EkDekret, EkVatSprzed, EkVatZakup FROM QPBREwidKsieg WHERE EkId = " + id).ItemArray.Select(Convert.ToInt32).Cast<object>().ToArray());
@@ -185,7 +177,7 @@ namespace Pelmeto.Tests
                     f.Controls.OfType<SimpleButton>().Single(b => b.Text == ">").PerformClick();
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Link(okno, "llblZbPobierEwidKsieg");
+                Uzytkownik.Kliknij(okno, "llblZbPobierEwidKsieg");
                 // FK_Beta, March 2020: 6 book entries (KPiR), 2 sales and 1 purchase VAT entries.
                 DataRow r = MsSqlU.ExeComToDataRow("SELECT EkId, " + LabelCatalog.AccountingRecord.CountLedger + ", EkVatSprzed, EkVatZakup FROM QPBREwidKsieg WHERE EkIdPodmiotu = " + beta);
                 Assert.Equal(new object[] { 6, 2, 1 }, r.ItemArray.Skip(1).Select(Convert.ToInt32).Cast<object>().ToArray());
@@ -202,8 +194,7 @@ namespace Pelmeto.Tests
                 Widok(okno, eTabl.EwidKsieg, marzec, marzec.AddMonths(1).AddDays(-1));
                 string pokazana = null;
                 Uzytkownik.Gdy<Form>(f => { pokazana = f.Text; f.Close(); });
-                DataTable widok = Widok(okno);
-                int wiersz = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(w => (int)w["Id"] == (int)r["EkId"])));
+                int wiersz = Uzytkownik.Wiersz(okno.mainView, (int)r["EkId"]);
                 typeof(GridView).GetMethod("OnRowCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno.mainView, new object[] {
                     new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), wiersz, okno.mainView.Columns["colPokazFakture"], "Pokaż fakturę") });
                 Sfera.Zakoncz();
@@ -245,7 +236,7 @@ namespace Pelmeto.Tests
                     f.checkDlp.Checked = true;
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Link(okno, "llblZbZaznDolaczDok");
+                Uzytkownik.Kliknij(okno, "llblZbZaznDolaczDok");
             }
             finally { okno.Dispose(); }
             Assert.Equal(2, Ile(t.ena.QPodmioty.ToString(), t.pd.PdZus + " = 1 AND " + t.pd.PdLp + " = 1 AND " + t.pd.PdLpk + " = 0 AND " + t.pd.PdId + " IN (" + a + ", " + b + ")"));
@@ -264,7 +255,7 @@ namespace Pelmeto.Tests
                 if (f.Visible) otwarte.Add(typeof(T).Name);
                 Uzytkownik.Przycisk(f, "btnCancel").PerformClick();
             });
-            Link(okno, "llblDodaj");
+            Uzytkownik.Kliknij(okno, "llblDodaj");
         }
 
         [Fact]
@@ -326,6 +317,19 @@ namespace Pelmeto.Tests
             else Uzytkownik.Pole<SimpleButton>(f, przycisk).PerformClick();
         }
 
+        /// <summary>A template added from its view's "Dodaj" link (FrmAddUwagiDokSzabl); it shows in the view.</summary>
+        static void Szablon(FrmMain okno, eTabl widok, string tekst)
+        {
+            Widok(okno, widok, Poczatek, Koniec);
+            Uzytkownik.Gdy<FrmAddUwagiDokSzabl>(f =>
+            {
+                Uzytkownik.Pole<MemoEdit>(f, "txtSzablon").Text = tekst;
+                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+            });
+            Uzytkownik.Kliknij(okno, "llblDodaj");
+            Assert.Contains(Widok(okno).Rows.Cast<DataRow>(), r => r.ItemArray.Contains(tekst));
+        }
+
         [Fact]
         public void UwagaZSzablonuDlaDwochPodmiotow()
         {
@@ -334,14 +338,7 @@ namespace Pelmeto.Tests
             FrmMain okno = serwer.OknoGlowne();
             try
             {
-                Widok(okno, eTabl.UwagiDokSzabl, Poczatek, Koniec);
-                Uzytkownik.Gdy<FrmAddUwagiDokSzabl>(f =>
-                {
-                    Uzytkownik.Pole<MemoEdit>(f, "txtSzablon").Text = tekst;
-                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-                });
-                Link(okno, "llblDodaj");
-                Assert.Contains(Widok(okno).Rows.Cast<DataRow>(), r => r.ItemArray.Contains(tekst));
+                Szablon(okno, eTabl.UwagiDokSzabl, tekst);
 
                 Widok(okno, eTabl.UwagiDok, Poczatek, Koniec);
                 Uzytkownik.Gdy<FrmAddUwagiDokSzczeg>(f => { WybierzSzablon(f, tekst); Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick(); });
@@ -350,10 +347,10 @@ namespace Pelmeto.Tests
                     Uzytkownik.Gdy<FrmAddUwagiDok>(f =>
                     {
                         Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = p;
-                        Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(f, "llblAdd"));
+                        Uzytkownik.Kliknij(f, "llblAdd");
                         Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                     });
-                    Link(okno, "llblDodaj");
+                    Uzytkownik.Kliknij(okno, "llblDodaj");
                 }
                 int[] id = Widok(okno).Rows.Cast<DataRow>().Where(r => (int)r["IdPodmiotu"] == a || (int)r["IdPodmiotu"] == b).Select(r => (int)r["Id"]).ToArray();
                 Assert.Equal(2, id.Length);
@@ -385,14 +382,7 @@ namespace Pelmeto.Tests
             FrmMain okno = serwer.OknoGlowne();
             try
             {
-                Widok(okno, eTabl.EwidDodatkSzabl, Poczatek, Koniec);
-                Uzytkownik.Gdy<FrmAddUwagiDokSzabl>(f =>
-                {
-                    Uzytkownik.Pole<MemoEdit>(f, "txtSzablon").Text = tekst;
-                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-                });
-                Link(okno, "llblDodaj");
-                Assert.Contains(Widok(okno).Rows.Cast<DataRow>(), r => r.ItemArray.Contains(tekst));
+                Szablon(okno, eTabl.EwidDodatkSzabl, tekst);
 
                 Widok(okno, eTabl.EwidDodatk, Poczatek, Koniec);
                 Uzytkownik.Gdy<FrmAddEwidDodatk>(f =>
@@ -402,7 +392,7 @@ namespace Pelmeto.Tests
                     Uzytkownik.Pole<CalcEdit>(f, "calcKwota").Value = 150m;
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Link(okno, "llblDodaj");
+                Uzytkownik.Kliknij(okno, "llblDodaj");
                 DataRow w = Widok(okno).Rows.Cast<DataRow>().Single(r => (int)r["Id podmiotu"] == a);
                 Assert.Contains(tekst, w.ItemArray);
                 Assert.Contains(150m, w.ItemArray);
@@ -414,7 +404,7 @@ namespace Pelmeto.Tests
                     WybierzPodmioty(f, null, b, c);
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Link(okno, "llblZbEwidDodatk");
+                Uzytkownik.Kliknij(okno, "llblZbEwidDodatk");
                 Widok(okno, eTabl.EwidDodatk, Poczatek, Koniec);
                 Assert.Equal(2, Widok(okno).Rows.Cast<DataRow>().Count(r => ((int)r["Id podmiotu"] == b || (int)r["Id podmiotu"] == c) && r.ItemArray.Contains(tekst)));
 
@@ -447,7 +437,7 @@ namespace Pelmeto.Tests
                     Uzytkownik.Pole<MemoEdit>(f, "txtNazwa").Text = nazwa;
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Link(okno, "llblDodaj");
+                Uzytkownik.Kliknij(okno, "llblDodaj");
                 int id = (int)Widok(okno).Rows.Cast<DataRow>().Single(r => r.ItemArray.Contains(nazwa))["Id"];
 
                 Uzytkownik.Gdy<FrmAddKartaInfoSl>(f =>
@@ -482,7 +472,7 @@ namespace Pelmeto.Tests
                         Uzytkownik.Pole<CheckEdit>(f, "checkDomyslny").Checked = true;
                         Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                     });
-                    Link(okno, "llblDodaj");
+                    Uzytkownik.Kliknij(okno, "llblDodaj");
                 }
                 int[] idKrokow = kroki.Select(k => (int)Widok(okno).Rows.Cast<DataRow>().Single(r => r.ItemArray.Contains(k))["Id"]).ToArray();
 
@@ -495,7 +485,7 @@ namespace Pelmeto.Tests
                     procesy.Rows.Cast<DataRow>().Single(r => (int)r[Tab.zmprocproc] == idKrokow[0])[Tab.zmprocb] = true;
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
-                Link(okno, "llblDodaj");
+                Uzytkownik.Kliknij(okno, "llblDodaj");
                 int id = MsSqlU.ExeComToInt("SELECT MAX(EpId) FROM QPBREwidProc WHERE EpIdPodmiotu = " + a);
                 Assert.True(JestWWidoku(okno, id));
                 Assert.Equal(idKrokow.OrderBy(k => k), MsSqlU.ExeComToDataTable("SELECT EpiIdProcSl FROM QPBREwidProcItem WHERE EpiIdEwidProc = " + id).Rows.Cast<DataRow>().Select(r => (int)r[0]).OrderBy(k => k));
@@ -523,7 +513,7 @@ namespace Pelmeto.Tests
                     Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = "P" + Znak();
                     f.txtNazwa.Text = "Firma z procesami " + Znak();
                     Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypKsiegowosci").SelectedIndex = 1;
-                    Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(f, "llblProcDomyslne"));
+                    Uzytkownik.Kliknij(f, "llblProcDomyslne");
                     Uzytkownik.Przycisk(f, "btnOk").PerformClick();
                 }));
                 Assert.Equal(DialogResult.OK, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
@@ -534,7 +524,7 @@ namespace Pelmeto.Tests
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
                 Widok(okno, eTabl.EwidProc, Poczatek, Koniec);
-                Link(okno, "llblZbEwidProc");
+                Uzytkownik.Kliknij(okno, "llblZbEwidProc");
                 DataRow[] wiersze = Widok(okno).Rows.Cast<DataRow>().Where(r => (int)r[LabelCatalog.Get(LabelCatalog.ProcessRecord.EpIdPodmiotu)] == b || (int)r[LabelCatalog.Get(LabelCatalog.ProcessRecord.EpIdPodmiotu)] == c).ToArray();
                 Assert.Equal(2, wiersze.Length);
                 Assert.Equal(new[] { 2, 0 }, new[] { b, c }.Select(p => (int)wiersze.Single(r => (int)r[LabelCatalog.Get(LabelCatalog.ProcessRecord.EpIdPodmiotu)] == p)["Ilość procesów"]));

@@ -31,31 +31,6 @@ namespace Pelmeto.Tests
             AppGlobals.IdZalogowany = 1;
         }
 
-        /// <summary>The main window on this database: on its first start the administrator is made (the
-        /// first user, with his permissions), then he logs in.</summary>
-        FrmMain Okno()
-        {
-            Uzytkownik.Gdy<FrmAddPersonel>(f =>
-            {
-                string[] pola = { "txtImie", "txtNazwisko", "txtHaslo", "txtHaslo2", "txtEmail", "txtPesel", "txtTelefon", "txtNrDomu", "txtNrLokalu", "txtKodPocztowy" };
-                string[] dane = { "Jan", "Kowalski", "tajne1", "tajne1", "jan@biuro.example", "44051401359", "600123456", "1", "2", "00-001" };
-                for (int i = 0; i < pola.Length; i++) Uzytkownik.Pole<TextEdit>(f, pola[i]).Text = dane[i];
-                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
-            });
-            // OK as the button does it (its DialogResult), also while the dialog is still being shown.
-            Uzytkownik.Gdy<FrmLogowanie>(f => { Uzytkownik.Pole<TextEdit>(f, "txtHaslo").Text = "tajne1"; f.DialogResult = DialogResult.OK; });
-            Uzytkownik.Gdy<FrmStart>(f => Uzytkownik.Przycisk(f, "btnCancel").PerformClick());
-            Uzytkownik.Gdy<FrmOpcje>(f => Uzytkownik.Przycisk(f, "btnCancel").PerformClick());
-            Uzytkownik.Gdy<FrmAddDaneLic>(f =>
-            {
-                f.txtNazwa.Text = "Biuro Rachunkowe Test"; f.txtUlica.Text = "Prosta"; f.txtNrDomu.Text = "1";
-                f.txtKodPt.Text = "00-001"; f.txtMiejsc.Text = "Warszawa"; f.txtPoczta.Text = "Warszawa";
-                f.txtNip.Text = "1234563218"; f.txtEmail1.Text = "biuro@biuro.example"; f.txtTelKom2.Text = "600123456";
-                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
-            });
-            return new FrmMain(new[] { Path.Combine(serwer.Katalog, "Pelmeto.config.xml") });
-        }
-
         /// <summary>Acts once the dialog is shown and no message box (the load warning of the sales
         /// program) is open; then presses OK, and Cancel a second later if the dialog refused its data.</summary>
         static void Zatwierdz(Form f, Action wypelnij, int anulujPo = 1000)
@@ -78,20 +53,9 @@ namespace Pelmeto.Tests
             czekaj.Start();
         }
 
-        static void Link(Form okno, string link)
-        {
-            Uzytkownik.Kliknij(Uzytkownik.Pole<HyperLinkEdit>(okno, link));
-        }
-
-        static DataTable Widok(FrmMain okno)
-        {
-            return (DataTable)Uzytkownik.Pole<GridControl>(okno, "gridDevMain").DataSource;
-        }
-
         static void Zaznacz(FrmMain okno, int id)
         {
-            DataTable widok = Widok(okno);
-            okno.mainView.FocusedRowHandle = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
+            okno.mainView.FocusedRowHandle = Uzytkownik.Wiersz(okno.mainView, id);
         }
 
         /// <summary>Clicks a cell of the main grid as the mouse does (GridView.RowCellClick).</summary>
@@ -121,14 +85,14 @@ namespace Pelmeto.Tests
         {
             string znak = Guid.NewGuid().ToString("N").Substring(0, 5).ToUpper();
             int wstawien = Operacje("INSERT"), zmian = Operacje("UPDATE"), usuniec = Operacje("DELETE");
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 okno.FlTabl = eTabl.Podmioty;
                 Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => Podmiot(f, "A" + znak, "Alfa " + znak, true, false)));
-                Link(okno, "llblDodaj");
+                Uzytkownik.Kliknij(okno, "llblDodaj");
                 Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => Podmiot(f, "B" + znak, "Beta " + znak, false, true)));
-                Link(okno, "llblDodaj");
+                Uzytkownik.Kliknij(okno, "llblDodaj");
                 DataRow a = MsSqlU.ExeComToDataRow("SELECT * FROM QPBRPodmioty WHERE PdSymbol = 'A" + znak + "'");
                 DataRow b = MsSqlU.ExeComToDataRow("SELECT * FROM QPBRPodmioty WHERE PdSymbol = 'B" + znak + "'");
                 Assert.Equal(new object[] { true, 2, false }, new[] { a["VatTax"], a["VatType"], a["Pit4Tax"] });
@@ -137,17 +101,17 @@ namespace Pelmeto.Tests
 
                 Zaznacz(okno, idA);
                 Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => f.txtNazwa.Text = "Alfa Handel " + znak));
-                Link(okno, "llblEdit");
+                Uzytkownik.Kliknij(okno, "llblEdit");
                 Assert.Equal("Alfa Handel " + znak, MsSqlU.ExeComToString("SELECT PdNazwa FROM QPBRPodmioty WHERE PdId = " + idA));
 
                 Zaznacz(okno, idA);
                 Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () => Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = "C" + znak));
-                Link(okno, "llblPowiel");
+                Uzytkownik.Kliknij(okno, "llblPowiel");
                 int idKopii = MsSqlU.ExeComToInt("SELECT PdId FROM QPBRPodmioty WHERE PdSymbol = 'C" + znak + "'");
                 Assert.Equal(true, MsSqlU.ExeComToDataRow("SELECT VatTax FROM QPBRPodmioty WHERE PdId = " + idKopii)[0]);
 
                 Zaznacz(okno, idKopii);
-                Link(okno, "llblUsun");
+                Uzytkownik.Kliknij(okno, "llblUsun");
                 Assert.Equal(0, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdId = " + idKopii));
                 Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("Czy usunąć dane wybranego Podmiotu?"));
                 Assert.Equal(new[] { wstawien + 3, zmian + 1, usuniec + 1 }, new[] { Operacje("INSERT"), Operacje("UPDATE"), Operacje("DELETE") });
@@ -169,12 +133,11 @@ namespace Pelmeto.Tests
         public void KomorkaWspolnicyOtwieraWspolnikowAUdzialPonadCaloscJestOdrzucany()
         {
             int id = NowyPodmiot("Spółka " + Guid.NewGuid().ToString("N").Substring(0, 5));
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 okno.FlTabl = eTabl.Podmioty;
-                DataTable widok = Widok(okno);
-                int wiersz = okno.mainView.GetRowHandle(widok.Rows.IndexOf(widok.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
+                int wiersz = Uzytkownik.Wiersz(okno.mainView, id);
                 decimal[] udzialy = { 60, 40, 10 };
                 int ktory = 0;
                 bool odrzucony = false;
@@ -192,7 +155,7 @@ namespace Pelmeto.Tests
                 });
                 Uzytkownik.Gdy<FrmWspolnicy>(f =>
                 {
-                    try { for (int i = 0; i < udzialy.Length; i++) Link(f, "llblAdd"); }
+                    try { for (int i = 0; i < udzialy.Length; i++) Uzytkownik.Kliknij(f, "llblAdd"); }
                     finally { f.Close(); }
                 });
                 KliknijKomorke(okno.mainView, wiersz, "colWspolnicy");
@@ -261,12 +224,6 @@ namespace Pelmeto.Tests
             return MsSqlU.ExeComToInt("SELECT MAX(WsId) FROM QPBRWspolnicy");
         }
 
-        static int WierszSiatki(GridView widok, int id)
-        {
-            DataTable tab = (DataTable)widok.GridControl.DataSource;
-            return widok.GetRowHandle(tab.Rows.IndexOf(tab.Rows.Cast<DataRow>().Single(r => (int)r["Id"] == id)));
-        }
-
         [Fact]
         public void PowiazanieZusWspolnikaZInnymPodmiotemDodajeIEdytujeSkladki()
         {
@@ -287,8 +244,8 @@ namespace Pelmeto.Tests
             {
                 try
                 {
-                    Link(f, "llblAdd");
-                    Link(f, "llblEdit");
+                    Uzytkownik.Kliknij(f, "llblAdd");
+                    Uzytkownik.Kliknij(f, "llblEdit");
                     wierszy = ((DataTable)Uzytkownik.Pole<GridControl>(f, "gridDevWspolnicy").DataSource).Rows.Count;
                 }
                 finally { Uzytkownik.Przycisk(f, "btnOk").PerformClick(); }
@@ -298,22 +255,22 @@ namespace Pelmeto.Tests
                 try
                 {
                     GridView firmy = Uzytkownik.Pole<GridView>(f, "viewFirmy");
-                    powiazany[0] = firmy.GetRowCellValue(WierszSiatki(firmy, glowny), "Powiązany z").ToString();
-                    KliknijKomorke(firmy, WierszSiatki(firmy, drugi), "colAkcja");
-                    powiazany[1] = firmy.GetRowCellValue(WierszSiatki(firmy, drugi), "Powiązany z").ToString();
+                    powiazany[0] = firmy.GetRowCellValue(Uzytkownik.Wiersz(firmy, glowny), "Powiązany z").ToString();
+                    KliknijKomorke(firmy, Uzytkownik.Wiersz(firmy, drugi), "colAkcja");
+                    powiazany[1] = firmy.GetRowCellValue(Uzytkownik.Wiersz(firmy, drugi), "Powiązany z").ToString();
                 }
                 finally { Uzytkownik.Przycisk(f, "btnCancel").PerformClick(); }
             });
             Uzytkownik.Gdy<FrmWspolnicy>(f =>
             {
-                try { Link(f, "llblEdit"); }
+                try { Uzytkownik.Kliknij(f, "llblEdit"); }
                 finally { f.Close(); }
             });
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 okno.FlTabl = eTabl.Podmioty;
-                KliknijKomorke(okno.mainView, WierszSiatki(okno.mainView, alfa), "colWspolnicy");
+                KliknijKomorke(okno.mainView, Uzytkownik.Wiersz(okno.mainView, alfa), "colWspolnicy");
             }
             finally { okno.Dispose(); }
 
@@ -330,14 +287,14 @@ namespace Pelmeto.Tests
             string nazwa = "ZUS " + Guid.NewGuid().ToString("N").Substring(0, 5);
             MsSqlU.ExeCom("INSERT INTO QPBRInstytucje (Name) VALUES (" + nazwa.s() + ")");
             int id = MsSqlU.ExeComToInt("SELECT MAX(ItId) FROM QPBRInstytucje");
-            FrmMain okno = Okno();
+            FrmMain okno = serwer.OknoGlowne();
             try
             {
                 okno.FlTabl = eTabl.Instytucje;
-                KliknijKomorke(okno.mainView, WierszSiatki(okno.mainView, id), "LoginToPu");
+                KliknijKomorke(okno.mainView, Uzytkownik.Wiersz(okno.mainView, id), "LoginToPu");
                 Assert.Equal(true, MsSqlU.ExeComToDataRow("SELECT LoginToPu FROM QPBRZUSInstyt WHERE DdIdPodmiotu = " + id)[0]);
-                Assert.Equal(true, okno.mainView.GetRowCellValue(WierszSiatki(okno.mainView, id), "LoginToPu"));
-                KliknijKomorke(okno.mainView, WierszSiatki(okno.mainView, id), "LoginToPu");
+                Assert.Equal(true, okno.mainView.GetRowCellValue(Uzytkownik.Wiersz(okno.mainView, id), "LoginToPu"));
+                KliknijKomorke(okno.mainView, Uzytkownik.Wiersz(okno.mainView, id), "LoginToPu");
                 Assert.Equal(1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRZUSInstyt WHERE DdIdPodmiotu = " + id));
                 Assert.Equal(false, MsSqlU.ExeComToDataRow("SELECT LoginToPu FROM QPBRZUSInstyt WHERE DdIdPodmiotu = " + id)[0]);
                 Assert.Empty(Uzytkownik.Komunikaty);

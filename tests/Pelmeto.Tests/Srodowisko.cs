@@ -221,6 +221,19 @@ namespace Pelmeto.Tests
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(etykieta, new object[] { new LinkLabelLinkClickedEventArgs(null) });
         }
+
+        /// <summary>Clicks a link editor of a form by its name (Dodaj, Edytuj, Usuń zaznaczone, the bulk operations).</summary>
+        public static void Kliknij(object forma, string link)
+        {
+            Kliknij(Pole<HyperLinkEdit>(forma, link));
+        }
+
+        /// <summary>The grid row (handle) of the record with this Id.</summary>
+        public static int Wiersz(DevExpress.XtraGrid.Views.Grid.GridView widok, int id)
+        {
+            System.Data.DataTable tab = (System.Data.DataTable)widok.GridControl.DataSource;
+            return widok.GetRowHandle(tab.Rows.IndexOf(tab.Rows.Cast<System.Data.DataRow>().Single(r => (int)r["Id"] == id)));
+        }
     }
     /// <summary>
     /// An outside server for one test on a free port of 127.0.0.1, stopped by Dispose: Debian's
