@@ -141,38 +141,57 @@ namespace Pelmeto
             Dodaj(w, 55F);
         }
 
-        /// <summary>A table of all rows of the table (a header row with the column names).</summary>
-        protected void DodajTabele(DataTable tab)
+        /// <summary>A table of all rows of the table (a header row with the column names); szerokosci
+        /// are the columns' shares of the width (equal shares without them). A row is as tall as its
+        /// longest text wrapped in its column.</summary>
+        protected void DodajTabele(DataTable tab, params float[] szerokosci)
         {
             if (tab == null || tab.Columns.Count == 0) return;
             XRTable xt = new XRTable();
             xt.Dpi = 254F;
             xt.LocationFloat = new DevExpress.Utils.PointFloat(0F, y);
-            xt.SizeF = new SizeF(Szerokosc, 50F * (tab.Rows.Count + 1));
             xt.Borders = BorderSide.All;
-            XRTableRow naglowek = new XRTableRow();
-            naglowek.Dpi = 254F;
-            foreach (DataColumn c in tab.Columns)
-            {
-                XRTableCell cell = new XRTableCell();
-                cell.Text = c.ColumnName;
-                cell.Font = new Font("Times New Roman", 9F, FontStyle.Bold);
-                naglowek.Cells.Add(cell);
-            }
-            xt.Rows.Add(naglowek);
+            xt.Padding = new PaddingInfo(10, 10, 0, 0, 254F);
+            string[] naglowek = new string[tab.Columns.Count];
+            for (int i = 0; i < naglowek.Length; i++) naglowek[i] = tab.Columns[i].ColumnName;
+            float wysokosc = DodajWiersz(xt, naglowek, new Font("Times New Roman", 9F, FontStyle.Bold), szerokosci);
             foreach (DataRow r in tab.Rows)
+                wysokosc += DodajWiersz(xt, Array.ConvertAll(r.ItemArray, Tekst), Font, szerokosci);
+            xt.SizeF = new SizeF(Szerokosc, wysokosc);
+            Dodaj(xt, wysokosc + 40F);
+        }
+
+        // One row of the table; returns its height (0.1 mm).
+        private float DodajWiersz(XRTable xt, string[] teksty, Font font, float[] szerokosci)
+        {
+            XRTableRow row = new XRTableRow();
+            row.Dpi = 254F;
+            float wysokosc = 50F;
+            using (Bitmap b = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(b))
             {
-                XRTableRow row = new XRTableRow();
-                row.Dpi = 254F;
-                foreach (DataColumn c in tab.Columns)
+                for (int i = 0; i < teksty.Length; i++)
                 {
                     XRTableCell cell = new XRTableCell();
-                    cell.Text = Tekst(r[c]);
+                    cell.Text = teksty[i];
+                    cell.Font = font;
+                    float w = Szerokosc * (i < szerokosci.Length ? szerokosci[i] : 1F / teksty.Length);
+                    if (szerokosci.Length > 0) cell.WidthF = w;
                     row.Cells.Add(cell);
+                    wysokosc = Math.Max(wysokosc, g.MeasureString(teksty[i], font, new SizeF((w - 20F) * g.DpiX / 254F, 10000F)).Height * 254F / g.DpiY + 10F);
                 }
-                xt.Rows.Add(row);
             }
-            Dodaj(xt, 50F * (tab.Rows.Count + 1) + 40F);
+            row.Weight = wysokosc;
+            xt.Rows.Add(row);
+            return wysokosc;
+        }
+
+        /// <summary>A settlement period as the dialogs choose it (month, quarter or year, see
+        /// Czas.GetOkres) with its dates.</summary>
+        protected static string Okres(DateTime od, DateTime @do)
+        {
+            string nazwa = en.Get(Czas.GetOkres(od, @do));
+            return (nazwa.Length > 0 ? nazwa + " " + od.Year + ", " : "") + Tekst(od) + " - " + Tekst(@do);
         }
 
         // Puts the control into the Detail band below the previous ones and makes the band tall

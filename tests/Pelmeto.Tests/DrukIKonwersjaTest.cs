@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
 using Pelmeto;
 using Pelmeto.Utils;
 using Xunit;
@@ -59,6 +61,59 @@ namespace Pelmeto.Tests
                     using (StreamReader sr = new StreamReader(e.Open(), Encoding.ASCII))
                         Assert.StartsWith("%PDF-", sr.ReadLine());
             }
+        }
+
+        /// <summary>The report's text: its labels, and its tables' rows with the cells parted by " | ".</summary>
+        static string Tresc(XtraReport r)
+        {
+            return string.Join("\n", r.Bands.Cast<XRControl>().SelectMany(b => b.Controls.Cast<XRControl>()).Select(c => c is XRTable
+                ? string.Join("\n", ((XRTable)c).Rows.Select(w => string.Join(" | ", w.Cells.Select(k => k.Text)))) : c.Text));
+        }
+
+        [Fact]
+        public void UwagiIProcesyNaWydrukach()
+        {
+            int id = DodajPodmiot("GAMMA", "Gamma S.A.");
+            // A remark of this month with two lines, the first done (FrmAddUwagiDok, its "Dodaj" link each).
+            string[] linie = { "Brak faktury za paliwo", "Brak wyciągu bankowego nr 3" };
+            int n = 0;
+            Uzytkownik.Gdy<FrmAddUwagiDokSzczeg>(f => { f.txtUwaga.Text = linie[n]; f.checkZrealizowano.Checked = n++ == 0; Uzytkownik.Przycisk(f, "btnOk").PerformClick(); });
+            Uzytkownik.Gdy<FrmAddUwagiDok>(f =>
+            {
+                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = id;
+                Uzytkownik.Kliknij(f, "llblAdd");
+                Uzytkownik.Kliknij(f, "llblAdd");
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new FrmAddUwagiDok(eAction.Dodaj, 0).ShowDialog());
+            // A default process of the dictionary, then the client's process record of this month, which takes it.
+            Uzytkownik.Gdy<FrmAddEwidProcSl>(f =>
+            {
+                Uzytkownik.Pole<MemoEdit>(f, "txtNazwa").Text = "Deklaracja VAT-7 wysłana";
+                Uzytkownik.Pole<CheckEdit>(f, "checkDomyslny").Checked = true;
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new FrmAddEwidProcSl(eAction.Dodaj, 0).ShowDialog());
+            Uzytkownik.Gdy<FrmAddEwidProc>(f =>
+            {
+                Uzytkownik.Pole<LookUpEditFind>(f, "comboPodmiot").EditValue = id;
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new FrmAddEwidProc(eAction.Dodaj, 0).ShowDialog());
+
+            // As DrukowanieEwidProc prints the checked rows of the remarks and process views.
+            DateTime od = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), @do = od.AddMonths(1).AddDays(-1);
+            GridPodstawowy widok = new GridPodstawowy();
+            Assert.True(Tab.UwagiDokToGrid(widok, eTabl.UwagiDok, false, false, efTypPodm.Wszyscy, 0, od, @do));
+            DataRow uwaga = ((DataTable)widok.DataSource).Rows.Cast<DataRow>().Single(r => (int)r["IdPodmiotu"] == id);
+            string tekst = Tresc(new RepUwagiDok(uwaga, new RepDane((int)uwaga["IdPodmiotu"], (efTypPodm)((int)uwaga["TypPodmiotu"] + 1))));
+            Assert.Contains("Brak faktury za paliwo | Tak\nBrak wyciągu bankowego nr 3 | Nie", tekst);
+            Assert.Contains("Podmiot", tekst.Split('\n'));
+            Assert.True(Tab.EwidProcToGrid(widok, eTabl.EwidProc, false, false, (int)efTypPodm.Podmioty, id, 0, od, @do));
+            DataRow proces = ((DataTable)widok.DataSource).Rows.Cast<DataRow>().Single();
+            tekst = Tresc(new RepEwidProc(proces, new RepDane(id, (efTypPodm)proces[t.Get(t.ep.cTyppodmiotu)])));
+            Assert.Contains("Deklaracja VAT-7 wysłana | Nie |  | ", tekst);
+            Assert.Contains("Co miesiąc", tekst.Split('\n'));
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 // Stand-in for the DevExpress WinForms controls, written from this program's calls.
 // Lays a report's bands out on pages and draws them: report header, page header, group header,
 // one detail band per data row, group footer, report footer, page footer; bound cells show
-// their row's value, summary cells the total over the group or the report.
+// their row's value, summary cells the total over the group or the report. A band taller than
+// the rest of the page goes on over the next pages, cut between its controls or table rows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,6 +29,8 @@ namespace DevExpress.XtraReports.UI
             public Band Band;
             public float Y;
             public Context Context;
+            /// <summary>The part of the band on this page, from the band's top.</summary>
+            public float From, To = float.MaxValue;
         }
 
         public readonly List<List<Placed>> Pages = new List<List<Placed>>();
@@ -130,8 +133,47 @@ namespace DevExpress.XtraReports.UI
             float pageTop = top + (pageHeader != null ? Height(pageHeader) : 0F);
             // A band that does not fit goes to the next page, unless it is the first on its page.
             if (y + h > bodyBottom - FooterHeight && y > pageTop + 0.5F) NewPage();
-            page.Add(new Placed { Band = band, Y = y, Context = ctx });
-            y += h;
+            float from = 0F;
+            while (y + h - from > bodyBottom - FooterHeight)
+            {
+                float to = Cut(band, from, from + bodyBottom - FooterHeight - y);
+                page.Add(new Placed { Band = band, Y = y, Context = ctx, From = from, To = to });
+                from = to;
+                NewPage();
+            }
+            page.Add(new Placed { Band = band, Y = y, Context = ctx, From = from });
+            y += h - from;
+        }
+
+        /// <summary>Where to cut the band's part from <paramref name="from"/> to fit above
+        /// <paramref name="limit"/>: above the first control or table row that does not fit.</summary>
+        private static float Cut(Band band, float from, float limit)
+        {
+            float cut = limit;
+            foreach (XRControl c in band.Controls)
+            {
+                float top = c.Hu(c.LocationFloat.Y);
+                XRTable table = c as XRTable;
+                if (table == null)
+                {
+                    if (top > from && top < cut && top + c.Hu(c.HeightF) > limit) cut = top;
+                    continue;
+                }
+                float[] rows = RowHeights(table, c.Hu(c.HeightF));
+                for (int i = 0; i < rows.Length; top += rows[i], i++)
+                    if (top > from && top < cut && top + rows[i] > limit) cut = top;
+            }
+            return cut;
+        }
+
+        private static float[] RowHeights(XRTable table, float height)
+        {
+            double weights = 0;
+            foreach (XRTableRow r in table.Rows) weights += r.Weight > 0 ? r.Weight : 1D;
+            float[] h = new float[table.Rows.Count];
+            for (int i = 0; i < h.Length; i++)
+                h[i] = (float)(height * (table.Rows[i].Weight > 0 ? table.Rows[i].Weight : 1D) / weights);
+            return h;
         }
 
         /// <summary>Draws one page; the drawing unit is set to a hundredth of an inch of the device.</summary>
@@ -144,9 +186,19 @@ namespace DevExpress.XtraReports.UI
             g.ScaleTransform(g.DpiX / 100F, g.DpiY / 100F);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             foreach (Placed p in Pages[pageIndex])
-                foreach (XRControl c in p.Band.Controls) DrawControl(g, c, left, p.Y, p.Context, pageIndex);
+            {
+                drawnFrom = p.From;
+                drawnTo = p.To;
+                foreach (XRControl c in p.Band.Controls)
+                    if (c is XRTable || OnPage(c.Hu(c.LocationFloat.Y))) DrawControl(g, c, left, p.Y - p.From, p.Context, pageIndex);
+            }
             g.Restore(state);
         }
+
+        // The part of the band being drawn (Placed.From, To).
+        private float drawnFrom, drawnTo;
+
+        private bool OnPage(float top) { return top >= drawnFrom && top < drawnTo; }
 
         /// <summary>Every page as a white picture at the given resolution.</summary>
         public List<Bitmap> RenderPages(int dpi)
@@ -190,12 +242,13 @@ namespace DevExpress.XtraReports.UI
 
         private void DrawTable(Graphics g, XRTable table, RectangleF rc, Context ctx, int pageIndex)
         {
-            double weights = 0;
-            foreach (XRTableRow r in table.Rows) weights += r.Weight > 0 ? r.Weight : 1D;
+            float[] heights = RowHeights(table, rc.Height);
             float ry = rc.Y;
-            foreach (XRTableRow r in table.Rows)
+            for (int ri = 0; ri < heights.Length; ry += heights[ri], ri++)
             {
-                float rh = (float)(rc.Height * (r.Weight > 0 ? r.Weight : 1D) / weights);
+                XRTableRow r = table.Rows[ri];
+                float rh = heights[ri];
+                if (!OnPage(ry - rc.Y + table.Hu(table.LocationFloat.Y))) continue;
                 float known = 0F;
                 int unknown = 0;
                 foreach (XRTableCell cell in r.Cells)
@@ -211,7 +264,6 @@ namespace DevExpress.XtraReports.UI
                     if (cell.Visible) DrawLabel(g, cell, new RectangleF(cx, ry, cw, rh), TextOf(cell, ctx, pageIndex));
                     cx += cw;
                 }
-                ry += rh;
             }
         }
 
