@@ -710,7 +710,7 @@ namespace Pelmeto
             public static readonly us UsKodPt = L[73];
             public static readonly us UsLicNazwa = L[69];
             public static readonly us UsMailPowrot = L[59];
-            public static readonly us UsMailPowrotAktywny = L[119];
+            public static readonly us UsMailPowrotAktywny = L[60];
             public static readonly us UsMiejsc = L[74];
             // FrmAddWiadomosc reads the settings row by it (WHERE ... = 1).
             public static readonly us UsNazwa = L[0];

@@ -374,8 +374,8 @@ namespace Pelmeto
                 }
                 msg.Subject = Znaczniki.PrzywrocZnakSpecOstat(rowWiad[t.wi.WiTytul.ToString()].ToString());
                 msg.Priority = (MailPriority)rowWiad[t.wi.WiPriorytet.ToString()];
-                // The return address always receives a blind copy of every message sent.
-                msg.Bcc.Add(rowUstawienia[t.us.UsMailPowrot.ToString()].ToString());
+                // The return address, when one is set, receives a blind copy of every message sent.
+                if (rowUstawienia[t.us.UsMailPowrot.ToString()].ToString() != "") msg.Bcc.Add(rowUstawienia[t.us.UsMailPowrot.ToString()].ToString());
                 msg.IsBodyHtml = (bool)rowWiad[t.wi.WiTrescHtml.ToString()];
                 if (msg.IsBodyHtml)
                 {
@@ -491,8 +491,8 @@ namespace Pelmeto
 
         /// <summary>
         /// Writes one sent-record row per delivered recipient. Most values are copied from the
-        /// queued row. The send time comes from the server via GETDATE(), and the logged-in
-        /// employee is stored as sender.
+        /// queued row, its preparer and editor among them. The send time comes from the server
+        /// via GETDATE(), and the logged-in employee is stored as sender.
         /// </summary>
         void WstawRekordWiadomosci(eTypWiad typWiad, DataRow rowWiad, string adresNadawcy, string adresOdbiorcy, int operatorSms, SmsU.SmsIdent smsIdent)
         {
@@ -505,6 +505,9 @@ namespace Pelmeto
                 + t.wi.WiIPNadawcy + ", "
                 + t.wi.WiIdPlikuKsiegowania + ", "
                 + t.wi.WiIdPracownika + ", "
+                + t.wi.WiIdPersonelPrzyg + ", "
+                + t.wi.WiUzytkOstModyf + ", "
+                + t.wi.WiDataEdyt + ", "
                 + t.wi.WiIdPodmiotu + ", "
                 + t.wi.WiPodType + ", "
                 + t.wi.WiTrescHtml + ", "
@@ -527,6 +530,9 @@ namespace Pelmeto
                 + ((rowWiad[t.wi.WiIPNadawcy.ToString()] is DBNull || rowWiad[t.wi.WiIPNadawcy.ToString()] == null) ? "null" : rowWiad[t.wi.WiIPNadawcy.ToString()].s()) + ", "
                 + rowWiad[t.wi.WiIdPlikuKsiegowania.ToString()] + ", "
                 + glo.IdZalogowany + ", "
+                + rowWiad[t.wi.WiIdPersonelPrzyg.ToString()] + ", "
+                + (rowWiad[t.wi.WiUzytkOstModyf.ToString()] is int ? rowWiad[t.wi.WiUzytkOstModyf.ToString()].ToString() : "null") + ", "
+                + (rowWiad[t.wi.WiDataEdyt.ToString()] is DateTime ? ((DateTime)rowWiad[t.wi.WiDataEdyt.ToString()]).d() : "null") + ", "
                 + rowWiad[t.wi.WiIdPodmiotu.ToString()] + ", "
                 + rowWiad[t.wi.WiPodType.ToString()] + ", "
                 + ((bool)rowWiad[t.wi.WiTrescHtml.ToString()]).b() + ", "

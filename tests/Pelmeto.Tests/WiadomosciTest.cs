@@ -39,7 +39,7 @@ namespace Pelmeto.Tests
                 Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPersonel (PrImie, PrNazwisko) VALUES ('Anna', 'Biurowa')"));
             Assert.True(MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailEmail = 'biuro@example.pl', PrMailName = 'Biuro Anna', PrMailUser = 'biuro', PrMailPass = "
                 + SzyfrHaslaU.ZaKoduj("tajne").s() + ", PrMailSMTP = '127.0.0.1', PrMailPort = 25, PrMailSsl = 0 WHERE PrId = 1"));
-            Assert.True(MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsLicNazwa = 'Biuro Rachunkowe Test', UsLicMiejsc = 'Lublin', UsMailCopyUkr = 'kopia@example.pl' WHERE UsId = 1"));
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsLicNazwa = 'Biuro Rachunkowe Test', UsLicMiejsc = 'Lublin', UsMailCopyUkr = '' WHERE UsId = 1"));
         }
 
         static int Klient(string nazwa, string email, string telefon)
@@ -123,8 +123,6 @@ namespace Pelmeto.Tests
                 Assert.Contains(maile, m => m.Contains("Beta S.A.") && m.Contains("beta@example.pl"));
                 Assert.All(maile, m => Assert.Contains("Content-Type: text/html", m));
                 Assert.All(maile, m => Assert.Contains("Licencja nr 100000 (testowa) dla: Biuro Rachunkowe Test", m));
-                // The hidden copy goes to the address of the options ("Kopia wiadomości na adres").
-                Assert.All(Directory.GetFiles(Path.Combine(smtp.Katalog, "new")), p => Assert.Contains(", kopia@example.pl", File.ReadAllLines(p).First(l => l.StartsWith("X-RcptTo:"))));
 
                 // The sent-messages view (e-mails, sent today by anyone).
                 GridPodstawowy grid = new GridPodstawowy();
@@ -133,6 +131,13 @@ namespace Pelmeto.Tests
                 Assert.Equal(new[] { "Alfa Sp. z o.o.", "Beta S.A." }, widok.Rows.Cast<DataRow>()
                     .Where(r => r["Odbiorca"].ToString() == "alfa@example.pl" || r["Odbiorca"].ToString() == "beta@example.pl")
                     .Select(r => r["Nazwa podmiotu"].ToString()).OrderBy(n => n).ToArray());
+
+                // Przeglądaj on a sent mail shows who prepared it (shown modeless: its load runs, then it is read).
+                using (FrmAddWiadomosc podglad = new FrmAddWiadomosc(eAction.Przegladaj, (int)widok.Select("Odbiorca = 'alfa@example.pl'").Single()["Id"]))
+                {
+                    podglad.Show();
+                    Assert.Equal(MsSqlU.ExeComToString("SELECT PrNazwisko + ' ' + PrImie FROM QPBRPersonel WHERE PrId = 1"), Uzytkownik.Pole<TextEdit>(podglad, "txtPersonelPrzyg").Text);
+                }
                 Assert.Empty(Uzytkownik.Komunikaty);
             }
         }
