@@ -122,7 +122,7 @@ namespace Pelmeto
                 return;
             }
             MsgU.InfoStandart("Bazę odtworzono pomyślnie. Program zostanie uruchomiony ponownie.");
-            Application.Restart();
+            FormClosed += delegate { Application.Restart(); };
         }
     }
 }
