@@ -36,6 +36,7 @@ namespace SqlServerStandIn
         SqliteConnection conn;
         readonly Dictionary<string, string> attached = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, int> attachedGen = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        readonly HashSet<string> named = new HashSet<string>(StringComparer.OrdinalIgnoreCase);   // the databases the running statement names
         Dictionary<string, SqlType> columnTypes;
         public Dictionary<string, object> Params = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, SqlType> ParamTypes = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
@@ -91,6 +92,7 @@ namespace SqlServerStandIn
         {
             if (cancelled) throw new SqlErr(3617, 25, "The query was cancelled.");
             columnTypes = null;
+            named.Clear();
             Functions.Pending = null;
             try { RunOne(st, emit); }
             catch (SqliteException e) { throw Map(e); }
@@ -363,11 +365,15 @@ namespace SqlServerStandIn
         public string Attach(string db, TSqlFragment name)
         {
             string alias;
+            named.Add(db);
             if (attached.TryGetValue(db, out alias)) return alias;
             string path = Srv.DbPath(db);
             if (path == null)
                 throw new SqlErr(208, 16, "Invalid object name '" + (name == null ? db : string.Join("", name.ScriptTokenStream.Skip(name.FirstTokenIndex).Take(name.LastTokenIndex - name.FirstTokenIndex + 1).Select(t => t.Text))) + "'.");
             alias = "db~" + Server.NameOf(path).ToLowerInvariant();
+            // SQLite holds at most ten attached databases: one that this statement does not name is let go first.
+            if (attached.Count >= 10)
+                foreach (var a in attached.Where(x => !named.Contains(x.Key)).Take(1).ToList()) { NonQuery("DETACH DATABASE " + Translator.Quote(a.Value)); attached.Remove(a.Key); }
             NonQuery("ATTACH DATABASE " + Translator.Lit(path) + " AS " + Translator.Quote(alias));
             attached[db] = alias;
             attachedGen[db] = Srv.Generation(db);

@@ -144,6 +144,31 @@ namespace Pelmeto.Tests
         }
 
         [Fact]
+        public void ListaBazPlatnikaZnajdujeGoWsrodPonadDziesieciuBaz()
+        {
+            // Twelve program databases of offices, named before Platnik, beside the seeded ones.
+            for (int i = 0; i < 12; i++) serwer.WlasnaBaza("Lista" + i.ToString("00"));
+            serwer.UstawPolaczenie("Biuro", Serwer.Haslo);
+            DataTable lista = null;
+            Uzytkownik.Gdy<FrmStart>(f =>
+            {
+                try
+                {
+                    f.tabControl.SelectedTabPage = f.pagePlatnik;
+                    Uzytkownik.Pole<TextEdit>(f, "txtPlatnikSerwer").Text = serwer.NazwaSerwera;
+                    Uzytkownik.Pole<TextEdit>(f, "txtPlatnikLogin").Text = "sa";
+                    Uzytkownik.Pole<TextEdit>(f, "txtPlatnikHaslo").Text = Serwer.Haslo;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnPlatnikPobierzListeBaz").PerformClick();
+                    lista = Uzytkownik.Pole<LookUpEdit>(f, "lookPlatnikBazaDanych").Properties.DataSource as DataTable;
+                }
+                finally { Uzytkownik.Pole<SimpleButton>(f, "btnCancel").PerformClick(); }
+            });
+            new FrmStart().ShowDialog();
+            Assert.Equal(new[] { "Informacja: Pobrano. Liczba baz: 1" }, Uzytkownik.Komunikaty);
+            Assert.Equal("Platnik", lista.Rows[0]["Nazwa"]);
+        }
+
+        [Fact]
         public void ListaBazSprzedazyZaleznaOdRodzajuProgramu()
         {
             var bazy = new System.Collections.Generic.Dictionary<string, string[]>();

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -169,6 +170,38 @@ namespace Pelmeto.Tests
         }
 
         [Fact]
+        public void PasekPrzewijaniaDochodziDoKomorkiWspolnicyAJejKlikniecieOtwieraWspolnikow()
+        {
+            int id = NowyPodmiot("Szeroki " + Guid.NewGuid().ToString("N").Substring(0, 5));
+            bool otwarte = false;
+            Uzytkownik.Gdy<FrmWspolnicy>(f => { otwarte = true; f.Close(); });
+            FrmMain okno = serwer.OknoGlowne();
+            try
+            {
+                okno.Show();
+                okno.FlTabl = eTabl.Podmioty;
+                DataGridView siatka = Uzytkownik.Pole<DataGridView>(okno.mainView, "grid");
+                Func<string, ScrollBar> pasek = nazwa => (ScrollBar)typeof(DataGridView).GetProperty(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(siatka);
+                int kolumna = siatka.Columns["colWspolnicy"].Index, wiersz = Uzytkownik.Wiersz(okno.mainView, id);
+                Rectangle komorka = Rectangle.Empty;
+                // At several window widths the user drags the horizontal scroll bar to its end: the last cell is whole in view.
+                for (int szerokosc = 900; szerokosc <= 1200; szerokosc += 100)
+                {
+                    okno.Width = szerokosc;
+                    ScrollBar poziomy = pasek("HorizontalScrollBar");
+                    poziomy.Value = poziomy.Maximum - poziomy.LargeChange + 1;
+                    typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(poziomy, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, poziomy.Value) });
+                    komorka = siatka.GetCellDisplayRectangle(kolumna, wiersz, false);
+                    Assert.True(komorka.Width > 0 && komorka.Right <= siatka.ClientSize.Width - (pasek("VerticalScrollBar").Visible ? pasek("VerticalScrollBar").Width : 0), szerokosc + ": " + komorka);
+                }
+                typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(siatka,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, komorka.X + komorka.Width / 2, komorka.Y + komorka.Height / 2, 0) });
+                Assert.True(otwarte);
+            }
+            finally { okno.Dispose(); }
+        }
+
+        [Fact]
         public void KlientBezNazwyJestOdrzucanyWlasnymKomunikatemProgramu()
         {
             string symbol = "X" + Guid.NewGuid().ToString("N").Substring(0, 5);
@@ -191,6 +224,31 @@ namespace Pelmeto.Tests
             Assert.True(zostalo);
             Assert.Equal("Nazwa podmiotu nie może być któtsza niż 2 symbole", blad);
             Assert.Equal(0, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdSymbol = '" + symbol + "'"));
+        }
+
+        [Fact]
+        public void PelnomocnictwoZOdwroconymiDatamiPokazujeBladProgramuWKomorce()
+        {
+            MsSqlU.ExeCom("INSERT INTO QPBRInstytucje (Name) VALUES ('US Radom')");
+            int instytucja = MsSqlU.ExeComToInt("SELECT MAX(ItId) FROM QPBRInstytucje");
+            string blad = null;
+            Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () =>
+            {
+                Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = "PL" + Guid.NewGuid().ToString("N").Substring(0, 5);
+                f.txtNazwa.Text = "Pełnomocnictwa";
+                Uzytkownik.Pole<DevExpress.XtraTab.XtraTabControl>(f, "tabpageControl").SelectedTabPage = Uzytkownik.Pole<DevExpress.XtraTab.XtraTabPage>(f, "pagePelnomocnictwa");
+                Uzytkownik.Kliknij(f, "llblDodajPelnomocnictwa");
+                GridView widok = Uzytkownik.Pole<GridView>(f, "viewPelnomocnictwa");
+                widok.SetRowCellValue(0, widok.Columns["Instytucja"], instytucja);
+                widok.SetRowCellValue(0, widok.Columns["Data obowiązywania do"], DateTime.Today.AddDays(-1));
+                // The dialog refused its data; before it is cancelled, the cell shows the program's error.
+                f.FormClosing += (s, e) =>
+                {
+                    if (f.DialogResult == DialogResult.Cancel) blad = Uzytkownik.Pole<DataGridView>(widok, "grid").Rows[0].Cells["Data obowiązywania do"].ErrorText;
+                };
+            }));
+            Assert.Equal(DialogResult.Cancel, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
+            Assert.Equal("Data obowiązywania do nie może być wcześniej niż data obowiązywania od", blad);
         }
 
         [Fact]

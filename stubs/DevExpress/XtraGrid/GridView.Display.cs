@@ -36,14 +36,46 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// The DataGridView inside. Mono's keeps the index of its first scrolled column when its columns are removed,
         /// and its painting then reads past the end of fewer columns: before the columns are replaced, the view
         /// scrolls back to the left (OnResize rereads the scroll bar's position).
+        /// Mono's also turns the scroll bar's position into its first shown column (a display position) by the
+        /// columns' order in Columns and by how many fit at the old position, so the scroll bar stops before the last
+        /// columns of a wide view: after it, the first shown column is set again from the position, in display order,
+        /// the end of the scroll bar showing the last column whole.
         /// </summary>
         class ScrollingGrid : DataGridView
         {
+            static readonly System.Reflection.FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
+            public ScrollingGrid() { HorizontalScrollBar.Scroll += (s, e) => ShowScrolledColumns(e.NewValue); }
+
             internal void ScrollToLeft()
             {
                 if (HorizontalScrollBar.Value == 0) return;
                 HorizontalScrollBar.Value = 0;
                 OnResize(EventArgs.Empty);
+            }
+
+            protected override void OnResize(EventArgs e)
+            {
+                base.OnResize(e);
+                ShowScrolledColumns(HorizontalScrollBar.Value);
+            }
+
+            void ShowScrolledColumns(int position)
+            {
+                var shown = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+                if (firstColumn == null || shown.Count == 0) return;
+                int room = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0);
+                int last = shown.Count - 1;
+                for (int w = shown[last].Width; last > 0 && w + shown[last - 1].Width <= room; ) w += shown[--last].Width;
+                // The scroll bar's whole range leads to where the last page of columns begins.
+                long at = (long)position * shown.Take(last).Sum(c => c.Width) / Math.Max(1, HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange + 1);
+                int first = 0;
+                for (int left = 0; first < last && at >= left + shown[first].Width; ) left += shown[first++].Width;
+                if ((int)firstColumn.GetValue(this) == shown[first].DisplayIndex) return;
+                firstColumn.SetValue(this, shown[first].DisplayIndex);
+                Invalidate();
+                OnScroll(new ScrollEventArgs(ScrollEventType.ThumbPosition, position, ScrollOrientation.HorizontalScroll));
             }
         }
 
@@ -351,6 +383,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Value = GetDisplayText(c, e.Value);
                 e.FormattingApplied = true;
             }
+            // A column error of the row (DataRow.SetColumnError) shows as the cell's error icon, its text on hover.
+            var drv = GetRow(e.RowIndex) as DataRowView;
+            string error = drv != null && c.FieldName != null && drv.Row.Table.Columns.Contains(c.FieldName) ? drv.Row.GetColumnError(c.FieldName) : "";
+            DataGridViewCell cell = grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (cell.ErrorText != error) cell.ErrorText = error;
             DataGridViewCellStyle style = e.CellStyle;
             if (!OptionsSelection.EnableAppearanceFocusedRow) { style.SelectionBackColor = style.BackColor; style.SelectionForeColor = style.ForeColor; }
             if (!HasRowStyle && !HasRowCellStyle) return;
