@@ -108,6 +108,11 @@ namespace Pelmeto
                 // The timer of the prepared-messages view reads the same install date from eTbl.Platnik.
                 cmd.CommandText = "INSERT INTO Platnik (PrHaslo) VALUES (@instalacja)";
                 cmd.ExecuteNonQuery();
+                // The one import template (id 1, kind 1): Ustawienia > Szablony importu edits it, the
+                // import of taxes from a file reads it. First row 1, ';' separated, '"' quoted, UTF-8.
+                cmd.CommandText = "INSERT INTO QPBRSzablImp (Name, ImportType, SiFirstRow, SiSeparator, SiOgranicznik, SiKodowanie) VALUES (@szablon, 1, 1, 0, 1, 0)";
+                cmd.Parameters.AddWithValue("@szablon", "Import podatków i składek ZUS z pliku");
+                cmd.ExecuteNonQuery();
 
                 return true;
             }

@@ -216,7 +216,7 @@ public enum eTypImp
 {
 	Wszystkie = 0,  Kontrahenci = 1,  Towary = 2,  Podatki = 3,
 	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
-	Kontrahent = Kontrahenci,  Dokumenty = 4,
+	Kontrahent = Podatki,  Dokumenty = 4,
 }
 
 public enum eTypKsiegowosci

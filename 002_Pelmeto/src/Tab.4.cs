@@ -394,8 +394,9 @@ namespace Pelmeto
 
         public static bool TerminyPlatnosciToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout, DateTime okresOd, DateTime okresDo)
         {
-            string com = "SELECT * FROM " + t.ena.TerminyPlatnosci + " WHERE " + Okres(t.tp.TerminOd, t.tp.TerminDo, okresOd, okresDo)
-                + " ORDER BY " + t.tp.TerminPlatn;
+            // Every deadline: the view shows no period (UstawFiltryGrid has no case for it), so the
+            // dates that FrmMain passes are those another view left.
+            string com = "SELECT * FROM " + t.ena.TerminyPlatnosci + " ORDER BY " + t.tp.TerminPlatn;
             return Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.tp.IdTerminu, t.tp.L);
         }
 
@@ -551,12 +552,14 @@ namespace Pelmeto
             if (!ZaladujEdycja(grid, com, edytowalne)) return false;
             Type pola = typ == eTypImp.Kontrahenci ? typeof(eImpKontrahent) : typ == eTypImp.Towary ? typeof(eImpTowary) : typeof(eImpPodatki);
             DataTable tab = grid.DataSource as DataTable;
+            // New rows start cleared (0 and empty text), as "Wyczyść zaznaczone" leaves them.
+            foreach (DataColumn c in tab.Columns) c.DefaultValue = c.DataType == typeof(string) ? (object)string.Empty : 0;
             RepositoryItemImageComboBox rep = new RepositoryItemImageComboBox();
             foreach (object pole in Enum.GetValues(pola))
             {
                 int nr = Convert.ToInt32(pole);
                 if (nr == 0) continue;
-                string opis = pole is eImpKontrahent ? Import.Get((eImpKontrahent)pole) : pole is eImpTowary ? Import.Get((eImpTowary)pole) : pole.ToString();
+                string opis = Import.Get(nr, typ);
                 rep.Items.Add(new ImageComboBoxItem(opis, nr, -1));
                 if (tab.Select("[Nazwa pola] = " + nr).Length == 0)
                 {

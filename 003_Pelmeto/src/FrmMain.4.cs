@@ -151,7 +151,7 @@ namespace Pelmeto
             else
                 llblWyslijKomunikat.Visible = false;
 
-            if ((_flTabl == eTabl.PlatnFKass) || (_flTabl == eTabl.PlatnFVat) || (_flTabl == eTabl.PlatnFDetal))
+            if ((_flTabl == eTabl.TerminyPlatnosci) || (_flTabl == eTabl.UrzedySkarbowe) || (_flTabl == eTabl.OdsetkiKarne))
                 llblAktualizuj.Visible = true;
             else
                 llblAktualizuj.Visible = false;

@@ -224,14 +224,14 @@ namespace Pelmeto
 
                 if (akcja == eAction.Edit)
                 {
-                    // Edit and Copy need a focused row whose "Id" is a non-null int; the callers
-                    // only check that some row is selected before coming here.
-                    tmpIdWpisu = (int)mainView.GetFocusedRowCellValue("Id");
+                    // Edit and Copy need a focused row whose "Id" is a number (a tax office's is its
+                    // code, kept as text); the callers only check that some row is selected.
+                    tmpIdWpisu = Convert.ToInt32(mainView.GetFocusedRowCellValue("Id"));
                     uprawnienie = eUprawn.ManageModuleEdit;
                 }
                 else if (akcja == eAction.Copy)
                 {
-                    tmpIdWpisu = (int)mainView.GetFocusedRowCellValue("Id");
+                    tmpIdWpisu = Convert.ToInt32(mainView.GetFocusedRowCellValue("Id"));
                     uprawnienie = eUprawn.Copy;
                 }
 

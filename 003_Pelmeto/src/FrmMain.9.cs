@@ -297,7 +297,7 @@ namespace Pelmeto
         {   
             try
             {
-                new FrmAddSzablonImportu(eAction.dodaj, 1).ShowDialog();
+                new FrmAddSzablonImportu(eAction.Edytuj, 1).ShowDialog();
             }
             catch (Exception exc)
             {

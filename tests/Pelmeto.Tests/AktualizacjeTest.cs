@@ -55,6 +55,50 @@ namespace Pelmeto.Tests
             }
         }
 
+        /// <summary>The three dictionary views of the main window: each shows "Aktualizuj", which
+        /// replaces its rows from the update server; a tax office is edited, a payment deadline
+        /// just added is listed.</summary>
+        [Fact]
+        public void WidokiSlownikow_AktualizujEdycjaUrzeduDodanyTermin()
+        {
+            // A database of its own, whose first user the main window makes.
+            serwer.WlasnaBaza("Slowniki");
+            Assert.True(MsSql.Start());
+            FrmMain okno = serwer.OknoGlowne();
+            using (Proces http = Proces.Http(serwer.Katalog))
+            {
+                IWebProxy dawny = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", http.Port);
+                try
+                {
+                    // The link's own visibility (the main window itself is not shown here).
+                    FieldInfo widoczny = typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance);
+                    HyperLinkEdit aktualizuj = Uzytkownik.Pole<HyperLinkEdit>(okno, "llblAktualizuj");
+                    foreach (var widok in new[] { Tuple.Create(eTabl.OdsetkiKarne, "3/20251101.xml"), Tuple.Create(eTabl.TerminyPlatnosci, "2/20251215.xml"), Tuple.Create(eTabl.UrzedySkarbowe, "1/20251201.xml") })
+                    {
+                        okno.FlTabl = widok.Item1;
+                        Assert.True((bool)widoczny.GetValue(aktualizuj));
+                        Uzytkownik.Kliknij(aktualizuj);
+                        Assert.Equal(WierszeXml(http, widok.Item2), okno.mainView.RowCount);
+                    }
+
+                    DataTable urzedy = (DataTable)okno.mainView.GridControl.DataSource;
+                    okno.mainView.FocusedRowHandle = okno.mainView.GetRowHandle(urzedy.Rows.IndexOf(urzedy.Select("Id = '9902'")[0]));
+                    Uzytkownik.Gdy<FrmAddUrzedySkarbowe>(f => { f.txtNazwa.Text = "Urząd Skarbowy Poprawiony"; Uzytkownik.Przycisk(f, "btnOk").PerformClick(); });
+                    Uzytkownik.Kliknij(okno, "llblEdit");
+                    Assert.Equal("Urząd Skarbowy Poprawiony", MsSqlU.ExeComToString("SELECT Name FROM QPBRUrzedySkarbowe WHERE SkId = '9902'"));
+
+                    okno.FlTabl = eTabl.TerminyPlatnosci;
+                    Uzytkownik.Gdy<FrmAddTerminyPlatnosci>(f => { Uzytkownik.Pole<DateEdit>(f, "dateOd").DateTime = new DateTime(2031, 5, 1); Uzytkownik.Przycisk(f, "btnOk").PerformClick(); });
+                    Uzytkownik.Kliknij(okno, "llblDodaj");
+                    Assert.Contains(((DataTable)okno.mainView.GridControl.DataSource).Rows.Cast<DataRow>(), r => (DateTime)r[t.Get(t.tp.TerminOd)] == new DateTime(2031, 5, 1));
+                    Assert.Equal(3, Uzytkownik.Komunikaty.Count(k => k.Contains("zaktualizowane pomyślnie")));
+                    Assert.Equal(6, Uzytkownik.Komunikaty.Count);
+                }
+                finally { WebRequest.DefaultWebProxy = dawny; okno.Dispose(); }
+            }
+        }
+
         static void Aktualizuj(Proces http)
         {
             File.WriteAllText(Path.Combine(http.Katalog, "wersja.txt"), "# test\n9.8.7\n");

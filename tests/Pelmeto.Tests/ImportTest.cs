@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Pelmeto;
 using Pelmeto.Utils;
@@ -10,9 +12,10 @@ using Xunit;
 
 namespace Pelmeto.Tests
 {
-    /// <summary>Import of taxes from a file with the import template (Import.WczytywaniePlikow, as
-    /// "Wczytaj podatki z pliku" runs it): an .xlsx and a .csv put the values into QPBRWartosc and
-    /// write the import log; a template column beyond the file's columns is reported.</summary>
+    /// <summary>Import of taxes from a file with the import template saved in its settings dialog
+    /// (Import.WczytywaniePlikow, as "Wczytaj podatki z pliku" runs it): an .xlsx and a .csv put the
+    /// values into QPBRWartosc and write the import log; a template column beyond the file's columns
+    /// is reported.</summary>
     [Collection("Baza")]
     public class ImportTest
     {
@@ -30,16 +33,26 @@ namespace Pelmeto.Tests
                     Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdNazwa, PdSymbol, VatTax, PdAktywny) VALUES (" + ("Import " + symbol).s() + ", " + symbol.s() + ", 1, 1)"));
         }
 
-        // The template (the first one, id 1): first row 2, ';' separated, '"' quoted, UTF-8; Typ in
-        // column 1, Symbol in column 2 and VAT due in column kolumnaVat.
+        // The template as Ustawienia > Szablony importu opens it: first row 2 (the seeded ';'
+        // separated, '"' quoted, UTF-8 kept); Typ in column 1, Symbol in column 2 and VAT due in
+        // column kolumnaVat, every other field cleared.
         static void Szablon(int kolumnaVat)
         {
-            if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRSzablImp WHERE SiId = 1") == 0)
-                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRSzablImp (Name) VALUES ('Podatki z pliku')"));
-            Assert.True(MsSqlU.ExeCom("UPDATE QPBRSzablImp SET ImportType = 1, SiFirstRow = 2, SiSeparator = 0, SiOgranicznik = 1, SiKodowanie = 0 WHERE SiId = 1"));
-            Assert.True(MsSqlU.ExeCom("DELETE FROM QPBRSzablImpItem WHERE SiiIdSzablonu = 1"));
-            Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRSzablImpItem (SiiIdSzablonu, SiiIdPola, SiiCol1) VALUES (1, " + (int)eImpPodatki.Typ + ", 1), (1, "
-                + (int)eImpPodatki.Symbol + ", 2), (1, " + (int)eImpPodatki.Vatz + ", " + kolumnaVat + ")"));
+            Uzytkownik.Gdy<FrmAddSzablonImportu>(f =>
+            {
+                Uzytkownik.Pole<SpinEdit>(f, "spinPierwszyWiersz").Value = 2;
+                foreach (DataRow r in ((DataTable)Uzytkownik.Pole<GridPodstawowy>(f, "gridKontrahent").DataSource).Rows)
+                {
+                    eImpPodatki pole = (eImpPodatki)(int)r["Nazwa pola"];
+                    r[t.Get(t.sii.Col1)] = pole == eImpPodatki.Typ ? 1 : pole == eImpPodatki.Symbol ? 2 : pole == eImpPodatki.Vatz ? kolumnaVat : 0;
+                }
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+                // A refused save leaves the dialog open (its result back to None): the user cancels.
+                if (f.DialogResult != DialogResult.OK) Uzytkownik.Przycisk(f, "btnCancel").PerformClick();
+            });
+            FrmMain main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            typeof(FrmMain).GetMethod("bbUstSzablImportu_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, null });
+            Assert.Equal(1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRSzablImp"));
         }
 
         // The user chooses the period and the file; the progress window runs the import.

@@ -40,8 +40,8 @@ namespace Pelmeto.Tests
         int Podmiot(string symbol, string nazwa, string bazaFk, int rodzVat, string nazwaZus)
         {
             if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdSymbol = " + symbol.s()) == 0)
-                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny, PdCzyPodLubSpk, VatTax, VatType, Cit2Tax, ZusPayerName, PdSerwer, PdAutenty, PdLogin, PdHaslo, PdBd) VALUES ("
-                    + symbol.s() + ", " + nazwa.s() + ", 1, 1, 1, " + rodzVat + ", " + (symbol == "ALFA" ? 1 : 0) + ", " + nazwaZus.s() + ", " + serwer.NazwaSerwera.s() + ", 0, 'sa', "
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny, VatTax, VatType, Cit2Tax, ZusPayerName, PdSerwer, PdAutenty, PdLogin, PdHaslo, PdBd) VALUES ("
+                    + symbol.s() + ", " + nazwa.s() + ", 1, 1, " + rodzVat + ", " + (symbol == "ALFA" ? 1 : 0) + ", " + nazwaZus.s() + ", " + serwer.NazwaSerwera.s() + ", 0, 'sa', "
                     + SzyfrHaslaU.ZaKoduj(Serwer.Haslo).s() + ", " + bazaFk.s() + ")"));
             return MsSqlU.ExeComToInt("SELECT PdId FROM QPBRPodmioty WHERE PdSymbol = " + symbol.s());
         }
@@ -68,7 +68,8 @@ namespace Pelmeto.Tests
                 + " = 0 AND " + t.wr.Okres_od + " = " + ConvertUtils.d(new DateTime(rok, miesiac, 1)));
         }
 
-        static object Kolumna(int id, t.wr kolumna)
+        // A column of the row, by its name in the schema or in the catalog t.
+        static object Kolumna(int id, object kolumna)
         {
             return MsSqlU.ExeComToDataRow("SELECT " + kolumna + " FROM " + t.ena.WspolnicyRozliczenia + " WHERE " + t.wr.Id + " = " + id)[0];
         }
@@ -98,7 +99,9 @@ namespace Pelmeto.Tests
                     }));
                     // A new month starts from the VAT due of the month before.
                     Assert.Equal(m == 1 ? 0 : p * 1000 + 11, zadanyPoprzedni);
-                    Assert.Equal(vat, (decimal)Kolumna(IdWartosci(p, 2025, m), t.wr.KwotaVatDoZaplaty));
+                    // Each amount in the column of its own name.
+                    Assert.Equal(vat, (decimal)Kolumna(IdWartosci(p, 2025, m), "WrVatw"));
+                    Assert.Equal(vat + 1, (decimal)Kolumna(IdWartosci(p, 2025, m), "WrVatz"));
                 }
 
             // Copy: Alfa's February into March, the amounts as they were.
@@ -166,7 +169,8 @@ namespace Pelmeto.Tests
             Assert.Equal(1180.10m, zus52);
             Assert.Equal(96.50m, zus53);
             int id = IdWartosci(alfa, 2020, 3);
-            Assert.Equal(4321m, (decimal)Kolumna(id, t.wr.KwotaVatDoZaplaty));
+            Assert.Equal(4321m, (decimal)Kolumna(id, "WrVatw"));
+            Assert.Equal(812m, (decimal)Kolumna(id, "Cit2Calculated"));
             Assert.Equal(3000m, (decimal)Kolumna(id, t.wr.KwotaZus));
             Assert.Equal("", string.Join("|", Uzytkownik.Komunikaty));
         }

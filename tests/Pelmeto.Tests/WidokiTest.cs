@@ -46,8 +46,8 @@ namespace Pelmeto.Tests
         static void KlientAlfa()
         {
             if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdSymbol = 'WID1'") == 0)
-                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny) VALUES ('WID1', 'Alfa Serwis Komputerowy', 1); " +
-                    "INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny) VALUES ('WID2', 'Beta Handel', 1)"));
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny, VatType) VALUES ('WID1', 'Alfa Serwis Komputerowy', 1, 1); " +
+                    "INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny, VatType) VALUES ('WID2', 'Beta Handel', 1, 1)"));
         }
 
         /// <summary>Opens the taxes dialog (FrmAddWartosc), waits until it is shown, clicks its client
