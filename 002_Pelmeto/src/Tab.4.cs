@@ -298,8 +298,7 @@ namespace Pelmeto
         }
 
         /// <summary>
-        /// Bookkeeping activity records of the period; status: invoiced (Rozliczone) or not.
-        /// (The id argument comes from the status lookup and is not a filter.)
+        /// Bookkeeping activity records of the period (of client idWartosc, 0 = all); status: invoiced (Rozliczone) or not.
         /// </summary>
         public static bool EwidKsiegToGrid(GridPodstawowy grid, eTabl tabl, bool saveLayout, bool restoreLayout, int idWartosc, int idPersonel, efEwidDodStatus status, DateTime okresOd, DateTime okresDo)
         {
@@ -307,6 +306,7 @@ namespace Pelmeto
             string com = "SELECT *, "
                 + NazwaPodmiotu(t.ek.L[1].ToString(), "0") + " AS '" + t.Get(t.ek.L[1]) + "', " + t.ek.L[1] + " AS 'Id podmiotu', " + nrFaktury + " AS '" + t.Get(t.ek.ZaKodKsiegowy) + "', 'Pokaż fakturę' AS 'colPokazFakture'"
                 + " FROM " + t.ena.EwidencjaKsiegowosci + " WHERE " + Okres(t.ek.L[2], t.ek.L[3], okresOd, okresDo)
+                + (idWartosc > 0 ? " AND " + t.ek.L[1] + " = " + idWartosc : "")
                 + Status(nrFaktury, status) + Opiekun(t.ek.L[1], 0, idPersonel) + " ORDER BY " + t.ek.L[2];
             bool ok = Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.ek.L[0], t.ek.L, t.ek.L[1].ToString());
             if (ok) Ukryj(grid.MainView as GridView, t.Get(t.ek.ZaKodKsiegowy));
@@ -325,6 +325,7 @@ namespace Pelmeto
             string com = "SELECT *, "
                 + NazwaPodmiotu(idPodm.ToString(), "0") + " AS '" + t.Get(idPodm) + "', " + idPodm + " AS 'Id podmiotu', " + nrFaktury + " AS '" + t.Get(t.ed.DokumentY) + "', 'Pokaż fakturę' AS 'colPokazFakture'"
                 + " FROM " + t.ena.koed + " WHERE " + Okres(t.ed.L[2], t.ed.L[3], okresOd, okresDo)
+                + (idWartosc > 0 ? " AND " + idPodm + " = " + idWartosc : "")
                 + Status(nrFaktury, status) + Opiekun(idPodm, 0, idPersonel) + " ORDER BY " + t.ed.L[2];
             bool ok = Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.ed.id_zr, t.ed.L, idPodm.ToString());
             if (ok) Ukryj(grid.MainView as GridView, t.Get(t.ed.DokumentY));
@@ -487,11 +488,13 @@ namespace Pelmeto
             return Zaladuj(grid, tabl, saveLayout, restoreLayout, com, true, t.wz.Id, t.wz.L);
         }
 
-        /// <summary>The info card entries of a client (efTypPodm.Podmioty) or partner, editable.</summary>
+        /// <summary>The info card entries of a client (efTypPodm.Podmioty) or partner, editable; a new row (Id 0) for each entry of the dictionary not filled yet.</summary>
         public static bool KartaInfoToGrid(GridPodstawowy grid, efTypPodm typ, int idPodmiotu)
         {
-            string com = "SELECT " + t.kii._id + " AS 'Id', " + t.kii._nazwa + " AS '" + t.Get(t.kii._nazwa) + "', " + t.kii._wartosc + " AS '" + t.Get(t.kii._wartosc) + "'"
-                + " FROM " + t.ena._karta_info + " WHERE " + t.kii._id_podmiotu + " = " + idPodmiotu + " AND " + t.kii._typ_obiektu + " = " + (int)typ;
+            string wlasne = " FROM " + t.ena._karta_info + " WHERE " + t.kii._id_podmiotu + " = " + idPodmiotu + " AND " + t.kii._typ_obiektu + " = " + (int)typ;
+            string com = "SELECT " + t.kii._id + " AS 'Id', " + t.kii._nazwa + " AS '" + t.Get(t.kii._nazwa) + "', " + t.kii._wartosc + " AS '" + t.Get(t.kii._wartosc) + "'" + wlasne
+                + " UNION ALL SELECT 0, " + t.kis.id + ", NULL FROM " + t.ena.Slownik_Karty_Info + " WHERE " + t.kis.Grupa + " = " + (int)typ
+                + " AND " + t.kis.id + " NOT IN (SELECT " + t.kii._nazwa + wlasne + ")";
             bool ok = ZaladujEdycja(grid, com, t.Get(t.kii._nazwa), t.Get(t.kii._wartosc));
             if (ok)
             {
@@ -505,7 +508,7 @@ namespace Pelmeto
             return ok;
         }
 
-        /// <summary>The powers of attorney of one client, editable (new rows: dates today).</summary>
+        /// <summary>The powers of attorney of one client, editable (new rows: no institution (0), dates today).</summary>
         public static bool PelnomocnictwaPodmiotuToGrid(GridPodstawowy grid, int idPodmiotu)
         {
             string[] kol = { t.Get(t.pl.pl_id_subiektu), t.Get(t.pl.pl_pit_od), t.Get(t.pl.pl_pit_do), t.Get(t.pl.pl_whp_od), t.Get(t.pl.pl_whp_do), t.Get(t.pl.pl_uwagi) };
@@ -516,6 +519,7 @@ namespace Pelmeto
             if (ok)
             {
                 DataTable tab = grid.DataSource as DataTable;
+                tab.Columns[kol[0]].DefaultValue = 0;
                 for (int i = 1; i <= 4; i++) tab.Columns[kol[i]].DefaultValue = DateTime.Today;
                 tab.Columns[kol[5]].DefaultValue = string.Empty;
                 RepositoryItemLookUpEdit rep = new RepositoryItemLookUpEdit();

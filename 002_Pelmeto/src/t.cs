@@ -365,7 +365,7 @@ namespace Pelmeto
             public static readonly pd UmowyCpR = L[12];
             public static readonly pd UmowyOPrace = L[13];
             public static readonly pd UpowaznienieDoVat = L[82];
-            public static readonly pd UprawnUpo = L[83];
+            public static readonly pd UprawnUpo = L[35];
             public static readonly pd UsCitR = L[56];
             public static readonly pd UsPitR = L[57];
             public static readonly pd UsVatR = L[55];
@@ -887,7 +887,7 @@ namespace Pelmeto
             public static readonly ws WsOkresRozl = L[24];
             public static readonly ws WsPesel = L[13];
             public static readonly ws WsPit = L[25];
-            public static readonly ws WsPit5 = L[25];
+            public static readonly ws WsPit5 = L[29];
             public static readonly ws WsPobZus52 = L[30];
             public static readonly ws WsPoczta = L[12];
             public static readonly ws WsRachBankUS = L[18];
@@ -901,7 +901,7 @@ namespace Pelmeto
             public static readonly ws WsUSPIT = L[19];
             public static readonly ws WsUdzial = L[15];
             public static readonly ws WsUlica = L[7];
-            public static readonly ws WsVpit28 = L[29];
+            public static readonly ws WsVpit28 = L[25];
             public static readonly ws WsZrmua = L[28];
             public static readonly ws WsZus = L[27];
             public static readonly ws ps_id = L[1];
@@ -1515,7 +1515,7 @@ namespace Pelmeto
         public static readonly pr im = pr.L[1];
         public static readonly pr naz = pr.L[2];
         public static readonly epu pr_proces = epu.L[3];
-        public static readonly pd ustPod_nrUrzedu = pd.L[57];
-        public static readonly sk usaw_nrUs = sk.L[11];
+        public static readonly epu ustPod_nrUrzedu = epu.L[4];
+        public static readonly eps usaw_nrUs = eps.L[2];
     }
 }

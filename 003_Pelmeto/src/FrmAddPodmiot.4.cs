@@ -185,7 +185,7 @@ namespace Pelmeto
 
             moj = "SELECT TOP 1 mv_Metoda FROM [" + baza + "].[dbo].[vat_MetodaRozl] ORDER BY mv_Id DESC";
             int mv_Metoda = MsSqlU.ExeComToInt(moj, myConnection);
-            comboTypVat.SelectedItem = mv_Metoda;
+            comboTypVat.SelectedIndex = mv_Metoda;
             checkVat.Checked = true;
 
             moj = "SELECT sl_UrzadSkarbowy.sus_Id, is__Instytucja.is_Symbol, sl_UrzadSkarbowy.sus_Kod, " +

@@ -182,7 +182,7 @@ namespace Pelmeto
 
 		}
 		/// <summary>
-		/// When a process is picked in a row, this copies the office number from that process's
+		/// When a process is picked in a row, this copies the realization from that process's
 		/// lookup row into the same grid row. Negative row handles, such as the new-item row or
 		/// group rows, are skipped.
 		/// </summary>
@@ -195,14 +195,14 @@ namespace Pelmeto
 					if (e.Column.FieldName == t.Get(t.pr_proces))
 					{
 						// The lookup's data source is read from the column editor itself, so the
-						// copied office number always comes from the same table the user picked
+						// copied realization always comes from the same table the user picked
 						// from.
 						DataTable tabela = ((RepositoryItemLookUpEdit)e.Column.ColumnEdit).DataSource as DataTable;
 						// The filter is built as "Id = " plus the value. If the value is null or
 						// empty, the expression is incomplete, Select throws, and the catch below
 						// shows the message.
 						DataRow[] rows = tabela.Select("Id = " + e.Value);
-						// If the chosen id has no matching lookup row, the office number is left
+						// If the chosen id has no matching lookup row, the realization is left
 						// unchanged.
 						if (rows.Count() > 0)
 						{

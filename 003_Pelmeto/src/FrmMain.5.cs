@@ -75,13 +75,10 @@ namespace Pelmeto
                         Tab.UwagiDokSzablToGrid(gridDevMain);
                         break;
                     case eTabl.EwidencjaKsiegowaDokumenty:
-                        // The same lookup supplies both the id through EditValue and the status
-                        // through ItemIndex; changing what lookGrid1 holds for this register
-                        // affects both arguments.
-                        Tab.EwidKsiegToGrid(gridDevMain, FlTabl, saveGridLayout, restoreGridLayout, (int)lookGrid1.EditValue, (int)lookGrid4.EditValue, (efEwidDodStatus)lookGrid1.ItemIndex, date1.DateTime, date2.DateTime);
+                        Tab.EwidKsiegToGrid(gridDevMain, FlTabl, saveGridLayout, restoreGridLayout, (int)lookGrid1.EditValue, (int)lookGrid4.EditValue, (efEwidDodStatus)lookGrid2.ItemIndex, date1.DateTime, date2.DateTime);
                         break;
                     case eTabl.EwidencjaDodatkowaDokumenty:
-                        Tab.EwidDodatkToGrid(gridDevMain, FlTabl, saveGridLayout, restoreGridLayout, (int)lookGrid1.EditValue, (efEwidDodStatus)lookGrid1.ItemIndex, (int)lookGrid4.EditValue, date1.DateTime, date2.DateTime);
+                        Tab.EwidDodatkToGrid(gridDevMain, FlTabl, saveGridLayout, restoreGridLayout, (int)lookGrid1.EditValue, (efEwidDodStatus)lookGrid2.ItemIndex, (int)lookGrid4.EditValue, date1.DateTime, date2.DateTime);
                         break;
                     case eTabl.EwidencjaDodatkowaDokumentySzablon:
                         Tab.EwidDodatkSzablToGrid(gridDevMain);

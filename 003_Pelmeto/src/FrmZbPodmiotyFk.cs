@@ -47,21 +47,13 @@ namespace Pelmeto
                         continue;
                     }
                     DataRow a = adr.Rows[0], d = pod.Rows[0];
-                    SqlCommand cmd = new SqlCommand("UPDATE " + t.ena.QPBRPodmioty + " SET " + t.pd.Nazwa + " = @nazwa, " + t.pd.Ulica + " = @ulica, "
-                        + t.pd.NrDomu + " = @dom, " + t.pd.NrLokalu + " = @lokal, " + t.pd.KodPocztowy + " = @kod, " + t.pd.Miejscowosc + " = @miejsc, "
-                        + t.pd.Nip + " = @nip, " + t.pd.Poczta + " = @poczta, " + t.pd.Regon + " = @regon, " + t.pd.EmailPrace + " = @email WHERE " + t.pd.PdId + " = @id", MsSqlU.Connect);
-                    cmd.Parameters.AddWithValue("@nazwa", a["adr_NazwaPelna"].ToString().Replace("\r\n", " "));
-                    cmd.Parameters.AddWithValue("@ulica", a["adr_Ulica"].ToString());
-                    cmd.Parameters.AddWithValue("@dom", a["adr_NrDomu"].ToString());
-                    cmd.Parameters.AddWithValue("@lokal", a["adr_NrLokalu"].ToString());
-                    cmd.Parameters.AddWithValue("@kod", a["adr_Kod"].ToString());
-                    cmd.Parameters.AddWithValue("@miejsc", a["adr_Miejscowosc"].ToString());
-                    cmd.Parameters.AddWithValue("@nip", a["adr_NIP"].ToString());
-                    cmd.Parameters.AddWithValue("@poczta", a["adr_Poczta"].ToString());
-                    cmd.Parameters.AddWithValue("@regon", d["pd_REGON"].ToString());
-                    cmd.Parameters.AddWithValue("@email", d["pd_Email"].ToString());
-                    cmd.Parameters.AddWithValue("@id", (int)p["Id"]);
-                    cmd.ExecuteNonQuery();
+                    string cmd = "UPDATE " + t.ena.QPBRPodmioty + " SET " + t.pd.Nazwa + " = " + ConvertUtils.s(a["adr_NazwaPelna"].ToString().Replace("\r\n", " ")) + ", "
+                        + t.pd.Ulica + " = " + ConvertUtils.s(a["adr_Ulica"].ToString()) + ", " + t.pd.NrDomu + " = " + ConvertUtils.s(a["adr_NrDomu"].ToString()) + ", "
+                        + t.pd.NrLokalu + " = " + ConvertUtils.s(a["adr_NrLokalu"].ToString()) + ", " + t.pd.KodPocztowy + " = " + ConvertUtils.s(a["adr_Kod"].ToString()) + ", "
+                        + t.pd.Miejscowosc + " = " + ConvertUtils.s(a["adr_Miejscowosc"].ToString()) + ", " + t.pd.Nip + " = " + ConvertUtils.s(a["adr_NIP"].ToString()) + ", "
+                        + t.pd.Poczta + " = " + ConvertUtils.s(a["adr_Poczta"].ToString()) + ", " + t.pd.Regon + " = " + ConvertUtils.s(d["pd_REGON"].ToString()) + ", "
+                        + t.pd.EmailPrace + " = " + ConvertUtils.s(d["pd_Email"].ToString()) + " WHERE " + t.pd.PdId + " = " + (int)p["Id"];
+                    if (!MsSql.ExecuteLogged(cmd, LabelCatalog.MenuItem.QPBRPodmioty, eOperacje.Edytuj, p["Id"])) continue;
                     zaktualizowane++;
                     log.AppendLine(LogiU.cLista + "Zaktualizowano");
                 }

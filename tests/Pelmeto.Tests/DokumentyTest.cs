@@ -127,24 +127,33 @@ namespace Pelmeto.Tests
             finally { okno.Dispose(); }
         }
 
-        /// <summary>A client whose accounting database is the seeded FK database (stubs/SqlServer/seed);
-        /// its free-document limits are the schema's defaults (0), which the bulk fetch's SQL takes as they are.</summary>
+        /// <summary>A client linked in the client dialog to the seeded FK database (stubs/SqlServer/seed);
+        /// its free-document limits are the dialog's (0), which the bulk fetch's SQL takes as they are.</summary>
         static int PodmiotZFk(Serwer serwer, string baza)
         {
-            int id = Podmiot();
-            SqlCommand cmd = new SqlCommand("UPDATE QPBRPodmioty SET PdSerwer = @s, PdLogin = 'sa', PdHaslo = @h, PdBd = @b, PdUprawnUpo = 1 WHERE PdId = @id", MsSqlU.Connect);
-            cmd.Parameters.AddWithValue("@s", serwer.NazwaSerwera);
-            cmd.Parameters.AddWithValue("@h", SzyfrHaslaU.ZaKoduj(Serwer.Haslo));
-            cmd.Parameters.AddWithValue("@b", baza);
-            cmd.Parameters.AddWithValue("@id", id);
-            cmd.ExecuteNonQuery();
-            return id;
+            string symbol = "FK" + Znak();
+            Uzytkownik.Gdy<FrmAddPodmiot>(f => PoKomunikatach(f, () =>
+            {
+                Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = symbol;
+                f.txtNazwa.Text = "Firma " + symbol;
+                f.checkPowFK.Checked = true;
+                f.txtServer.Text = serwer.NazwaSerwera;
+                f.checkAutenty.Checked = false;
+                f.txtLogin.Text = "sa";
+                f.txtHaslo.Text = Serwer.Haslo;
+                f.comboBaza_Enter(f, EventArgs.Empty);
+                Uzytkownik.Pole<LookUpEdit>(f, "lookBaza").EditValue = baza;
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+            }));
+            Assert.Equal(DialogResult.OK, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
+            return MsSqlU.ExeComToInt("SELECT PdId FROM QPBRPodmioty WHERE PdSymbol = " + symbol.s());
         }
 
         [Fact]
         public void EwidencjaKsiegowaZLiczbamiZFkIPobieranieZbiorcze()
         {
             int alfa = PodmiotZFk(serwer, "FK_Alfa"), beta = PodmiotZFk(serwer, "FK_Beta");
+            Uzytkownik.Komunikaty.Clear();
             DateTime marzec = new DateTime(2020, 3, 1);
             FrmMain okno = serwer.OknoGlowne();
             try
@@ -200,6 +209,15 @@ namespace Pelmeto.Tests
                 Sfera.Zakoncz();
                 Assert.Equal("Dokument FS 21/2026", pokazana);
 
+                // The view's filters: the status (invoiced: beta's), then the client (alfa).
+                LookUpEditFind podmiot = Uzytkownik.Pole<LookUpEditFind>(okno, "lookGrid1"), status = Uzytkownik.Pole<LookUpEditFind>(okno, "lookGrid2");
+                status.ItemIndex = (int)efEwidDodStatus.Rozliczone;
+                Assert.Equal(new[] { beta }, Widok(okno).Rows.Cast<DataRow>().Select(w => (int)w["Id podmiotu"]).Distinct());
+                status.ItemIndex = (int)efEwidDodStatus.Wszystkie;
+                podmiot.EditValue = alfa;
+                Assert.Equal(new[] { alfa }, Widok(okno).Rows.Cast<DataRow>().Select(w => (int)w["Id podmiotu"]).Distinct());
+                podmiot.EditValue = 0;
+
                 // Edited from its row: one more decree than the accounting database counted.
                 Uzytkownik.Gdy<FrmAddEwidKsieg>(f =>
                 {
@@ -220,26 +238,33 @@ namespace Pelmeto.Tests
         public void ZbiorczeZaznaczanieDolaczanychDokumentow()
         {
             int a = Podmiot(), b = Podmiot();
+            // Two partners of a (as the partner dialog leaves them): the first pays PIT.
+            MsSqlU.ExeCom("INSERT INTO QPBRWspolnicy (WsIdPodmiotu, WsAktywny, WsNazwisko, WsImie, WsPit) VALUES (" + a + ", 1, 'Nowak', 'Jan', 1), (" + a + ", 1, 'Kowal', 'Ewa', 0)");
+            int pit = MsSqlU.ExeComToInt("SELECT MAX(WsId) FROM QPBRWspolnicy") - 1;
             FrmMain okno = serwer.OknoGlowne();
             try
             {
                 okno.FlTabl = eTabl.Podmioty;
                 Uzytkownik.Gdy<FrmZbZaznaczZalaczDok>(f =>
                 {
-                    ListBoxControl lewy = Uzytkownik.Pole<ListBoxControl>(f, "listLewy");
-                    DataTable podmioty = (DataTable)lewy.DataSource;
-                    lewy.ClearSelected();
-                    for (int i = 0; i < podmioty.Rows.Count; i++)
-                        if ((int)podmioty.Rows[i]["Id"] == a || (int)podmioty.Rows[i]["Id"] == b) lewy.SetSelected(i, true);
-                    Uzytkownik.Pole<SimpleButton>(f, "btnDoPrawy").PerformClick();
+                    WybierzPodmioty(f, "btnDoPrawy", a, b);
                     f.checkDzus.Checked = true;
                     f.checkDlp.Checked = true;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                });
+                Uzytkownik.Kliknij(okno, "llblZbZaznDolaczDok");
+                Uzytkownik.Gdy<FrmZbZaznaczZalaczDok>(f =>
+                {
+                    Uzytkownik.Pole<ComboBoxEdit>(f, "comboTypPodmiotu").SelectedIndex = 1;
+                    WybierzPodmioty(f, "btnDoPrawy", pit, pit + 1);
+                    f.checkDpit5.Checked = true;
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
                 Uzytkownik.Kliknij(okno, "llblZbZaznDolaczDok");
             }
             finally { okno.Dispose(); }
             Assert.Equal(2, Ile(t.ena.QPodmioty.ToString(), t.pd.PdZus + " = 1 AND " + t.pd.PdLp + " = 1 AND " + t.pd.PdLpk + " = 0 AND " + t.pd.PdId + " IN (" + a + ", " + b + ")"));
+            Assert.Equal(new object[] { true, false }, MsSqlU.ExeComToDataTable("SELECT WsDpit FROM QPBRWspolnicy WHERE WsId >= " + pit + " ORDER BY WsId").Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.Empty(Uzytkownik.Komunikaty);
         }
 
@@ -407,6 +432,9 @@ namespace Pelmeto.Tests
                 Uzytkownik.Kliknij(okno, "llblZbEwidDodatk");
                 Widok(okno, eTabl.EwidDodatk, Poczatek, Koniec);
                 Assert.Equal(2, Widok(okno).Rows.Cast<DataRow>().Count(r => ((int)r["Id podmiotu"] == b || (int)r["Id podmiotu"] == c) && r.ItemArray.Contains(tekst)));
+                Uzytkownik.Pole<LookUpEditFind>(okno, "lookGrid1").EditValue = b;
+                Assert.Equal(new[] { b }, Widok(okno).Rows.Cast<DataRow>().Select(r => (int)r["Id podmiotu"]).Distinct());
+                Uzytkownik.Pole<LookUpEditFind>(okno, "lookGrid1").EditValue = 0;
 
                 // Edited from its row: another amount.
                 int id = (int)w["Id"];

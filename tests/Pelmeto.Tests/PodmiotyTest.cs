@@ -303,6 +303,39 @@ namespace Pelmeto.Tests
         }
 
         [Fact]
+        public void ProcesKartaInformacyjnaIPelnomocnictwoKlienta()
+        {
+            string znak = Guid.NewGuid().ToString("N").Substring(0, 5);
+            Assert.True(MsSqlU.ExeCom("INSERT INTO QPBREwidProcSl (Name, EpsRealiz, EpsTypPodmiotu) VALUES (" + ("VAT " + znak).s() + ", " + (int)eRealizProc.Kwartal + ", 1); "
+                + "INSERT INTO QPBRKartaInfoSl (KisTypPodmiotu, ParameterName) VALUES (1, " + ("Bank " + znak).s() + "); INSERT INTO QPBRInstytucje (Name) VALUES (" + ("US " + znak).s() + ")"));
+            int[] id = { MsSqlU.ExeComToInt("SELECT MAX(EpsId) FROM QPBREwidProcSl"), MsSqlU.ExeComToInt("SELECT MAX(KisId) FROM QPBRKartaInfoSl"), MsSqlU.ExeComToInt("SELECT MAX(ItId) FROM QPBRInstytucje") };
+            string blad = null;
+            Uzytkownik.Gdy<FrmAddPodmiot>(f => Zatwierdz(f, () =>
+            {
+                Uzytkownik.Pole<TextEdit>(f, "txtSymbol").Text = "K" + znak;
+                f.txtNazwa.Text = "Klient " + znak;
+                // A process picked in a new row, as its cell's list sets it.
+                Uzytkownik.Kliknij(f, "llblProcDodaj");
+                GridView procesy = Uzytkownik.Pole<GridView>(f, "viewProcesy");
+                typeof(GridView).GetMethod("EditCell", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(procesy, new object[] { procesy.RowCount - 1, procesy.Columns["Nazwa procesu"], 0, id[0] });
+                ((DataTable)Uzytkownik.Pole<GridControl>(f, "gridKartaInfo").DataSource).Rows.Cast<DataRow>().Single(r => (int)r["Parametr"] == id[1])["Wartość"] = "PKO " + znak;
+                // A power of attorney without an institution is refused; with one it is saved.
+                Uzytkownik.Kliknij(f, "llblDodajPelnomocnictwa");
+                DataRow pelnomocnictwo = ((DataTable)Uzytkownik.Pole<GridControl>(f, "gridPelnomocnictwa").DataSource).Rows[0];
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+                blad = pelnomocnictwo.GetColumnError("Instytucja");
+                pelnomocnictwo["Instytucja"] = id[2];
+            }));
+            Assert.Equal(DialogResult.OK, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
+
+            Assert.Equal("Nie wybrano instytucji", blad);
+            int pd = MsSqlU.ExeComToInt("SELECT PdId FROM QPBRPodmioty WHERE PdSymbol = 'K" + znak + "'");
+            Assert.Equal((int)eRealizProc.Kwartal, MsSqlU.ExeComToInt("SELECT EpuRealiz FROM QPBREwidProcUst WHERE EpuIdPodmiotu = " + pd + " AND EpuIdProcSl = " + id[0]));
+            Assert.Equal("PKO " + znak, MsSqlU.ExeComToString("SELECT KiiWartosc FROM QPBRKartaInfoItem WHERE KiiIdPodmiotu = " + pd + " AND KiiIdSlownik = " + id[1]));
+            Assert.Equal(1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPdPelnomocnictwa WHERE PlIdPodmiotu = " + pd + " AND InstitutionId = " + id[2]));
+        }
+
+        [Fact]
         public void KlientZBazaFkPobieraJejDaneIWspolnikowZUdzialami()
         {
             string symbol = "FK" + Guid.NewGuid().ToString("N").Substring(0, 5);
@@ -324,7 +357,8 @@ namespace Pelmeto.Tests
             Assert.Equal(DialogResult.OK, new FrmAddPodmiot(eAction.Dodaj, 0).ShowDialog());
 
             DataRow pd = MsSqlU.ExeComToDataRow("SELECT * FROM QPBRPodmioty WHERE PdSymbol = '" + symbol + "'");
-            Assert.Equal(new object[] { true, "FK_Beta", "Beta Usługi s.c. Nowak, Kowalska" }, new[] { pd["PdPowFK"], pd["PdBd"], pd["PdNazwa"] });
+            // FK_Beta's VAT method (vat_MetodaRozl) 1: the second kind, VAT-7K.
+            Assert.Equal(new object[] { true, "FK_Beta", "Beta Usługi s.c. Nowak, Kowalska", true, (int)eRodzVat.Vat7K }, new[] { pd["PdPowFK"], pd["PdBd"], pd["PdNazwa"], pd["VatTax"], pd["VatType"] });
             DataTable ws = MsSqlU.ExeComToDataTable("SELECT WsNazwisko, WsUdzial FROM QPBRWspolnicy WHERE WsIdPodmiotu = " + pd["PdId"] + " ORDER BY WsNazwisko");
             Assert.Equal(new object[] { "Kowalska", 50m, "Nowak", 50m }, ws.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).ToArray());
             Assert.Contains(Uzytkownik.Komunikaty, k => k.Contains("znaleziono Wspólników/Udziałowców"));
