@@ -45,7 +45,7 @@ namespace Pelmeto
         /// <summary>
         /// Wykonuje komende a następnie zapisuje w logach
         /// </summary>
-        public static bool ExecuteLogged(String command, LabelCatalog.MenuItem tabela, eOperacje operacja, object IdWiersza1, object IdWiersza2)
+        public static bool ExecuteLogged(String command, LabelCatalog.MenuItem tabela, eOperacje operacja, object IdWiersza1, object IdWiersza2, params SqlParameter[] parametry)
         {
             // A staff member's permissions and saved layouts are deleted before the staff row
             // itself, and this happens even if the later delete fails.
@@ -55,7 +55,7 @@ namespace Pelmeto
                 PamietanieUsun(IdWiersza1);
             }
 
-            if (ExeCom(command))
+            if (ExeCom(command, parametry))
             {
                 if (operacja == eOperacje.Dodaj || operacja == eOperacje.Powiel)
                 {

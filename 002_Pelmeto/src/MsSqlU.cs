@@ -142,16 +142,16 @@ namespace Pelmeto.Utils
 
         #region wykonywanie polecen
         /// <summary>Wykonuje polecenie na głównym połączeniu</summary>
-        public static bool ExeCom(string command)
+        public static bool ExeCom(string command, params SqlParameter[] parametry)
         {
-            return ExeCom(command, Connect);
+            return ExeCom(command, Connect, parametry);
         }
 
         /// <summary>Wykonuje polecenie; błąd pokazuje i zwraca false</summary>
-        public static bool ExeCom(string command, SqlConnection connect)
+        public static bool ExeCom(string command, SqlConnection connect, params SqlParameter[] parametry)
         {
             string msg = string.Empty;
-            if (ExeCom(command, connect, ref msg)) return true;
+            if (ExeCom(command, connect, ref msg, parametry)) return true;
             MsgU.ErrorSql(command, msg);
             return false;
         }
@@ -162,7 +162,7 @@ namespace Pelmeto.Utils
             return ExeCom(command, Connect, ref msg);
         }
 
-        private static bool ExeCom(string command, SqlConnection connect, ref string msg)
+        private static bool ExeCom(string command, SqlConnection connect, ref string msg, params SqlParameter[] parametry)
         {
             lock (connect)
             {
@@ -170,7 +170,10 @@ namespace Pelmeto.Utils
                 {
                     Otworz(connect);
                     using (SqlCommand comm = new SqlCommand(command, connect))
+                    {
+                        comm.Parameters.AddRange(parametry);
                         comm.ExecuteNonQuery();
+                    }
                     msg = string.Empty;
                     return true;
                 }

@@ -17,8 +17,7 @@ namespace Pelmeto
     ///   (DaneFromFK.IlosciEwidKsieg, with a progress bar and the log ZbPobieranieEwidKsiegFK.txt);
     /// - eAction.fryEwidKsiegFaktur: invoices the records of the period that are not invoiced
     ///   yet, one invoice per client through the sales program (Sfera): the fixed fee plus, for
-    ///   each kind of document that is charged, the documents above the limit at the rate;
-    ///   then the clients' additional activity records of the period (Sfera.WystawFryDod2).
+    ///   each kind of document that is charged, the documents above the limit at the rate.
     /// </summary>
     public class FrmZbFryKsieg : FrmWyborPodmiotow
     {
@@ -66,13 +65,6 @@ namespace Pelmeto
                 if (!Sfera.OtworzPolaczenieDlaFakturowania(ust, czyEnova, ref idFirma, ref idMag, ref magazyn))
                     return false;
                 pasek.Worker.ListaObiektow.Add(idMag);
-                DataTable dodatkowe = new DataTable();
-                foreach (DataRow p in tablePrawy.Rows)
-                    dodatkowe.Merge(Tabela(Polecenie("SELECT * FROM " + lc.MenuItem.QPBREwidDodatk + " WHERE " + lc.AdditionalActivityRecord.EdIdPodmiotu + " = @id AND "
-                        + lc.AdditionalActivityRecord.EdDataOd + " >= @od AND " + lc.AdditionalActivityRecord.EdDataDo + " <= @do", p)));
-                pasek.Worker.ListaObiektow.Add(dodatkowe.Select());
-                pasek.Worker.ListaObiektow.Add(magazyn);
-                pasek.Worker.ListaObiektow.Add(idFirma);
                 pasek.Worker.DoWork += Worker_Faktury;
             }
             else
@@ -143,8 +135,6 @@ namespace Pelmeto
                     log.AppendLine(LogiU.cLista + ex.Message);
                 }
             }
-            try { Sfera.WystawFryDod2((DataRow[])w.ListaObiektow[4], (string)w.ListaObiektow[5], (int)w.ListaObiektow[6], idMag, od, @do, w); }
-            catch (Exception ex) { log.AppendLine(ex.Message); }
             LogiU.UtworzPlik("ZbFakturyEwidKsieg.txt", log);
         }
 

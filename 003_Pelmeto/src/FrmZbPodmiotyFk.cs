@@ -47,13 +47,22 @@ namespace Pelmeto
                         continue;
                     }
                     DataRow a = adr.Rows[0], d = pod.Rows[0];
-                    string cmd = "UPDATE " + t.ena.QPBRPodmioty + " SET " + t.pd.Nazwa + " = " + ConvertUtils.s(a["adr_NazwaPelna"].ToString().Replace("\r\n", " ")) + ", "
-                        + t.pd.Ulica + " = " + ConvertUtils.s(a["adr_Ulica"].ToString()) + ", " + t.pd.NrDomu + " = " + ConvertUtils.s(a["adr_NrDomu"].ToString()) + ", "
-                        + t.pd.NrLokalu + " = " + ConvertUtils.s(a["adr_NrLokalu"].ToString()) + ", " + t.pd.KodPocztowy + " = " + ConvertUtils.s(a["adr_Kod"].ToString()) + ", "
-                        + t.pd.Miejscowosc + " = " + ConvertUtils.s(a["adr_Miejscowosc"].ToString()) + ", " + t.pd.Nip + " = " + ConvertUtils.s(a["adr_NIP"].ToString()) + ", "
-                        + t.pd.Poczta + " = " + ConvertUtils.s(a["adr_Poczta"].ToString()) + ", " + t.pd.Regon + " = " + ConvertUtils.s(d["pd_REGON"].ToString()) + ", "
-                        + t.pd.EmailPrace + " = " + ConvertUtils.s(d["pd_Email"].ToString()) + " WHERE " + t.pd.PdId + " = " + (int)p["Id"];
-                    if (!MsSql.ExecuteLogged(cmd, LabelCatalog.MenuItem.QPBRPodmioty, eOperacje.Edytuj, p["Id"])) continue;
+                    string cmd = "UPDATE " + t.ena.QPBRPodmioty + " SET " + t.pd.Nazwa + " = @nazwa, " + t.pd.Ulica + " = @ulica, "
+                        + t.pd.NrDomu + " = @dom, " + t.pd.NrLokalu + " = @lokal, " + t.pd.KodPocztowy + " = @kod, " + t.pd.Miejscowosc + " = @miejsc, "
+                        + t.pd.Nip + " = @nip, " + t.pd.Poczta + " = @poczta, " + t.pd.Regon + " = @regon, " + t.pd.EmailPrace + " = @email WHERE " + t.pd.PdId + " = @id";
+                    SqlParameter[] parametry = {
+                        new SqlParameter("@nazwa", a["adr_NazwaPelna"].ToString().Replace("\r\n", " ")),
+                        new SqlParameter("@ulica", a["adr_Ulica"].ToString()),
+                        new SqlParameter("@dom", a["adr_NrDomu"].ToString()),
+                        new SqlParameter("@lokal", a["adr_NrLokalu"].ToString()),
+                        new SqlParameter("@kod", a["adr_Kod"].ToString()),
+                        new SqlParameter("@miejsc", a["adr_Miejscowosc"].ToString()),
+                        new SqlParameter("@nip", a["adr_NIP"].ToString()),
+                        new SqlParameter("@poczta", a["adr_Poczta"].ToString()),
+                        new SqlParameter("@regon", d["pd_REGON"].ToString()),
+                        new SqlParameter("@email", d["pd_Email"].ToString()),
+                        new SqlParameter("@id", (int)p["Id"]) };
+                    if (!MsSql.ExecuteLogged(cmd, LabelCatalog.MenuItem.QPBRPodmioty, eOperacje.Edytuj, p["Id"], "0", parametry)) continue;
                     zaktualizowane++;
                     log.AppendLine(LogiU.cLista + "Zaktualizowano");
                 }
