@@ -47,21 +47,22 @@ namespace Pelmeto
                         continue;
                     }
                     DataRow a = adr.Rows[0], d = pod.Rows[0];
-                    SqlCommand cmd = new SqlCommand("UPDATE " + t.ena.QPBRPodmioty + " SET " + t.pd.Nazwa + " = @nazwa, " + t.pd.Ulica + " = @ulica, "
+                    string cmd = "UPDATE " + t.ena.QPBRPodmioty + " SET " + t.pd.Nazwa + " = @nazwa, " + t.pd.Ulica + " = @ulica, "
                         + t.pd.NrDomu + " = @dom, " + t.pd.NrLokalu + " = @lokal, " + t.pd.KodPocztowy + " = @kod, " + t.pd.Miejscowosc + " = @miejsc, "
-                        + t.pd.Nip + " = @nip, " + t.pd.Poczta + " = @poczta, " + t.pd.Regon + " = @regon, " + t.pd.EmailPrace + " = @email WHERE " + t.pd.PdId + " = @id", MsSqlU.Connect);
-                    cmd.Parameters.AddWithValue("@nazwa", a["adr_NazwaPelna"].ToString().Replace("\r\n", " "));
-                    cmd.Parameters.AddWithValue("@ulica", a["adr_Ulica"].ToString());
-                    cmd.Parameters.AddWithValue("@dom", a["adr_NrDomu"].ToString());
-                    cmd.Parameters.AddWithValue("@lokal", a["adr_NrLokalu"].ToString());
-                    cmd.Parameters.AddWithValue("@kod", a["adr_Kod"].ToString());
-                    cmd.Parameters.AddWithValue("@miejsc", a["adr_Miejscowosc"].ToString());
-                    cmd.Parameters.AddWithValue("@nip", a["adr_NIP"].ToString());
-                    cmd.Parameters.AddWithValue("@poczta", a["adr_Poczta"].ToString());
-                    cmd.Parameters.AddWithValue("@regon", d["pd_REGON"].ToString());
-                    cmd.Parameters.AddWithValue("@email", d["pd_Email"].ToString());
-                    cmd.Parameters.AddWithValue("@id", (int)p["Id"]);
-                    cmd.ExecuteNonQuery();
+                        + t.pd.Nip + " = @nip, " + t.pd.Poczta + " = @poczta, " + t.pd.Regon + " = @regon, " + t.pd.EmailPrace + " = @email WHERE " + t.pd.PdId + " = @id";
+                    SqlParameter[] parametry = {
+                        new SqlParameter("@nazwa", a["adr_NazwaPelna"].ToString().Replace("\r\n", " ")),
+                        new SqlParameter("@ulica", a["adr_Ulica"].ToString()),
+                        new SqlParameter("@dom", a["adr_NrDomu"].ToString()),
+                        new SqlParameter("@lokal", a["adr_NrLokalu"].ToString()),
+                        new SqlParameter("@kod", a["adr_Kod"].ToString()),
+                        new SqlParameter("@miejsc", a["adr_Miejscowosc"].ToString()),
+                        new SqlParameter("@nip", a["adr_NIP"].ToString()),
+                        new SqlParameter("@poczta", a["adr_Poczta"].ToString()),
+                        new SqlParameter("@regon", d["pd_REGON"].ToString()),
+                        new SqlParameter("@email", d["pd_Email"].ToString()),
+                        new SqlParameter("@id", (int)p["Id"]) };
+                    if (!MsSql.ExecuteLogged(cmd, LabelCatalog.MenuItem.QPBRPodmioty, eOperacje.Edytuj, p["Id"], "0", parametry)) continue;
                     zaktualizowane++;
                     log.AppendLine(LogiU.cLista + "Zaktualizowano");
                 }
