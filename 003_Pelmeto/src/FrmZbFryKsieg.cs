@@ -23,21 +23,9 @@ namespace Pelmeto
     {
         private readonly bool faktury;
 
-        // The kinds of documents of a record: count, limit (free documents), rate, whether
-        // charged, and the line name.
-        private static readonly ek[][] rodzaje =
-        {
-            new[] { ek.CountLedger, ek.EkLimitKpir, ek.AmountLedger, ek.CalcLedger },
-            new[] { ek.EkDekret, ek.EkLimitDekret, ek.EkKwotaDekret, ek.EkLiczycDekret },
-            new[] { ek.EkVatSprzed, ek.EkLimitVatSprzed, ek.EkKwotaVatSprzed, ek.EkLiczycVatSprzed },
-            new[] { ek.EkVatZakup, ek.EkLimitVatZakup, ek.EkKwotaVatZakup, ek.EkLiczycVatZakup },
-            new[] { ek.EkUmPrace, ek.EkLimitUmPrace, ek.EkKwotaUmPrace, ek.EkLiczycUmPrace },
-            new[] { ek.EkWyplata, ek.EkLimitWyplata, ek.EkKwotaWyplata, ek.EkLiczycWyplata },
-            new[] { ek.CountCivilContract, ek.EkLimitUmCp, ek.AmountCivilContract, ek.CalcCivilContract },
-            new[] { ek.EkRachunek, ek.EkLimitRachunek, ek.EkKwotaRachunek, ek.EkLiczycRachunek },
-            new[] { ek.EkRachUbZdrow, ek.EkLimitRachUbZdrow, ek.EkKwotaRachUbZdrow, ek.EkLiczycRachUbZdrow },
-            new[] { ek.EkRachUbPelne, ek.EkLimitRachUbPelne, ek.EkKwotaRachUbPelne, ek.EkLiczycRachUbPelne },
-        };
+        // The line names of the kinds of documents, in the order of Uslugi.Tab (its constructor's
+        // count columns).
+        private static readonly ek[] nazwy = { ek.EkDekret, ek.CountLedger, ek.EkVatSprzed, ek.EkVatZakup, ek.EkUmPrace, ek.EkWyplata, ek.CountCivilContract, ek.EkRachunek, ek.EkRachUbZdrow, ek.EkRachUbPelne };
 
         public FrmZbFryKsieg(eAction akcja)
         {
@@ -109,14 +97,13 @@ namespace Pelmeto
                     foreach (DataRow r in zapisy.Rows)
                     {
                         string okres = " za okres " + ((DateTime)r[ek.EkDataOd.ToString()]).ToString("yyyy-MM-dd") + " - " + ((DateTime)r[ek.EkDataDo.ToString()]).ToString("yyyy-MM-dd");
-                        decimal stala = Liczba(r, ek.EkKwotaStala);
-                        if (stala != 0) pozycje.Add(new PozycjaDokumentu { Nazwa = "Obsługa księgowa" + okres, CenaNetto = stala });
-                        foreach (ek[] rodzaj in rodzaje)
+                        Uslugi uslugi = new Uslugi(r);
+                        if (uslugi.KwotaStala != 0) pozycje.Add(new PozycjaDokumentu { Nazwa = "Obsługa księgowa" + okres, CenaNetto = uslugi.KwotaStala });
+                        for (int i = 0; i < uslugi.Tab.Length; i++)
                         {
-                            if (!(r[rodzaj[3].ToString()] is bool) || !(bool)r[rodzaj[3].ToString()]) continue;
-                            decimal ilosc = Math.Max(0, Liczba(r, rodzaj[0]) - Liczba(r, rodzaj[1]));
-                            if (ilosc > 0)
-                                pozycje.Add(new PozycjaDokumentu { Nazwa = lc.Get(rodzaj[0]) + okres, Ilosc = ilosc, CenaNetto = Liczba(r, rodzaj[2]), Jm = "szt." });
+                            Usluga u = uslugi.Tab[i];
+                            if (u.Kwota() > 0)
+                                pozycje.Add(new PozycjaDokumentu { Nazwa = lc.Get(nazwy[i]) + okres, Ilosc = u.ilosc - u.limit, CenaNetto = u.kwotaJd, Jm = "szt." });
                         }
                     }
                     string numer = Sfera.WystawFakture(idPodmiotu, idMag, pozycje);
@@ -136,12 +123,6 @@ namespace Pelmeto
                 }
             }
             LogiU.UtworzPlik("ZbFakturyEwidKsieg.txt", log);
-        }
-
-        private static decimal Liczba(DataRow r, ek kolumna)
-        {
-            object o = r[kolumna.ToString()];
-            return o is DBNull || o == null ? 0 : Convert.ToDecimal(o);
         }
     }
 }

@@ -13,6 +13,9 @@ namespace Pelmeto
     /// </summary>
     public class RepEwidKsiegZestawienie : Report0
     {
+        // The names of the documents, in the order of Uslugi.Tab (its constructor's flag columns).
+        private static readonly t.ek[] nazwy = { t.ek.CzyDekret, t.ek.CzyBkWyciag, t.ek.BkRejestrSpr, t.ek.CzyBkRejestrZk, t.ek.CzyUmownicy, t.ek.CzyBsWyplaty, t.ek.Czy_Umowy, t.ek.CzyRejestrZak, t.ek.CzyUbzfZlecenia, t.ek.czyUbzPpelne };
+
         public RepEwidKsiegZestawienie(int idPodmiotu, DataTable wpisy, DateTime okresOd, DateTime okresDo)
         {
             RepDane dane = new RepDane(idPodmiotu, efTypPodm.Podmiotu);
@@ -23,30 +26,26 @@ namespace Pelmeto
             foreach (DataRow r in wpisy.Rows)
             {
                 DodajNaglowek("Okres rozliczeniowy: " + Okres((DateTime)r[t.Get(t.ek.L[2])], (DateTime)r[t.Get(t.ek.L[3])]));
-                // The view's columns of each document lie in the same order: the price (from
-                // L[4]), the limit (L[14]), the count (L[24]) and whether it is invoiced (L[44]).
+                // The record as its table holds it (the view's columns bear captions): Uslugi
+                // reads from it each document's price, limit, count and whether it is invoiced.
+                SqlCommand cmd = new SqlCommand("SELECT * FROM " + t.ena.EwidencjaKsiegowosci + " WHERE " + t.ek._Id + " = @id", MsSqlU.Connect);
+                cmd.Parameters.AddWithValue("@id", r["Id"]);
+                DataTable zapis = new DataTable();
+                new SqlDataAdapter(cmd).Fill(zapis);
+                Uslugi uslugi = new Uslugi(zapis.Rows[0]);
                 DataTable tab = new DataTable();
                 foreach (string k in new[] { "Czynność", "Przeliczać do faktury", "Stawka", "Limit", "Liczba wpisów", "Kwota" }) tab.Columns.Add(k);
-                decimal razem = Convert.ToDecimal(Wartosc(r, 54));
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < uslugi.Tab.Length; i++)
                 {
-                    Usluga u = new Usluga { kwotaJd = Convert.ToDecimal(Wartosc(r, 4 + i)), limit = Convert.ToInt32(Wartosc(r, 14 + i)), ilosc = Convert.ToInt32(Wartosc(r, 24 + i)), liczyc = Convert.ToBoolean(Wartosc(r, 44 + i)) };
-                    razem += u.Kwota();
-                    tab.Rows.Add(t.Get(t.ek.L[44 + i]), Tekst(u.liczyc), Tekst(u.kwotaJd), u.limit, u.ilosc, Tekst(u.Kwota()));
+                    Usluga u = uslugi.Tab[i];
+                    tab.Rows.Add(t.Get(nazwy[i]), Tekst(u.liczyc), Tekst(u.kwotaJd), u.limit, u.ilosc, Tekst(u.Kwota()));
                 }
                 DodajTabele(tab, 0.4F, 0.14F, 0.12F, 0.1F, 0.12F, 0.12F);
-                DodajPole("Kwota stała za obsługę", Tekst(Convert.ToDecimal(Wartosc(r, 54))));
-                DodajPole("Razem", Tekst(razem));
+                DodajPole("Kwota stała za obsługę", Tekst(uslugi.KwotaStala));
+                DodajPole("Razem", Tekst(uslugi.KwotaRazem()));
                 DodajPola(r, new string[,] { { t.Get(t.ek.NrFaktury), t.Get(t.ek.NrFaktury) }, { t.Get(t.ek.DataFaktury), t.Get(t.ek.DataFaktury) } });
             }
             Doklejka();
-        }
-
-        // The value of the view's column of t.ek.L[nr] (0 when empty).
-        private static object Wartosc(DataRow r, int nr)
-        {
-            object o = r[t.Get(t.ek.L[nr])];
-            return o is DBNull ? 0 : o;
         }
     }
 }

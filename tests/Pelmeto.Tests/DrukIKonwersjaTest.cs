@@ -117,6 +117,34 @@ namespace Pelmeto.Tests
         }
 
         [Fact]
+        public void ZestawienieEwidencjiKsiegowejZKwotamiZaDokumenty()
+        {
+            int id = DodajPodmiot("DELTA", "Delta Sp. z o.o.");
+            DateTime od = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), @do = od.AddMonths(1).AddDays(-1);
+            // This month's record (FrmAddEwidKsieg): the fixed fee 300 and 12 sales VAT entries with 10 free at 2.50.
+            Uzytkownik.Gdy<FrmAddEwidKsieg>(f =>
+            {
+                Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = id;
+                Uzytkownik.Pole<SpinEdit>(f, "spinRok").EditValue = od.Year;
+                Uzytkownik.Pole<ImageComboBoxEdit>(f, "comboOkres").EditValue = od.Month;
+                Uzytkownik.Pole<CalcEdit>(f, "calcKwotaOslugi").Value = 300m;
+                Uzytkownik.Pole<CheckEdit>(f, "checkVatSprzedarzy").Checked = true;
+                Uzytkownik.Pole<SpinEdit>(f, "spinVatSprzedarzy").EditValue = 12;
+                Uzytkownik.Pole<SpinEdit>(f, "spinLimVatSprzedarzy").EditValue = 10;
+                Uzytkownik.Pole<CalcEdit>(f, "calcVatSprzedarzy").Value = 2.5m;
+                Uzytkownik.Przycisk(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(DialogResult.OK, new FrmAddEwidKsieg(eAction.Dodaj, 0).ShowDialog());
+            // As the print of the records view (FrmMain) prints the client's checked rows.
+            GridPodstawowy widok = new GridPodstawowy();
+            Assert.True(Tab.EwidKsiegToGrid(widok, eTabl.EwidKsieg, false, false, 0, 0, efEwidDodStatus.Wszystkie, od, @do));
+            DataTable wpisy = ((DataTable)widok.DataSource).Select("[Id podmiotu] = " + id).CopyToDataTable();
+            string[] tekst = Tresc(new RepEwidKsiegZestawienie(id, wpisy, od, @do)).Split('\n');
+            Assert.Contains("Wpis do ewidencji VAT sprzedaży | Tak | " + 2.5m.ToString("N2") + " | 10 | 12 | " + 5m.ToString("N2"), tekst);
+            Assert.Equal(305m.ToString("N2"), tekst[Array.IndexOf(tekst, "Razem:") + 1]);
+        }
+
+        [Fact]
         public void ArchiwizacjaIOdtworzeniePodNowaNazwa()
         {
             int id = DodajPodmiot("ARCH", "Podmiot w kopii");
