@@ -36,16 +36,16 @@ namespace Pelmeto
                 case eImpPodatki.VatDo180dni: return LabelCatalog.TaxCalculation.VatWithin180Days;
                 case eImpPodatki.VatDoPrzen: return LabelCatalog.TaxCalculation.WrVatDoPrzen;
                 case eImpPodatki.ZusNrDekl: return LabelCatalog.TaxCalculation.ZusDeclarationNumber;
-                case eImpPodatki.Zus51d: return LabelCatalog.TaxCalculation.ZusSocialDue;
-                case eImpPodatki.Zus51z: return LabelCatalog.TaxCalculation.ZusSocialDeclared;
-                case eImpPodatki.Zus52d: return LabelCatalog.TaxCalculation.ZusHealthDue;
-                case eImpPodatki.Zus52z: return LabelCatalog.TaxCalculation.ZusHealthDeclared;
-                case eImpPodatki.Zus53d: return LabelCatalog.TaxCalculation.ZusLaborFundDue;
-                case eImpPodatki.Zus53z: return LabelCatalog.TaxCalculation.ZusLaborFundDeclared;
-                case eImpPodatki.Zus54d: return LabelCatalog.TaxCalculation.ZusFepDue;
-                case eImpPodatki.Zus54z: return LabelCatalog.TaxCalculation.ZusFepDeclared;
-                case eImpPodatki.ZusRd: return LabelCatalog.TaxCalculation.ZusTotalDue;
-                case eImpPodatki.ZusRz: return LabelCatalog.TaxCalculation.ZusTotalDeclared;
+                case eImpPodatki.Zus51d: return LabelCatalog.TaxCalculation.ZusSocialDeclared;
+                case eImpPodatki.Zus51z: return LabelCatalog.TaxCalculation.ZusSocialDue;
+                case eImpPodatki.Zus52d: return LabelCatalog.TaxCalculation.ZusHealthDeclared;
+                case eImpPodatki.Zus52z: return LabelCatalog.TaxCalculation.ZusHealthDue;
+                case eImpPodatki.Zus53d: return LabelCatalog.TaxCalculation.ZusLaborFundDeclared;
+                case eImpPodatki.Zus53z: return LabelCatalog.TaxCalculation.ZusLaborFundDue;
+                case eImpPodatki.Zus54d: return LabelCatalog.TaxCalculation.ZusFepDeclared;
+                case eImpPodatki.Zus54z: return LabelCatalog.TaxCalculation.ZusFepDue;
+                case eImpPodatki.ZusRd: return LabelCatalog.TaxCalculation.ZusTotalDeclared;
+                case eImpPodatki.ZusRz: return LabelCatalog.TaxCalculation.ZusTotalDue;
                 case eImpPodatki.ZusTermin: return LabelCatalog.TaxCalculation.WrZusTermin;
             }
             // Items without a column of their own map to the version field. This matches the

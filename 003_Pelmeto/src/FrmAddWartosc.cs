@@ -613,10 +613,9 @@ namespace Pelmeto
                 {
                     txtCit2w.Value = zwrot.tabWart[8];
                 }
-                // Values fetched before a problem are kept; the details are only shown as a
-                // warning.
+                // Values fetched before a problem are kept; the reason is shown as a warning.
                 if (!zwrot.ok)
-                    zwrot.msgSzczeg.UwagaStandart();
+                    (zwrot.msgOgolny + zwrot.msgSzczeg).UwagaStandart();
             }
             catch (Exception ex)
             {

@@ -178,10 +178,22 @@ namespace Pelmeto.Tests
         [Fact]
         public void PobieranieSpozaObslugiwanychLatIOkresowJestZglaszane()
         {
-            InsertWyniki fk = DaneFromFK.WartosciFromInsert(alfa, eTypPodmiotu.Podmiot, new DateTime(2025, 3, 1), new DateTime(2025, 3, 31));
-            Assert.False(fk.ok);
-            Assert.Equal("Pobieranie z bazy Insertu: nie obsługiwany rok", fk.msgOgolny);
-            fk = DaneFromFK.WartosciFromInsert(alfa, eTypPodmiotu.Podmiot, new DateTime(2020, 3, 1), new DateTime(2020, 4, 30));
+            // "Pobierz dane" of the dialog warns with the program's reason: a year the FK reader does
+            // not serve, a client typed by hand with no FK database.
+            if (MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRPodmioty WHERE PdSymbol = 'RECZNY'") == 0)
+                Assert.True(MsSqlU.ExeCom("INSERT INTO QPBRPodmioty (PdSymbol, PdNazwa, PdAktywny, VatTax, VatType, PdAutenty) VALUES ('RECZNY', 'Wpisany ręcznie', 1, 1, 0, 0)"));
+            int reczny = MsSqlU.ExeComToInt("SELECT PdId FROM QPBRPodmioty WHERE PdSymbol = 'RECZNY'");
+            foreach (int[] przypadek in new[] { new[] { alfa, 2025 }, new[] { reczny, 2020 } })
+                Assert.Equal(DialogResult.Cancel, Wartosc(eAction.Dodaj, 0, f =>
+                {
+                    Okres(f, przypadek[0], przypadek[1], 3);
+                    Uzytkownik.Pole<SimpleButton>(f, "btnPobierzDane").PerformClick();
+                    Uzytkownik.Pole<SimpleButton>(f, "btnCancel").PerformClick();
+                }));
+            Assert.Contains("Uwaga: Pobieranie z bazy Insertu: nie obsługiwany rok", Uzytkownik.Komunikaty);
+            Assert.Contains(Uzytkownik.Komunikaty, k => k.StartsWith("Uwaga: Nie udało się połączyć z bazą '' Podmiotu 'Wpisany ręcznie'"));
+            Assert.True(MsSqlU.ExeCom("DELETE FROM QPBRPodmioty WHERE PdId = " + reczny));
+            InsertWyniki fk = DaneFromFK.WartosciFromInsert(alfa, eTypPodmiotu.Podmiot, new DateTime(2020, 3, 1), new DateTime(2020, 4, 30));
             Assert.False(fk.ok);
             Assert.Contains("nie obsługiwany okres", fk.msgOgolny);
             // Płatnik: a payer that Płatnik does not know.
