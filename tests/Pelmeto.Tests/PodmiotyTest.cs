@@ -174,7 +174,7 @@ namespace Pelmeto.Tests
         {
             int id = NowyPodmiot("Szeroki " + Guid.NewGuid().ToString("N").Substring(0, 5));
             bool otwarte = false;
-            Uzytkownik.Gdy<FrmWspolnicy>(f => { otwarte = true; f.Close(); });
+            Uzytkownik.Gdy<FrmWspolnicy>(f => { otwarte = true; f.DialogResult = DialogResult.Cancel; });
             FrmMain okno = serwer.OknoGlowne();
             try
             {
