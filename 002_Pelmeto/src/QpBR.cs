@@ -124,7 +124,7 @@ public enum eOkresRozl
 {
 	Miesieczny = 0,  Kwartalny = 1,
 	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
-	Dzien = 2,
+	Dzien = 0,
 }
 
 public enum eOkresRozlCombo
@@ -137,7 +137,7 @@ public enum eOkresRozlCombo
 	M07Lipiec = 7,  M08Sierpien = 8,  M09Wrzesien = 9,  M10Pazdziernik = 10,  M11Listopad = 11,  M12Grudzien = 12,
 	Kwartal1 = 13,  Kwartal2 = 14,  Kwartal3 = 15,  Kwartal4 = 16,  Rok = 17,
 	/// <summary>Names other files use: the same value under another spelling (compared only), or a value of its own.</summary>
-	Styczen = M01Styczen,  sty = M01Styczen,  gru = M12Grudzien,  Q1 = Kwartal1,  Q4 = Kwartal4,  R = Rok,  RokKalendarzowy = Rok,  Czerwiec_Lipiec = 18,  Inne = 19,  MiesiacPowrotu = 20,  W = M01Styczen,
+	Styczen = M01Styczen,  sty = M01Styczen,  gru = M12Grudzien,  Q1 = Kwartal1,  Q4 = Kwartal4,  R = Rok,  RokKalendarzowy = Rok,  Czerwiec_Lipiec = Rok,  Inne = 19,  MiesiacPowrotu = Rok,  W = M01Styczen,
 }
 
 public enum eOpcjeImp

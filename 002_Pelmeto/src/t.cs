@@ -181,9 +181,9 @@ namespace Pelmeto
                 "PdStawkaUmCp|PdStawkaUmCp", "PdStawkaUmPrace|PdStawkaUmPrace", "PdLimitKpir|PdLimitKpir", "PdLimitDekret|PdLimitDekret", "PdLimitVatSprzed|PdLimitVatSprzed", "PdLimitVatZakup|PdLimitVatZakup",
                 "PdLimitWyplata|PdLimitWyplata", "PdLimitRachunek|PdLimitRachunek", "PdLimitRachUbZdrow|PdLimitRachUbZdrow", "PdLimitRachUbPelne|PdLimitRachUbPelne", "PdLimitUmCp|PdLimitUmCp", "PdLimitUmPrace|PdLimitUmPrace",
                 "CalcLedger|Wpis do KPiR", "PdLiczycDekret|Dekret", "PdLiczycVatSprzed|Wpis do ewidencji VAT sprzedaży", "PdLiczycVatZakup|Wpis do ewidencji VAT zakupu", "PdLiczycWyplata|Wypłata pracownika", "PdLiczycRachunek|Rachunek nieoskładkowany",
-                "PdLiczycRachUbZdrow|Rachunek z ubezpieczeniem zdrowotnym", "PdLiczycRachUbPelne|Rachunek z pełnym ubezpieczeniem", "CalcCivilContract|Umowa cywilnoprawna", "PdLiczycUmPrace|Umowa o pracę", "PdAktywny|PdAktywny", "PdPowFK|PdPowFK",
-                "PdSerwer|Serwer MS SQL", "PdAutenty|Autentykacja Windows", "PdLogin|Użytkownik", "PdHaslo|Hasło", "PdBd|PdBd", "PdSymbol|Symbol",
-                "PdNazwa|PdNazwa", "PdUlica|Ulica", "HouseNumber|Nr domu", "PdNrLokalu|Nr lokalu", "PostalCode|Kod pocztowy", "City|Miejscowość",
+                "PdLiczycRachUbZdrow|Rachunek z ubezpieczeniem zdrowotnym", "PdLiczycRachUbPelne|Rachunek z pełnym ubezpieczeniem", "CalcCivilContract|Umowa cywilnoprawna", "PdLiczycUmPrace|Umowa o pracę", "PdAktywny|Aktywny", "PdPowFK|Podmiot powiązany z systemem FK",
+                "PdSerwer|Serwer MS SQL", "PdAutenty|Autentykacja Windows", "PdLogin|Użytkownik", "PdHaslo|Hasło", "PdBd|Nazwa bazy danych", "PdSymbol|Symbol",
+                "PdNazwa|Nazwa podmiotu", "PdUlica|Ulica", "HouseNumber|Nr domu", "PdNrLokalu|Nr lokalu", "PostalCode|Kod pocztowy", "City|Miejscowość",
                 "PostOffice|Poczta", "PdRegon|REGON", "Nip|NIP", "ZusPayerName|Nazwa platnika ZUS", "PdPesel|PESEL", "PdRachBankZUS|Indywidualny rachunek składkowy ZUS",
                 "PdRachBankUS|Mikrorachunek podatkowy", "PdUSVAT|Urząd skarbowy VAT", "PdUSCIT|Urząd skarbowy CIT", "PdUSPIT4|Urząd skarbowy PIT", "MobilePhone1|Telefon komórkowy 1", "MobilePhone2|Telefon komórkowy 2",
                 "PdEmail1|E-mail 1", "PdEmail2|E-mail 2", "PdOsobaFiz|Osoba fizyczna", "Pit4Tax|Podatek PIT-4", "VatTax|Podatek VAT", "VatType|Typ podatku VAT",
@@ -838,12 +838,12 @@ namespace Pelmeto
         {
             private ws(string nazwa, string opis, int nr) : base(nazwa, opis, nr) { }
             internal static readonly ws[] L = Utworz(new[] {
-                "WsId|WsId", "WsIdPodmiotu|WsIdPodmiotu", "WsSymbol|Symbol", "WsAktywny|WsAktywny", "WsNazwisko|WsNazwisko", "WsImie|Imię",
-                "WsImie2|Drugie imię", "WsUlica|Ulica", "WsNrDomu|Nr domu", "WsNrLokalu|Nr lokalu", "WsKodPt|WsKodPt", "WsMiejsc|WsMiejsc",
-                "WsPoczta|WsPoczta", "WsPesel|PESEL", "WsNip|WsNip", "WsUdzial|WsUdzial", "WsNazwaZUS|WsNazwaZUS", "WsRachBankZUS|Indywidualny rachunek składkowy ZUS",
-                "WsRachBankUS|Mikrorachunek podatkowy", "WsUSPIT|Urząd skarbowy PIT", "WsTelKom1|WsTelKom1", "WsTelKom2|WsTelKom2", "WsEmail1|E-mail 1", "WsEmail2|E-mail 2",
-                "WsOkresRozl|Okres rozliczeń PIT", "WsPit|WsPit", "WsTypPit|WsTypPit", "WsDzus|WsDzus", "WsDrmua|Dołączać ZUS RMUA", "WsDpit|Dołączać deklarację PIT",
-                "WsPobZus52|WsPobZus52",
+                "WsId|WsId", "WsIdPodmiotu|WsIdPodmiotu", "WsSymbol|Symbol", "WsAktywny|Aktywny", "WsNazwisko|Nazwisko", "WsImie|Imię",
+                "WsImie2|Drugie imię", "WsUlica|Ulica", "WsNrDomu|Nr domu", "WsNrLokalu|Nr lokalu", "WsKodPt|Kod pocztowy", "WsMiejsc|Miejscowość",
+                "WsPoczta|Poczta", "WsPesel|PESEL", "WsNip|NIP", "WsUdzial|Udział", "WsNazwaZUS|Nazwa platnika ZUS", "WsRachBankZUS|Indywidualny rachunek składkowy ZUS",
+                "WsRachBankUS|Mikrorachunek podatkowy", "WsUSPIT|Urząd skarbowy PIT", "WsTelKom1|Tel. komórkowy 1", "WsTelKom2|Tel. komórkowy 2", "WsEmail1|E-mail 1", "WsEmail2|E-mail 2",
+                "WsOkresRozl|Okres rozliczeń PIT", "WsPit|Podatek PIT", "WsTypPit|Typ podatku PIT", "WsDzus|Dołączać dokumenty rozliczeniowe ZUS", "WsDrmua|Dołączać ZUS RMUA", "WsDpit|Dołączać deklarację PIT",
+                "WsPobZus52|Nie pobierać wartości składek ZUS (52 - zdrowotne) z systemów FK",
             }, (n, o, i) => new ws(n, o, i));
             public static ws operator ++(ws x) { return x.Nr + 1 < L.Length ? L[x.Nr + 1] : new ws("", "", x.Nr + 1); }
             public static bool operator <(ws a, ws b) { return a.Nr < b.Nr; }
@@ -924,7 +924,7 @@ namespace Pelmeto
         {
             private wi(string nazwa, string opis, int nr) : base(nazwa, opis, nr) { }
             internal static readonly wi[] L = Utworz(new[] {
-                "WiId|WiId", "WiIdPodmiotu|Nazwa podmiotu", "WiTyp|WiTyp", "WiTypWiad|Typ wiadomości", "WiEmailOdbiorcy|Odbiorca", "WiEmailNadawcy|Nadawca",
+                "WiId|WiId", "WiIdPodmiotu|Nazwa podmiotu", "WiTyp|Typ podmiotu", "WiTypWiad|Typ wiadomości", "WiEmailOdbiorcy|Odbiorca", "WiEmailNadawcy|Nadawca",
                 "WiTemat|Tytuł wiadomości", "WiTresc|Treść wiadomośći", "WiPriorytet|Priorytet", "WiPotwOdcz|Potwierdzenie odczytu", "IsHtml|Wiadomość w formacie HTML", "Attachments|Załączniki",
                 "WiSmsId|Id SMS", "WiSmsStatus|Status SMS", "WiSmsOperator|Operator SMS", "WiDataPrzyg|Data przygotowania", "WiDataWysl|Data wysłania", "WiDataEdyt|Data edycji",
                 "WiIdPersonelPrzyg|Personel przygotowujący", "WiIdPersonelEdyt|Personel edytujący", "WiIdPersonelWysl|Personel wysyłąjący", "WiDataWaznosci|WiDataWaznosci", "WiIPNadawcy|WiIPNadawcy", "WiIdPlikuKsiegowania|WiIdPlikuKsiegowania",
@@ -1070,7 +1070,7 @@ namespace Pelmeto
         {
             private pr(string nazwa, string opis, int nr) : base(nazwa, opis, nr) { }
             internal static readonly pr[] L = Utworz(new[] {
-                "PrId|PrId", "PrImie|Imię", "PrNazwisko|PrNazwisko", "PrHaslo|Hasło", "PrMailUser|Nazwa użytkownika e-mail", "PrMailPass|Hasło e-mail",
+                "PrId|PrId", "PrImie|Imię", "PrNazwisko|Nazwisko", "PrHaslo|Hasło", "PrMailUser|Nazwa użytkownika e-mail", "PrMailPass|Hasło e-mail",
                 "PrMailEmail|Adres e-mail", "PrMailSMTP|Serwer SMTP", "PrMailPort|Port e-mail", "PrMailName|Nazwa wyświetlana e-mail", "PrMailSsl|PrMailSsl", "PrDataKomunikatu|PrDataKomunikatu",
                 "PrSkin|PrSkin", "PrBar|PrBar", "PrSciezkaArchiw|PrSciezkaArchiw", "PrSciezkaDeArchiw|PrSciezkaDeArchiw", "AutoSend|Autowysyłka", "PrPlikNaglowkow|PlikNaglowkow",
                 "PrAdrEMail|PrAdrEMail", "PrKodPocztowy|PrKodPocztowy", "PrNrDomu|PrNrDomu", "PrNrLokalu|PrNrLokalu", "PrNrPesel|PrNrPesel", "PrNrTel|PrNrTel",

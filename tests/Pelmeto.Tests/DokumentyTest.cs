@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Pelmeto;
@@ -159,15 +160,20 @@ namespace Pelmeto.Tests
             try
             {
                 Widok(okno, eTabl.EwidKsieg, marzec, marzec.AddMonths(1).AddDays(-1));
+                string[] lista = null;
                 Uzytkownik.Gdy<FrmAddEwidKsieg>(f =>
                 {
                     Uzytkownik.Pole<LookUpEdit>(f, "comboPodmiot").EditValue = alfa;
                     Uzytkownik.Pole<SpinEdit>(f, "spinRok").EditValue = 2020;
-                    Uzytkownik.Pole<ImageComboBoxEdit>(f, "comboOkres").EditValue = (int)eOkresRozlCombo.M03Marzec;
+                    // The user picks Marzec in the period list (Styczeń … Grudzień, the quarters, Rok).
+                    ImageComboBoxEdit okres = Uzytkownik.Pole<ImageComboBoxEdit>(f, "comboOkres");
+                    lista = okres.Properties.Items.Cast<ImageComboBoxItem>().Select(i => i.Description).ToArray();
+                    okres.SelectedIndex = 2;
                     Uzytkownik.Pole<SimpleButton>(f, "btnPobierz").PerformClick();
                     Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
                 });
                 Uzytkownik.Kliknij(okno, "llblDodaj");
+                Assert.Equal(Enumerable.Range(1, 17).Select(i => en.Get((eOkresRozlCombo)i)), lista);
                 // FK_Alfa, March 2020: 4 decrees, 3 sales and 2 purchase VAT entries.
                 int id = MsSqlU.ExeComToInt("SELECT MAX(EkId) FROM QPBREwidKsieg WHERE EkIdPodmiotu = " + alfa);
                 Assert.Equal(new object[] { 4, 3, 2 }, MsSqlU.ExeComToDataRow("SELECT EkDekret, EkVatSprzed, EkVatZakup FROM QPBREwidKsieg WHERE EkId = " + id).ItemArray.Select(Convert.ToInt32).Cast<object>().ToArray());

@@ -1,11 +1,13 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using Pelmeto;
 using Pelmeto.Utils;
 using Xunit;
@@ -57,18 +59,23 @@ namespace Pelmeto.Tests
             Assert.Equal(1, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM QPBRSzablImp"));
         }
 
-        // The user chooses the period and the file; the progress window runs the import.
+        // The user chooses the year and the month's entry of the period list (Styczeń … Grudzień,
+        // the quarters, Rok) and the file; the progress window runs the import.
         static void Importuj(string plik, DateTime od)
         {
+            string[] lista = null;
             Uzytkownik.Gdy<FrmWyborDoPobierPodatkow>(f =>
             {
-                Uzytkownik.Pole<DateEdit>(f, "dateOkresOd").DateTime = od;
-                Uzytkownik.Pole<DateEdit>(f, "dateOkresDo").DateTime = od.AddMonths(1).AddDays(-1);
+                ImageComboBoxEdit okres = Uzytkownik.Pole<ImageComboBoxEdit>(f, "comboOkres");
+                lista = okres.Properties.Items.Cast<ImageComboBoxItem>().Select(i => i.Description).ToArray();
+                Uzytkownik.Pole<SpinEdit>(f, "spinRok").EditValue = od.Year;
+                okres.SelectedIndex = od.Month - 1;
                 Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
             });
             Uzytkownik.GdyPlik(plik);
             FrmMain main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
             typeof(FrmMain).GetMethod("zbPodatkiFromPlik", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            Assert.Equal(Enumerable.Range(1, 17).Select(i => en.Get((eOkresRozlCombo)i)), lista);
         }
 
         static decimal Vat(string symbol, DateTime od, string kolumna = "WrVatz")
@@ -87,9 +94,9 @@ namespace Pelmeto.Tests
         {
             Szablon(3);
             string xlsx = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ImportTest).Assembly.Location), "..", "..", "tests", "Pelmeto.Tests", "data", "podatki.xlsx"));
-            Importuj(xlsx, new DateTime(2025, 3, 1));
-            Assert.Equal(1234.5m, Vat("IMP-A", new DateTime(2025, 3, 1)));
-            Assert.Equal(99m, Vat("IMP-B", new DateTime(2025, 3, 1)));
+            Importuj(xlsx, new DateTime(2025, 1, 1));
+            Assert.Equal(1234.5m, Vat("IMP-A", new DateTime(2025, 1, 1)));
+            Assert.Equal(99m, Vat("IMP-B", new DateTime(2025, 1, 1)));
             Assert.Contains("Wczytano bez błędów wierszy: 2 z 2", Log());
 
             Szablon(3, 4);

@@ -111,7 +111,7 @@ namespace Pelmeto.Tests
             {
                 MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailPort = " + smtp.Port + " WHERE PrId = 1");
                 int a = Klient("Alfa Sp. z o.o.", "alfa@example.pl", ""), b = Klient("Beta S.A.", "beta@example.pl", "");
-                Szablon("Przypomnienie e-mail", 0, true, "PdNazwa", "NIP");
+                Szablon("Przypomnienie e-mail", 0, true, "Nazwa podmiotu", "NIP");
                 int[] id = Przygotuj("Przypomnienie e-mail", a, b);
                 Assert.Equal(2, id.Length);
 
@@ -163,7 +163,7 @@ namespace Pelmeto.Tests
         public void NowaWiadomoscWWidokuSzablonowTworzyJeZeSzablonu()
         {
             int e = Klient("Epsilon z szablonu", "epsilon@example.pl", "");
-            int id = Szablon("Z widoku szablonów", 0, 0, "bmnuPodmiot", false, "PdNazwa");
+            int id = Szablon("Z widoku szablonów", 0, 0, "bmnuPodmiot", false, "Nazwa podmiotu");
             GridPodstawowy grid = new GridPodstawowy();
             Assert.True(Tab.SzablonyToGrid(grid, eTabl.SmsSzablon, false, false, efTypWiad.Wszystkie));
             ((GridView)grid.MainView).FocusedRowHandle = ((DataTable)grid.DataSource).Rows.IndexOf(((DataTable)grid.DataSource).Select("Id = " + id)[0]);
@@ -259,7 +259,7 @@ namespace Pelmeto.Tests
             {
                 MsSqlU.ExeCom("UPDATE QPBRPersonel SET PrMailPort = " + smtp.Port + " WHERE PrId = 1");
                 int c = Klient("Gamma bez adresu", "", "");
-                Szablon("Bez adresu", 0, false, "PdNazwa");
+                Szablon("Bez adresu", 0, false, "Nazwa podmiotu");
                 int[] id = Przygotuj("Bez adresu", c);
 
                 new FrmWiadomoscWysylanie(id, 0, 1, "").ShowDialog();
@@ -306,7 +306,7 @@ namespace Pelmeto.Tests
                     MsSqlU.ExeCom("UPDATE QPBRUstawienia SET UsSmsAdres = '', UsSmsLogin = 'biuro', UsSmsHaslo = "
                         + SzyfrHaslaU.ZaKoduj("bramka").s() + ", UsSmsOperator = " + (int)SmsU.OperatorSms.SMSAPI + " WHERE UsId = 1");
                     int d = Klient("Delta SMS", "", "600100200");
-                    Szablon("Przypomnienie SMS", 1, false, "PdNazwa");
+                    Szablon("Przypomnienie SMS", 1, false, "Nazwa podmiotu");
                     int[] id = Przygotuj("Przypomnienie SMS", d);
 
                     new FrmWiadomoscWysylanie(id, 1, 0, "").ShowDialog();
