@@ -409,9 +409,10 @@ namespace Pelmeto
             // The folder text is used as typed; the separator is always appended.
             nazwaPliku = txtKatArchiwizacji.Text + @"\" + nazwaPliku + ".bak";
 
-            // The pattern matches two backslashes and leaves one, so a folder ending in a
-            // separator, such as C:\, does not give C:\\name.bak.
-            nazwaPliku = Regex.Replace(nazwaPliku, "\\\\\\\\", @"\");
+            // The pattern matches two backslashes after the first character and leaves one, so a
+            // folder ending in a separator, such as C:\, does not give C:\\name.bak, while a
+            // share path keeps its leading pair.
+            nazwaPliku = Regex.Replace(nazwaPliku, "(?<=.)\\\\\\\\", @"\");
 
             bool flaga = true;
             //jeżeli nie ma zaznaczonego pola nadpisywania o tej samej nazwie
