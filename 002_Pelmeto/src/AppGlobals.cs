@@ -292,12 +292,20 @@ namespace Pelmeto {
 							DataTable tabela=new DataTable();
 							tabela.ReadXml(xmlF);
 							if (tabela.Rows.Count>0) {
+								DataTable kopia=MsSqlU.ExeComToDataTable("SELECT * FROM "+LabelCatalog.MenuItem.QPBRUrzedySkarbowe);
 								string sql="DELETE FROM "+LabelCatalog.MenuItem.QPBRUrzedySkarbowe;
 								if (MsSqlU.ExeCom(sql)) {
 									DataTableReader reader=new DataTableReader(tabela);
 									SqlBulkCopy bulkCopy=new SqlBulkCopy(MsSqlU.Connection);
 									bulkCopy.DestinationTableName=LabelCatalog.MenuItem.QPBRUrzedySkarbowe.ToString();
-									bulkCopy.WriteToServer(reader);
+									try {
+										bulkCopy.WriteToServer(reader);
+									}
+									catch {
+										MsSqlU.ExeCom(sql);
+										if (kopia!=null) bulkCopy.WriteToServer(new DataTableReader(kopia));
+										throw;
+									}
 									sql="UPDATE QPBRUstawienia SET "+LabelCatalog.AppSettings.UsDataUrzSkarbTek+" = "+mCol[0].Groups["data"].Value+" WHERE UsId = 1";
 									MsSqlU.ExeCom(sql);
 									MsgU.InfoStandart("Dane Urzędów skarbowych zaktualizowane pomyślnie");
@@ -332,12 +340,20 @@ namespace Pelmeto {
 						DataTable tabela=new DataTable();
 						tabela.ReadXml(xmlF);
 						if (tabela.Rows.Count>0) {
+							DataTable kopia=MsSqlU.ExeComToDataTable("SELECT * FROM "+LabelCatalog.MenuItem.QPBRTerminyPlatnosci);
 							string sql="DELETE FROM "+LabelCatalog.MenuItem.QPBRTerminyPlatnosci; 
 							if (MsSqlU.ExeCom(sql)) {
 								DataTableReader reader=new DataTableReader(tabela);
 								SqlBulkCopy bulkCopy=new SqlBulkCopy(MsSqlU.Connection);
 								bulkCopy.DestinationTableName=LabelCatalog.MenuItem.QPBRTerminyPlatnosci.ToString();
-								bulkCopy.WriteToServer(reader);
+								try {
+									bulkCopy.WriteToServer(reader);
+								}
+								catch {
+									MsSqlU.ExeCom(sql);
+									if (kopia!=null) bulkCopy.WriteToServer(new DataTableReader(kopia));
+									throw;
+								}
 								sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataTermPlatnTek+" = "+mCol[0].Groups["data"].Value+" WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 								MsSqlU.ExeCom(sql);
 								MsgU.InfoStandart("Dane terminów płatności zaktualizowane pomyślnie");
@@ -373,12 +389,20 @@ namespace Pelmeto {
 						DataTable tabela=new DataTable();
 						tabela.ReadXml(xmlF);
 						if (tabela.Rows.Count>0) {
+							DataTable kopia=MsSqlU.ExeComToDataTable("SELECT * FROM "+LabelCatalog.MenuItem.QPBROdsetkiKarne);
 							string sql="DELETE FROM "+LabelCatalog.MenuItem.QPBROdsetkiKarne;
 							if (MsSqlU.ExeCom(sql)) {
 								DataTableReader reader=new DataTableReader(tabela);
 								SqlBulkCopy bulkCopy=new SqlBulkCopy(MsSqlU.Connection);
 								bulkCopy.DestinationTableName=LabelCatalog.MenuItem.QPBROdsetkiKarne.ToString();
-								bulkCopy.WriteToServer(reader);
+								try {
+									bulkCopy.WriteToServer(reader);
+								}
+								catch {
+									MsSqlU.ExeCom(sql);
+									if (kopia!=null) bulkCopy.WriteToServer(new DataTableReader(kopia));
+									throw;
+								}
 								sql="UPDATE "+LabelCatalog.MenuItem.QPBRUstawienia+" SET "+LabelCatalog.AppSettings.UsDataOdsetkiTek+" = "+mCol[0].Groups["data"].Value+" WHERE "+LabelCatalog.AppSettings.UsId+" = 1";
 								MsSqlU.ExeCom(sql);
 								MsgU.InfoStandart("Dane odsetek karnych ustawowych zaktualizowane pomyślnie");
