@@ -207,6 +207,7 @@ namespace Pelmeto
             {
                 wynik.ok = false;
                 wynik.msg = "Nie udało się pobrać typu bazy '" + bazaPodmiot + "'";
+                if (connect.State == ConnectionState.Open) connect.Close();
                 return wynik;
             }
             if ((int)kadry["pd_TypKadr"] == 0) zaMalo = true;
@@ -374,6 +375,7 @@ namespace Pelmeto
                 }
 
             }
+            if (connect.State == ConnectionState.Open) connect.Close();
             return wynik;
             
         }
@@ -618,6 +620,7 @@ namespace Pelmeto
                         else if (okresOd.Year == 2013 && okresOd.Month <= 3) nrPolaVatDoZwrotu = 67;
                         else if ((okresOd.Year == 2013 && okresOd.Month > 3) || okresOd.Year == 2014 || (okresOd.Year == 2015 && okresOd.Month <= 6)) nrPolaVatDoZwrotu = 57;
                         else if ((okresOd.Year == 2015 && okresOd.Month > 6) || (okresOd.Year == 2015 && okresOd.Month <= 12)) nrPolaVatDoZwrotu = 60;
+                        else if (okresOd.Year == 2016 && (okresOd.Month >= 1) && (okresOd.Month <= 6)) nrPolaVatDoZwrotu = 61;
                         else if ((okresOd.Year == 2016 && okresOd.Month >= 7) || okresOd.Year == 2017 || (okresOd.Year == 2018 && okresOd.Month <= 6)) nrPolaVatDoZwrotu = 63;
                         else if ((okresOd.Year == 2018 && okresOd.Month >= 7) || okresOd.Year == 2019 || okresOd.Year == 2020) nrPolaVatDoZwrotu = 63;
                     }
