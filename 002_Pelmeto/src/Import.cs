@@ -922,7 +922,8 @@ namespace Pelmeto
                 case eImpPodatki.Cit2w: case eImpPodatki.Vatz: case eImpPodatki.Vatw: case eImpPodatki.VatDoZwrotu: 
                 case eImpPodatki.VatDo25dni: case eImpPodatki.VatDo60dni: case eImpPodatki.VatDo180dni: case eImpPodatki.VatDoPrzen:
                 case eImpPodatki.Zus51d: case eImpPodatki.Zus51z: case eImpPodatki.Zus52d: case eImpPodatki.Zus52z: 
-                case eImpPodatki.Zus53d: case eImpPodatki.Zus53z: case eImpPodatki.Zus54d: case eImpPodatki.Zus54z: return typeof(decimal);
+                case eImpPodatki.Zus53d: case eImpPodatki.Zus53z: case eImpPodatki.Zus54d: case eImpPodatki.Zus54z:
+                case eImpPodatki.ZusRd: case eImpPodatki.ZusRz: return typeof(decimal);
                 // The declaration number and deadline are ints. Symbol, Typ and unlisted fields
                 // default to string.
                 case eImpPodatki.ZusNrDekl: case eImpPodatki.ZusTermin: return typeof(int);
