@@ -42,7 +42,7 @@ namespace Pelmeto
                     dataPlikAw = DateTime.Today;
                     // The file name comes from the short date in the current culture, so the name
                     // format follows the system's regional settings.
-                    string nazwa = KatalogAw() + "\\" + dataPlikAw.ToShortDateString() + ".html";
+                    string nazwa = KatalogAw() + "\\" + dataPlikAw.ToShortDateString().Replace('/', '-') + ".html";
                     // Checked before the stream is opened, because FileMode.Append creates the
                     // file and the check would then always be false.
                     bool wTedyUstawiamLinie = !File.Exists(nazwa);
