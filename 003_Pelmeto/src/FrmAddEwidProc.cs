@@ -174,6 +174,9 @@ namespace Pelmeto
 
             }
             Pelmeto.Tab.EwidProcItemToGrid(gridProcesy, idRekordu, (int)comboTyp.EditValue, 0, 0, false);
+            if (akcja == eAction.Powielanie)
+                foreach (DataRow row in (gridProcesy.DataSource as DataTable).Rows)
+                    row["Id"] = 0;
             viewProcesy.Columns[Tab.zmprocb].ColumnEdit.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(ColumnEdit_EditValueChanging);
             AktualizujIloscZaznaczonych();
         }
