@@ -298,7 +298,10 @@ namespace Pelmeto
                     {
                         if (akcja == eAction.Add || akcja == eAction.Duplicate)
                         {
-                            var querySelectMax = "SELECT MAX(" + t.pd.Id + ") FROM " + t.ena.Podmioty;                            
+                            var querySelectMax = "SELECT MAX(" + t.pd.Id + ") FROM " + t.ena.Podmioty
+                                                 + " WHERE " + t.pd.Symbol + " = " + kU.s(txtSymbol.Text)
+                                                 + " AND " + t.pd.Nazwa + " = " + kU.s(txtNazwa.Text)
+                                                 + " AND " + t.pd.Nip + " = " + kU.s(txtNip.Text);
                             idPodmiotu = MsSqlU.ExeComToInt(querySelectMax);
                         }
 
