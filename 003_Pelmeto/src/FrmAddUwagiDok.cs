@@ -247,9 +247,10 @@ namespace Pelmeto
             
                 foreach (DataRow dr in (gridDevUwagi.DataSource as DataTable).Rows)
                 {
-                    // A row with Id 0 has no database row yet and is inserted. Any other row
-                    // updates the existing item with that Id.
-                    if ((int)dr["Id"] == 0)
+                    // A row with Id 0 has no database row yet and is inserted; in duplicate mode
+                    // every row is inserted under the new entry. Any other row updates the
+                    // existing item with that Id.
+                    if ((int)dr["Id"] == 0 || akcja == eAction.Powiel)
                     {
                         DodajUwage((string)dr[t.Get(t.usc.Uwaga)], (bool)dr[t.Get(t.usc.CzyZrealizowano)]);
                     }
