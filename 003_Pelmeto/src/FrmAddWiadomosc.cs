@@ -442,10 +442,13 @@ namespace Pelmeto
         {
             if (akcja == eAction.DODAWAC || akcja == eAction.POWIELANIE)
             {
-                // The lookup relies on EditValue always matching an Id in tablePodmiot. The
+                // When EditValue matches no Id in tablePodmiot, the address is left as it is. The
                 // placeholder row with Id 0 covers the unselected state. For it, the address is
                 // cleared to an empty string.
-                DataRow row = tablePodmiot.Select("Id = " + this.comboPodmiot.EditValue)[0];
+                DataRow[] rows = tablePodmiot.Select("Id = " + this.comboPodmiot.EditValue);
+                if (rows.Length == 0)
+                    return;
+                DataRow row = rows[0];
                 if (comboTypWiad.SelectedIndex == (int)eTypWiad.Email)
                 {
                     txtAdresOdbiorcy.Text = row["Email1"].ToString();
