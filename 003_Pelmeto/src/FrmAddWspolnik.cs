@@ -685,7 +685,7 @@ namespace Pelmeto
 
 				foreach (System.Data.DataRow row in (gridKartaInfo.DataSource as System.Data.DataTable).Rows)
 				{
-					if ((int)row["Id"] == 0)
+					if ((int)row["Id"] == 0 || akcja == eAction.powiel)
 					{
 						q = @"INSERT INTO " + t.ena.QPBRKartaInfo + @"(" + t.kii.KiIdPodmiotu + @", " + t.kii.KiRodzaj + @", " + t.kii.KiOpis + @", " + t.kii.KiInfo + @") VALUES (" + idWspolnika + @", " + 2 + @", " + kU.s(row[t.Get(t.kii.KiOpis)]) + @", " + kU.s(row[t.Get(t.kii.KiInfo)]) + @")";
 						MsSql.ExeCom(q, t.ena.QPBRKartaInfo, eOperacje.insert);
@@ -724,7 +724,7 @@ namespace Pelmeto
 
 				foreach (System.Data.DataRow row in (gridProcesy.DataSource as System.Data.DataTable).Rows)
 				{
-					if ((int)row["Id"] == 0)
+					if ((int)row["Id"] == 0 || akcja == eAction.powiel)
 					{
 						q = @"INSERT INTO " + t.ena.QPBREwidProc + @"(" + t.epu.EpIdPodmiotu + @", " + t.epu.EpRodzaj + @", " + t.epu.EpIdProcesu + @", " + t.epu.EpSymbolProc + @") VALUES (" + idWspolnika + @", " + 2 + @", " + row[t.Get(t.epu.EpIdProcesu)] + @", " + kU.s(row[t.Get(t.epu.EpSymbolProc)]) + @")";
 						MsSql.ExeCom(q, t.ena.QPBREwidProc, eOperacje.insert);
