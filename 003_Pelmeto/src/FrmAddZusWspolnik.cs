@@ -50,8 +50,8 @@ namespace Pelmeto
             idWspolnika = idWspol;
             idWspolnikaGl = idWspolGl;
 
-            lblOkresDo.Text = t.Get(t.wz.ID_CZAS_OD) + ":";
-            lblOkresOd.Text = t.Get(t.wz.ID_CZAS_DO) + ":";
+            lblOkresDo.Text = t.Get(t.wz.ID_CZAS_DO) + ":";
+            lblOkresOd.Text = t.Get(t.wz.ID_CZAS_OD) + ":";
             checkChorobowe.Text = t.Get(t.wz.CHK_CHOROBOWE);
             checkFep.Text = t.Get(t.wz.CHK_FGSP);
             checkFpfgsp.Text = t.Get(t.wz.CHK_FP);
