@@ -579,11 +579,11 @@ namespace Pelmeto
                     rowNadawca["Id"] = -1;
                     rowNadawca["Nazwa"] = FiltrNazwy.Get(efTypPodm.Wszystkie);
                     dtNadawcy.Rows.InsertAt(rowNadawca, 0);
-                    // A missing or non-numeric saved value leaves the result of TryParse, which
-                    // sets 0 on failure, so in that case the program's own sender row is picked
-                    // rather than "all".
+                    // A missing or non-numeric saved value falls back to -1, so in that case the
+                    // "all" row is picked.
                     int idNadawcy = -1;
-                    int.TryParse(Convert.ToString(rowPam[t.pa.Int2.ToString()]), out idNadawcy);
+                    if (!int.TryParse(Convert.ToString(rowPam[t.pa.Int2.ToString()]), out idNadawcy))
+                        idNadawcy = -1;
                     // The data source is cleared before the columns are replaced, so the editor
                     // never binds the new table against old column definitions.
                     lookGrid1.Properties.DataSource = null;
