@@ -559,6 +559,7 @@ namespace Pelmeto
                 MemoryStream zapis = new MemoryStream();
                 zapis.Write(bytes, 0, bytes.Length);
                 zapis.Seek(0, SeekOrigin.Begin);
+                barManager1.RestoreLayoutFromStream(zapis);
             }
             catch
             {

@@ -91,6 +91,21 @@ namespace DevExpress.XtraBars
             }
         }
 
+        /// <summary>Reads a layout written by SaveLayoutToStream and gives each bar of the same name its saved dock side and visibility.</summary>
+        public void RestoreLayoutFromStream(Stream stream)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(stream);
+            foreach (XmlElement e in doc.SelectNodes("/BarManager/Bar"))
+            {
+                Bar bar = bars.Find(b => (b.BarName ?? "") == e.GetAttribute("BarName"));
+                if (bar == null) continue;
+                bar.DockStyle = (BarDockStyle)Enum.Parse(typeof(BarDockStyle), e.GetAttribute("DockStyle"));
+                bar.Visible = bool.Parse(e.GetAttribute("Visible"));
+            }
+            if (built) Build();
+        }
+
         private static void WriteLinks(XmlWriter w, BarItemLinkCollection links, int depth)
         {
             if (depth > 20) return;
