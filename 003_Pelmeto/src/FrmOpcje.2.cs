@@ -175,7 +175,7 @@ namespace Pelmeto
                     {
                         // An enabled lookup must hold a positive id; disabled lookups are skipped
                         // because their value is not needed.
-                        if ((int)txt.EditValue < 1)
+                        if (txt.EditValue == null || (int)txt.EditValue < 1)
                         {
                             ret = false;
                             errorProv.SetError(txt, "Należy wybrać nazwę usługi");
@@ -215,7 +215,7 @@ namespace Pelmeto
                     LookUpEdit txt = (LookUpEdit)c;
                     if (txt.Enabled)
                     {
-                        if ((int)txt.EditValue < 1)
+                        if (txt.EditValue == null || (int)txt.EditValue < 1)
                         {
                             ret = false;
                             errorProv.SetError(txt, "Należy wybrać nazwę usługi");
@@ -257,7 +257,7 @@ namespace Pelmeto
                     if (c is LookUpEdit)
                     {
                         LookUpEdit txt = (LookUpEdit)c;
-                        if ((int)txt.EditValue < 1)
+                        if (txt.EditValue == null || (int)txt.EditValue < 1)
                         {
                             ret = false;
                             errorProv.SetError(txt, "Należy wybrać nazwę usługi");
