@@ -210,7 +210,7 @@ namespace Pelmeto
         // ustawienia po zamknięciu okna do edycji
         private void FrmUprawnienia_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (DialogResult == DialogResult.OK)
+            if (DialogResult == DialogResult.OK && tableUprawn.Rows.Count > 0)
             {
                 // Setting the id to itself gives the statement a first SET item, so every
                 // following column can start with a comma.
