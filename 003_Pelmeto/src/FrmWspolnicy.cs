@@ -256,7 +256,7 @@ namespace Pelmeto
                                    directory = folder.SelectedPath;
                                }
                            }
-                           if (!directory.Equals(string.Empty))
+                           if ((int)frmSpos.SposobDruku < 4 || !directory.Equals(string.Empty))
                            {
                                FrmPasekPostepu frmPasek = new FrmPasekPostepu("Drukowanie danych wspólników");
                                // The add order below is the contract read by index in
