@@ -123,9 +123,11 @@ namespace Pelmeto
                         if (MsSql.ExeCom(sql, t.ena.QpomEwidProc, eOperacje.Dodaj))
                         {
                             log.AppendLine(LogiU.cLista + "Dodano wpis do ewidencji procesów");
-                            // The new entry's id is taken as the highest id in the table. The
-                            // process rows below are attached to that id.
-                            sqlWarunek = "SELECT MAX(" + t.ep.Id + ") FROM " + t.ena.QpomEwidProc;
+                            // The new entry's id is taken as the highest id among entries for this
+                            // subject and period. The process rows below are attached to that id.
+                            sqlWarunek = "SELECT MAX(" + t.ep.Id + ") FROM " + t.ena.QpomEwidProc +
+                                " WHERE " + t.ep.BazaTyp + " = " + w + " AND " + t.ep.BazaId + " = " + rowPD["Id"] +
+                                " AND " + t.ep.OkresOd + " = " + kU.d(dateOkresOd.DateTime) + " AND " + t.ep.OkresDo + " = " + kU.d(dateOkresDo.DateTime);
                             int maxId = MsSqlU.ExeComToInt(sqlWarunek);
                             if (maxId > 0)
                             {
@@ -149,6 +151,8 @@ namespace Pelmeto
                                 }
                             }
                         }
+                        else
+                            throw new Exception("Nie udało się dodać wpisu do ewidencji procesów");
                         worker.ReportProgress(postęp++ * 50 / liczba, line + "Dodano");
                         liczDodano++;
                     }
@@ -191,7 +195,7 @@ namespace Pelmeto
             else
             {
                 string sql = " SELECT " + t.ws.Id + " AS 'Id', 1 AS 'Typ', " +
-                    t.ws.Nazwisko + ", " + t.ws.Imie1 + " + ' ' + " + t.ws.Imie2 + " + ' (' + " +
+                    t.ws.Nazwisko + " + ' ' + " + t.ws.Imie1 + " + ' ' + " + t.ws.Imie2 + " + ' (' + " +
                     "(SELECT PdNazwa FROM QPBRPodmioty WHERE WsIdPodmiotu = PdId)" +
                     " + ')' AS 'Nazwa' FROM " + t.ena.QPBRWspolnicy +
                     " WHERE " + t.ws.Aktywny + " = 1 AND " + glo.WarunekOkresowZawieszeniaPd(t.ws.IdPodmiotu.ToString(), dateOkresOd.DateTime, dateOkresDo.DateTime) +
