@@ -86,6 +86,9 @@ namespace Pelmeto
                 "'brutto' FROM dok_Obroty WHERE ob_DokId = " + idFs + " GROUP BY ob_VatId, ob_VatProc";
             DataTable dtVAT = MsSqlU.ExeComToDataTable(zap, Connect);
 
+            zap = "DELETE FROM dok_Vat WHERE vt_DokId = " + idFs;
+            MsSqlU.ExeCom(zap, Connect);
+
             if (dtVAT.Rows.Count > 0)
             {
                 foreach (DataRow row in dtVAT.Rows)
