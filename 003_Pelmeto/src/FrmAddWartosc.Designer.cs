@@ -987,7 +987,7 @@ namespace Pelmeto
             this.spinRok.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.spinRok.Properties.MaxLength = 4;
             this.spinRok.Properties.MaxValue = new decimal(new int[] {
-            2020,
+            9999,
             0,
             0,
             0});
