@@ -543,10 +543,10 @@ namespace Pelmeto
 
                                     if (MsSqlU.ExeCom(comm))
                                     {
-                                        // The new id is taken as the table's highest Id, which
-                                        // assumes that no other insert lands between this insert
-                                        // and the read.
-                                        comm = "SELECT MAX(" + LabelCatalog.TaxCalculation.WrId + ") FROM " + LabelCatalog.MenuItem.QPBRWartosc;
+                                        // The new id is the highest Id with the record key just
+                                        // inserted.
+                                        comm = "SELECT MAX(" + LabelCatalog.TaxCalculation.WrId + ") FROM " + LabelCatalog.MenuItem.QPBRWartosc + " WHERE " + LabelCatalog.TaxCalculation.CompanyType + " = " + ((int)typPodmiotu) + " AND " +
+                                            LabelCatalog.TaxCalculation.WrIdPodmiotu + " = " + rowObiekt["Id"] + " AND " + LabelCatalog.TaxCalculation.WrOkresOd + " = " + ConvertUtils.d(dateOd) + " AND " + LabelCatalog.TaxCalculation.WrOkresDo + " = " + ConvertUtils.d(dateDo);
                                         idWartosc = MsSqlU.ExeComToInt(comm);
                                     }
                                 }

@@ -247,9 +247,12 @@ namespace Pelmeto
                                 else e.Cancel = !MsSql.ExeCom(sql, Tab.ewidprocBR, eOperacje.Powielanie, 0, idRekordu);
                                 if (!e.Cancel)
                                 {
-                                    // The new header's id is read back as the highest id. Its
-                                    // items are saved only if that id is positive.
-                                    sql = "SELECT MAX(" + Tab.ID + ") FROM " + Tab.ewidprocBR;
+                                    // The new header's id is read back as the highest id among
+                                    // headers of this type, subject and period. Its items are
+                                    // saved only if that id is positive.
+                                    sql = "SELECT MAX(" + Tab.ID + ") FROM " + Tab.ewidprocBR
+                                            + " WHERE " + Tab.ewidprocBR_TYP + " = " + this.comboTyp.EditValue + " AND " + Tab.ewidprocBR_PODMIOT + " = " + this.comboPodmiot.EditValue
+                                            + " AND " + Tab.ewidprocBR_OKRESOD + " = " + Pelmeto.Utils.kU.d(this.dateOkresOd.DateTime) + " AND " + Tab.ewidprocBR_OKRESDO + " = " + Pelmeto.Utils.kU.d(this.dateOkresDo.DateTime);
                                     idRekordu = Pelmeto.Utils.MsSqlU.ExeComToInt(sql);
                                     if (idRekordu > 0)
                                         ZapiszProcesy();

@@ -183,7 +183,7 @@ namespace Pelmeto
                             if (akcja == eAction.Dodaj || akcja == eAction.Powiel)
                             {
                                 #region Operacje zwiazane z pobraniem Id ostatniego rekordu
-                                cElement = "SELECT MAX(" + t.si.Id + ") FROM " + t.ena.SzablonImportu;
+                                cElement = "SELECT MAX(" + t.si.Id + ") FROM " + t.ena.SzablonImportu + " WHERE " + t.si.Nazwa + " = " + kU.s(txtNazwa.Text) + " AND " + t.si.Typ + " = " + kU.i(comboTyp.EditValue);
                                 this.idRekordu = MsSqlU.ExeComToInt(cElement);
                                 #endregion Operacje zwiazane z pobraniem Id ostatniego rekordu
                             }

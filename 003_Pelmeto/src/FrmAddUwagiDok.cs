@@ -184,9 +184,12 @@ namespace Pelmeto
 
                         if (blad)
                         {
-                            // The new entry's id is taken as the highest Id in the table. A value
-                            // of 0 or less is reported as a failure and the form stays open.
-                            pytSql = "SELECT MAX(" + t.ud.Id + ") FROM " + t.ena.Uwaga_do_dokumentu;
+                            // The new entry's id is taken as the highest Id among entries of this
+                            // party, period and type. A value of 0 or less is reported as a
+                            // failure and the form stays open.
+                            pytSql = "SELECT MAX(" + t.ud.Id + ") FROM " + t.ena.Uwaga_do_dokumentu
+                               + " WHERE " + t.ud.IdKontrahenta + " = " + comboPodmiot.EditValue + " AND " + t.ud.RokOd + " = " + kU.d(dateOkresOd.DateTime)
+                               + " AND " + t.ud.RokDo + " = " + kU.d(dateOkresDo.DateTime) + " AND " + t.ud.Typ + " = " + comboTyp.SelectedIndex;
                             idUwagi = MsSqlU.ExeComToInt(pytSql);
                             if (idUwagi > 0)
                                 DodajUwagi();

@@ -474,7 +474,8 @@ namespace Pelmeto
 								// The new partner id is read back before the card and processes
 								// are saved, because both are keyed by idWspolnika. While it is
 								// still 0, they would be attached to the wrong owner.
-								q = @"SELECT MAX(" + t.ws.WsId + @") FROM " + t.ena.QPBRWspolnicy;
+								q = @"SELECT MAX(" + t.ws.WsId + @") FROM " + t.ena.QPBRWspolnicy
+								  + @" WHERE WsIdPodmiotu = " + idPodmiotu + @" AND WsSymbol = " + Pelmeto.Utils.kU.s(txtSymbol.Text) + @" AND WsNazwisko = " + Pelmeto.Utils.kU.s(txtNazwisko.Text);
 								idWspolnika = Pelmeto.Utils.MsSqlU.ExeComToInt(q);
 								ZapiszKarteInfo();
 								ZapiszProcesy();

@@ -228,7 +228,8 @@ namespace Pelmeto
                 cmd.Parameters.AddWithValue("@typ", (int)typWiad);
                 cmd.Parameters.AddWithValue("@html", Convert.ToBoolean(rSzabl[Sz.IsHtml.ToString()]));
                 cmd.ExecuteNonQuery();
-                nowe.Add(MsSqlU.ExeComToInt("SELECT MAX(" + t.wi.WiId + ") FROM " + t.ena.qpWiadomosci));
+                cmd.CommandText = "SELECT MAX(" + t.wi.WiId + ") FROM " + t.ena.qpWiadomosci + " WHERE " + t.wi.WiIdPersonelPrzyg + " = @pers";
+                nowe.Add(Convert.ToInt32(cmd.ExecuteScalar()));
                 if (typWiad == eTypWiad.Sms) IloscSms++; else IloscEmail++;
             }
             tabIdWiadPrzyg = nowe.ToArray();
