@@ -100,6 +100,20 @@ namespace Pelmeto.Tests
                 Uzytkownik.Przycisk(f, "btnOk").PerformClick();
             });
             Assert.Equal(DialogResult.OK, new FrmAddEwidProc(eAction.Dodaj, 0).ShowDialog());
+            // Both copied into next year: each copy gets the lines of its source, which keeps its own.
+            string uwagi = "SELECT MAX(" + t.ud.Id + ") FROM " + t.ena.Uwaga_do_dokumentu + " WHERE " + t.ud.IdKontrahenta + " = " + id;
+            string procesy = "SELECT MAX(" + Tab.ID + ") FROM " + Tab.ewidprocBR + " WHERE " + Tab.ewidprocBR_PODMIOT + " = " + id;
+            int uwagaZrodlo = MsSqlU.ExeComToInt(uwagi), procesZrodlo = MsSqlU.ExeComToInt(procesy);
+            Uzytkownik.Gdy<FrmAddUwagiDok>(f => { Uzytkownik.Pole<SpinEdit>(f, "spinRok").EditValue = DateTime.Today.Year + 1; Uzytkownik.Przycisk(f, "btnOk").PerformClick(); });
+            Assert.Equal(DialogResult.OK, new FrmAddUwagiDok(eAction.Powiel, uwagaZrodlo).ShowDialog());
+            Uzytkownik.Gdy<FrmAddEwidProc>(f => { Uzytkownik.Pole<DateEdit>(f, "dateOkresOd").DateTime = DateTime.Today.AddYears(1); Uzytkownik.Przycisk(f, "btnOk").PerformClick(); });
+            Assert.Equal(DialogResult.OK, new FrmAddEwidProc(eAction.Powielanie, procesZrodlo).ShowDialog());
+            string linieUwagi = "SELECT COUNT(*) FROM " + t.ena.Uwaga_do_dokumentu_Szczegol + " WHERE " + t.usc.IdUwagi + " = ";
+            string linieProcesu = "SELECT COUNT(*) FROM " + Tab.ewidprocItemBR + " WHERE " + Tab.ewidprocItemBR_IDREKORDU + " = ";
+            Assert.NotEqual(uwagaZrodlo, MsSqlU.ExeComToInt(uwagi));
+            Assert.Equal(new[] { 2, 2 }, new[] { MsSqlU.ExeComToInt(linieUwagi + uwagaZrodlo), MsSqlU.ExeComToInt(linieUwagi + MsSqlU.ExeComToInt(uwagi)) });
+            Assert.NotEqual(procesZrodlo, MsSqlU.ExeComToInt(procesy));
+            Assert.Equal(new[] { 1, 1 }, new[] { MsSqlU.ExeComToInt(linieProcesu + procesZrodlo), MsSqlU.ExeComToInt(linieProcesu + MsSqlU.ExeComToInt(procesy)) });
 
             // As DrukowanieEwidProc prints the checked rows of the remarks and process views.
             DateTime od = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), @do = od.AddMonths(1).AddDays(-1);
