@@ -152,13 +152,14 @@ namespace Pelmeto.Tests
         public void PobierzDaneZFkIPlatnika()
         {
             Usun(2020, 3);
-            decimal vat = 0, cit2 = 0, zus51 = 0, zus52 = 0, zus53 = 0;
+            decimal vat = 0, cit2 = 0, zus51 = 0, zus52 = 0, zus53 = 0, zusR = 0, zusRd = 0;
             Assert.Equal(DialogResult.OK, Wartosc(eAction.Dodaj, 0, f =>
             {
                 Okres(f, alfa, 2020, 3);
                 Uzytkownik.Pole<SimpleButton>(f, "btnPobierzDane").PerformClick();
                 vat = Pole(f, "txtVatw").Value; cit2 = Pole(f, "txtCit2w").Value;
                 zus51 = Pole(f, "txtZus51").Value; zus52 = Pole(f, "txtZus52").Value; zus53 = Pole(f, "txtZus53").Value;
+                zusR = Pole(f, "txtZusR").Value; zusRd = Pole(f, "txtZusRd").Value;
                 Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
             }));
             // FK_Alfa: VAT-7 (template 313, field 54) and CIT-2 (template 342, field 76) of March 2020;
@@ -172,6 +173,8 @@ namespace Pelmeto.Tests
             Assert.Equal(4321m, (decimal)Kolumna(id, "WrVatw"));
             Assert.Equal(812m, (decimal)Kolumna(id, "Cit2Calculated"));
             Assert.Equal(3000m, (decimal)Kolumna(id, t.wr.KwotaZus));
+            Assert.Equal(new[] { 4276.60m, 4276.60m }, new[] { zusR, zusRd });
+            Assert.Equal(new[] { zusR, zusRd }, new[] { (decimal)Kolumna(id, t.wr.KwotaZusR), (decimal)Kolumna(id, t.wr.KwotaZusRDoZaplaty) });
             Assert.Equal("", string.Join("|", Uzytkownik.Komunikaty));
         }
 
