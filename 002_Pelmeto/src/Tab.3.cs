@@ -18,7 +18,7 @@ namespace Pelmeto
 	{
 		#region Wiadomosci
 
-		public static bool WiadomosciWyslaneToGrid(GridControl grid, eTabl tabl, bool saveLayout, bool restoreLayout, efTypWiad typWiad, int idPersonelPrzygotowal, int idPersonel, DateTime okresOd, DateTime okresDo)
+		public static bool WiadomosciWyslaneToGrid(GridControl grid, eTabl tabl, bool saveLayout, bool restoreLayout, efTypWiad typWiad, int idPersonelWyslal, int idPersonel, DateTime okresOd, DateTime okresDo)
 		{
 			if (saveLayout)
 				SaveGridLayout(tabl, grid.MainView as GridView);
@@ -59,8 +59,8 @@ namespace Pelmeto
 				" WHERE (" + LabelCatalog.Message.WiDataWysl + " IS NOT NULL)" +
 				" AND (" + LabelCatalog.Message.WiDataWysl + " >= " + ConvertUtils.d(okresOd) +
 				") AND (" + LabelCatalog.Message.WiDataWysl + " < " + ConvertUtils.d(okresDo.AddDays(1)) + ")" +
-				(idPersonelPrzygotowal == 0 ? "" :
-				(" AND (" + LabelCatalog.Message.WiIdPersonelWysl + " = " + idPersonelPrzygotowal + ")")) +
+				(idPersonelWyslal == 0 ? "" :
+				(" AND (" + LabelCatalog.Message.WiIdPersonelWysl + " = " + idPersonelWyslal + ")")) +
 
 				(typWiad == efTypWiad.Email ?
 				(" AND (" + LabelCatalog.Message.WiTypWiad + " = " + 0 + ")") : "") +

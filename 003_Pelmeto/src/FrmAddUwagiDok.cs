@@ -174,15 +174,13 @@ namespace Pelmeto
                            + kU.d(dateOkresDo.DateTime) + ", "
                            + kU.d(dateDataUworz.DateTime) + ", "
                            + comboTyp.SelectedIndex + ")";
-                        // MsSql.ExeCom's result is treated as success when true, despite the
-                        // variable's name.
-                        bool blad = false;
+                        bool dodano = false;
                         if (akcja == eAction.Dodaj)
-                            blad = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Dodanie);
+                            dodano = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Dodanie);
                         else
-                            blad = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Powielenie, 0, idUwagi);
+                            dodano = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Powielenie, 0, idUwagi);
 
-                        if (blad)
+                        if (dodano)
                         {
                             // The new entry's id is taken as the highest Id among entries of this
                             // party, period and type. A value of 0 or less is reported as a
