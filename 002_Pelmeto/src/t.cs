@@ -701,7 +701,7 @@ namespace Pelmeto
             public static readonly us UrzDatDost = L[18];
             public static readonly us UsDef = L[0];
             public static readonly us UsEmail = L[78];
-            // UzupelnienieUstawien (FrmMain.4.cs) checks under these names the Płatnik connection
+            // UzupelnienieUstawien (FrmMain.LogowanieIMenuWidokow.cs) checks under these names the Płatnik connection
             // that FrmStart saves and the eleven declaration folders that FrmOpcje saves.
             public static readonly us UsFIzycznaLubPrawna = L[92];
             public static readonly us UsId = L[0];

@@ -6,7 +6,7 @@ namespace Pelmeto.Sys.Reports.UtworzPismo { }
 namespace Pelmeto.Dane { }
 namespace Pelmeto.Engine { }
 namespace Pelmeto.Funkcje { }
-// Inside namespace Pelmeto the name Klasy means this namespace (FrmMain.3.cs imports it), so the
+// Inside namespace Pelmeto the name Klasy means this namespace (FrmMain.FiltryGrid.cs imports it), so the
 // catalog written there as Klasy.Tabele.Gen is reached here too.
 namespace Pelmeto.Klasy.Tabele { public class Gen : Pelmeto.t { } }
 namespace Datowniki.Klasy { }

@@ -1,5 +1,5 @@
 -- Stand-in data: made-up sales database of MikroSubiekt (recognised by pd__Ewid), into which
--- Pelmeto writes sales invoices (MikroSub.cs, FrmWyborDoFS.cs, Tab.2.cs): the id counters, the
+-- Pelmeto writes sales invoices (MikroSub.cs, FrmWyborDoFS.cs, Tab.RozrachunkiIOperacje.cs): the id counters, the
 -- office's own record, contractors with addresses, services with VAT rates, payment forms and one
 -- earlier invoice. Loaded by the SQL Server stand-in's --seed option into the database
 -- MikroSubiekt_Biuro when it does not exist yet.

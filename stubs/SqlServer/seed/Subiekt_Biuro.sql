@@ -1,7 +1,7 @@
 -- Stand-in data: made-up sales database (Subiekt GT, InsERT GT family) of the accounting office:
 -- its contractors (the office's clients), services, two unpaid invoices of Alfa Handel and one paid,
--- with their items. Only the tables and columns that Pelmeto reads (FrmAddPodmiot.4.cs, FrmOpcje.cs,
--- Tab.4.cs CommandRorachunki, Tab.2.cs) and stubs/InsERT writes. Loaded by the SQL Server stand-in's
+-- with their items. Only the tables and columns that Pelmeto reads (FrmAddPodmiot.Zdarzenia.cs, FrmOpcje.cs,
+-- Tab.Widoki.cs CommandRorachunki, Tab.RozrachunkiIOperacje.cs) and stubs/InsERT writes. Loaded by the SQL Server stand-in's
 -- --seed option into the database Subiekt_Biuro when it does not exist yet.
 CREATE TABLE pd__Podmiot (pd_Id int NOT NULL PRIMARY KEY, pd_Nazwa varchar(255) NULL)
 CREATE TABLE sl_Magazyn (mag_Id int NOT NULL PRIMARY KEY, mag_Symbol varchar(3) NOT NULL, mag_Nazwa varchar(50) NULL)
@@ -12,8 +12,8 @@ CREATE TABLE adr__Ewid (adr_Id int NOT NULL PRIMARY KEY, adr_IdObiektu int NOT N
 CREATE TABLE tw__Towar (tw_Id int NOT NULL PRIMARY KEY, tw_Symbol varchar(20) NOT NULL, tw_Nazwa varchar(50) NOT NULL, tw_Rodzaj int NOT NULL, tw_Zablokowany bit NOT NULL)
 CREATE TABLE dok_NaglowekHandlowy (dok_Id int NOT NULL PRIMARY KEY, dok_Typ int NOT NULL, dok_NrPelny varchar(30) NOT NULL, dok_DataWyst datetime NOT NULL,
     dok_OdbiorcaId int NULL, dok_MagId int NULL, dok_WartNetto money NOT NULL)
--- Items: ob_DokHanId is the document (ob_DokId the same, as Tab.2.cs reads it), ob_StanId the
--- service (tw__Towar.tw_Id, as Tab.2.cs joins them).
+-- Items: ob_DokHanId is the document (ob_DokId the same, as Tab.RozrachunkiIOperacje.cs reads it), ob_StanId the
+-- service (tw__Towar.tw_Id, as Tab.RozrachunkiIOperacje.cs joins them).
 CREATE TABLE dok_ObrotHandlowy (ob_Id int IDENTITY(1,1) NOT NULL PRIMARY KEY, ob_DokHanId int NOT NULL, ob_DokId int NULL, ob_StanId int NULL,
     ob_KodTw varchar(20) NULL, ob_TowarNazwa varchar(255) NULL, ob_TowarJm varchar(10) NULL, ob_IloscPoMagJm money NULL, ob_Wartosc money NULL)
 -- Settlements: nzf_Typ 39 a receivable, nzf_Status 1 unpaid; nzf_Wartosc what is left to pay;

@@ -1,5 +1,5 @@
 -- Stand-in data: the schema of a client company's accounting database ("FK", InsERT GT family),
--- only the tables and columns that Pelmeto reads (DaneFromFK.cs, FrmAddPodmiot.4.cs), and the two
+-- only the tables and columns that Pelmeto reads (DaneFromFK.cs, FrmAddPodmiot.Zdarzenia.cs), and the two
 -- procedures that it EXECs. Included by FK_*.sql with :r; the rows are made up.
 CREATE TABLE pd__Podmiot (pd_Id int NOT NULL PRIMARY KEY, pd_TypKadr int NOT NULL, pd_TypKsiegowosci int NOT NULL, pd_REGON varchar(14) NULL,
     pd_Email varchar(255) NULL, pd_NazwaDlaPlatnika varchar(31) NULL, pd_UrzSkarbowy int NULL, pd_OsobaFizyczna bit NOT NULL)
