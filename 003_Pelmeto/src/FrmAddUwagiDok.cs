@@ -174,19 +174,20 @@ namespace Pelmeto
                            + kU.d(dateOkresDo.DateTime) + ", "
                            + kU.d(dateDataUworz.DateTime) + ", "
                            + comboTyp.SelectedIndex + ")";
-                        // MsSql.ExeCom's result is treated as success when true, despite the
-                        // variable's name.
-                        bool blad = false;
+                        bool dodano = false;
                         if (akcja == eAction.Dodaj)
-                            blad = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Dodanie);
+                            dodano = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Dodanie);
                         else
-                            blad = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Powielenie, 0, idUwagi);
+                            dodano = MsSql.ExeCom(pytSql, t.ena.Uwaga_do_dokumentu, eOperacje.Powielenie, 0, idUwagi);
 
-                        if (blad)
+                        if (dodano)
                         {
-                            // The new entry's id is taken as the highest Id in the table. A value
-                            // of 0 or less is reported as a failure and the form stays open.
-                            pytSql = "SELECT MAX(" + t.ud.Id + ") FROM " + t.ena.Uwaga_do_dokumentu;
+                            // The new entry's id is taken as the highest Id among entries of this
+                            // party, period and type. A value of 0 or less is reported as a
+                            // failure and the form stays open.
+                            pytSql = "SELECT MAX(" + t.ud.Id + ") FROM " + t.ena.Uwaga_do_dokumentu
+                               + " WHERE " + t.ud.IdKontrahenta + " = " + comboPodmiot.EditValue + " AND " + t.ud.RokOd + " = " + kU.d(dateOkresOd.DateTime)
+                               + " AND " + t.ud.RokDo + " = " + kU.d(dateOkresDo.DateTime) + " AND " + t.ud.Typ + " = " + comboTyp.SelectedIndex;
                             idUwagi = MsSqlU.ExeComToInt(pytSql);
                             if (idUwagi > 0)
                                 DodajUwagi();
@@ -247,9 +248,10 @@ namespace Pelmeto
             
                 foreach (DataRow dr in (gridDevUwagi.DataSource as DataTable).Rows)
                 {
-                    // A row with Id 0 has no database row yet and is inserted. Any other row
-                    // updates the existing item with that Id.
-                    if ((int)dr["Id"] == 0)
+                    // A row with Id 0 has no database row yet and is inserted; in duplicate mode
+                    // every row is inserted under the new entry. Any other row updates the
+                    // existing item with that Id.
+                    if ((int)dr["Id"] == 0 || akcja == eAction.Powiel)
                     {
                         DodajUwage((string)dr[t.Get(t.usc.Uwaga)], (bool)dr[t.Get(t.usc.CzyZrealizowano)]);
                     }

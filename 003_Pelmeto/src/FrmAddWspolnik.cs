@@ -474,7 +474,8 @@ namespace Pelmeto
 								// The new partner id is read back before the card and processes
 								// are saved, because both are keyed by idWspolnika. While it is
 								// still 0, they would be attached to the wrong owner.
-								q = @"SELECT MAX(" + t.ws.WsId + @") FROM " + t.ena.QPBRWspolnicy;
+								q = @"SELECT MAX(" + t.ws.WsId + @") FROM " + t.ena.QPBRWspolnicy
+								  + @" WHERE WsIdPodmiotu = " + idPodmiotu + @" AND WsSymbol = " + Pelmeto.Utils.kU.s(txtSymbol.Text) + @" AND WsNazwisko = " + Pelmeto.Utils.kU.s(txtNazwisko.Text);
 								idWspolnika = Pelmeto.Utils.MsSqlU.ExeComToInt(q);
 								ZapiszKarteInfo();
 								ZapiszProcesy();
@@ -685,7 +686,7 @@ namespace Pelmeto
 
 				foreach (System.Data.DataRow row in (gridKartaInfo.DataSource as System.Data.DataTable).Rows)
 				{
-					if ((int)row["Id"] == 0)
+					if ((int)row["Id"] == 0 || akcja == eAction.powiel)
 					{
 						q = @"INSERT INTO " + t.ena.QPBRKartaInfo + @"(" + t.kii.KiIdPodmiotu + @", " + t.kii.KiRodzaj + @", " + t.kii.KiOpis + @", " + t.kii.KiInfo + @") VALUES (" + idWspolnika + @", " + 2 + @", " + kU.s(row[t.Get(t.kii.KiOpis)]) + @", " + kU.s(row[t.Get(t.kii.KiInfo)]) + @")";
 						MsSql.ExeCom(q, t.ena.QPBRKartaInfo, eOperacje.insert);
@@ -724,7 +725,7 @@ namespace Pelmeto
 
 				foreach (System.Data.DataRow row in (gridProcesy.DataSource as System.Data.DataTable).Rows)
 				{
-					if ((int)row["Id"] == 0)
+					if ((int)row["Id"] == 0 || akcja == eAction.powiel)
 					{
 						q = @"INSERT INTO " + t.ena.QPBREwidProc + @"(" + t.epu.EpIdPodmiotu + @", " + t.epu.EpRodzaj + @", " + t.epu.EpIdProcesu + @", " + t.epu.EpSymbolProc + @") VALUES (" + idWspolnika + @", " + 2 + @", " + row[t.Get(t.epu.EpIdProcesu)] + @", " + kU.s(row[t.Get(t.epu.EpSymbolProc)]) + @")";
 						MsSql.ExeCom(q, t.ena.QPBREwidProc, eOperacje.insert);

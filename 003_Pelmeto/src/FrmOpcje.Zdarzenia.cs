@@ -38,60 +38,60 @@ namespace Pelmeto
                 // The whole form is written as one UPDATE of a single settings row, so every field
                 // on every tab is saved together and a failure in any part leaves none of them
                 // changed.
-                string upd = "UPDATE " + (t.ena)6 + " SET " + (t.us)59 + " = " + kU.s(txtMailCopyUkr.Text) + ", "
-                + (t.us)60 + " = " + kU.b(checkMailPotwerdzenie.Checked) + ", "
-                + (t.us)2 + " = " + kU.s(katalogToDb(txtKatlpk.Text, txtFileLpk.Text)) + ", "
-                + (t.us)1 + " = " + kU.s(katalogToDb(txtKatlpp.Text, txtFileLpp.Text)) + ", "
-                + (t.us)5 + " = " + kU.s(katalogToDb(txtKatpit4.Text, txtFilePit4.Text)) + ", "
-                + (t.us)6 + " = " + kU.s(katalogToDb(txtKatpit4r.Text, txtFilePit4r.Text)) + ", "
-                + (t.us)3 + " = " + kU.s(katalogToDb(txtKatpit5.Text, txtFilePit5.Text)) + ", "
-                + (t.us)9 + " = " + kU.s(katalogToDb(txtKatrmua.Text, txtFileRmua.Text)) + ", "
-                + (t.us)8 + " = " + kU.s(katalogToDb(txtKatvat7.Text, txtFileVat7.Text)) + ", "
-                + (t.us)11 + " = " + kU.s(katalogToDb(txtKatVatUe.Text, txtFileVatUe.Text)) + ", "
-                + (t.us)10 + " = " + kU.s(katalogToDb(txtKatzus.Text, txtFileZus.Text)) + ", "
-                + (t.us)4 + " = " + kU.s(katalogToDb(txtKatCit.Text, txtFileCit.Text)) + ", "
-                + (t.us)7 + " = " + kU.s(katalogToDb(txtKatPit8ar.Text, txtFilePit8ar.Text)) + ", "
-                + (t.us)12 + " = " + kU.b(checkPrzyjaznyOkres.Checked) + ", "
-                + (t.us)101 + " = " + kU.b(checkPodatkiPokazPit.Checked) + ", "
-                + (t.us)27 + " = " + kU.b(checkEwidSumuj.Checked) + ", "
-                + (t.us)32 + " = " + kU.b(checkEwidDrukuj.Checked) + ", "
-                + (t.us)33 + " = " + kU.b(checkEwidDrukujSzczeg.Checked) + ", "
-                + (t.us)31 + " = " + kU.b(checkEwidZapisz.Checked) + ", "
-                + (t.us)30 + " = " + kU.s(txtEditSumuj.Text) + ", "
-                + (t.us)35 + " = " + kU.s(txtEwidKatalogDruku.Text) + ", "
-                + (t.us)34 + " = " + radioGroupSposobDruku.EditValue + ", "
-                + (t.us)29 + " = " + kU.b(checkEwidIdSumuj.Checked) + ", "
-                + (t.us)28 + " = " + (lookEwidIdSumuj.EditValue ?? 0) + ", "
-                + (t.us)36 + " = " + kU.b(checkEwidFaktKonc.Checked) + ", "
-                + (t.us)41 + " = " + kU.b(checkFraDrukuj.Checked) + ", "
-                + (t.us)40 + " = " + kU.b(checkFraZapisz.Checked) + ", "
-                + (t.us)39 + " = " + kU.b(checkFraWybierzNazweSubieta.Checked) + ", "
-                + (t.us)38 + " = " + (comboFraNazwy.EditValue ?? 0) + ", "
+                string upd = "UPDATE " + t.ena.QPBRUstawienia + " SET " + t.us.dpStrukKopia + " = " + kU.s(txtMailCopyUkr.Text) + ", "
+                + t.us.MailPotwerdzenie + " = " + kU.b(checkMailPotwerdzenie.Checked) + ", "
+                + t.us.Lpk + " = " + kU.s(katalogToDb(txtKatlpk.Text, txtFileLpk.Text)) + ", "
+                + t.us.Lpp + " = " + kU.s(katalogToDb(txtKatlpp.Text, txtFileLpp.Text)) + ", "
+                + t.us.Pit4 + " = " + kU.s(katalogToDb(txtKatpit4.Text, txtFilePit4.Text)) + ", "
+                + t.us.Pit4r + " = " + kU.s(katalogToDb(txtKatpit4r.Text, txtFilePit4r.Text)) + ", "
+                + t.us.Pit5 + " = " + kU.s(katalogToDb(txtKatpit5.Text, txtFilePit5.Text)) + ", "
+                + t.us.Rmua + " = " + kU.s(katalogToDb(txtKatrmua.Text, txtFileRmua.Text)) + ", "
+                + t.us.Vat7 + " = " + kU.s(katalogToDb(txtKatvat7.Text, txtFileVat7.Text)) + ", "
+                + t.us.VatUe + " = " + kU.s(katalogToDb(txtKatVatUe.Text, txtFileVatUe.Text)) + ", "
+                + t.us.ZUS + " = " + kU.s(katalogToDb(txtKatzus.Text, txtFileZus.Text)) + ", "
+                + t.us.CIT + " = " + kU.s(katalogToDb(txtKatCit.Text, txtFileCit.Text)) + ", "
+                + t.us.Pit8ar + " = " + kU.s(katalogToDb(txtKatPit8ar.Text, txtFilePit8ar.Text)) + ", "
+                + t.us.CheckPokazPrzyjaznyOkres + " = " + kU.b(checkPrzyjaznyOkres.Checked) + ", "
+                + t.us.PokazPIT + " = " + kU.b(checkPodatkiPokazPit.Checked) + ", "
+                + t.us.EwiSumujac + " = " + kU.b(checkEwidSumuj.Checked) + ", "
+                + t.us.EwiDrukuj + " = " + kU.b(checkEwidDrukuj.Checked) + ", "
+                + t.us.EwiDrukujSzczegoly + " = " + kU.b(checkEwidDrukujSzczeg.Checked) + ", "
+                + t.us.EwiZapisz + " = " + kU.b(checkEwidZapisz.Checked) + ", "
+                + t.us.EwiKontoSumujAbo + " = " + kU.s(txtEditSumuj.Text) + ", "
+                + t.us.EwiKatalogDruku + " = " + kU.s(txtEwidKatalogDruku.Text) + ", "
+                + t.us.EwiWidokKatalogDruku + " = " + radioGroupSposobDruku.EditValue + ", "
+                + t.us.EwiSumujacSpelniajacy + " = " + kU.b(checkEwidIdSumuj.Checked) + ", "
+                + t.us.EwiKontoSumujacId + " = " + (lookEwidIdSumuj.EditValue ?? 0) + ", "
+                + t.us.EwiKsiegujFakturyKorektujace + " = " + kU.b(checkEwidFaktKonc.Checked) + ", "
+                + t.us.FraDrukuj + " = " + kU.b(checkFraDrukuj.Checked) + ", "
+                + t.us.FraZapisz + " = " + kU.b(checkFraZapisz.Checked) + ", "
+                + t.us.FraAutomatWstaw + " = " + kU.b(checkFraWybierzNazweSubieta.Checked) + ", "
+                + t.us.FraIDwybrany + " = " + (comboFraNazwy.EditValue ?? 0) + ", "
 
-                + (t.us)46 + " = " + (lookDekret.EditValue ?? 0) + ", "
-                + (t.us)45 + " = " + (lookKpir.EditValue ?? 0) + ", "
-                + (t.us)49 + " = " + (lookRachunki.EditValue ?? 0) + ", "
-                + (t.us)47 + " = " + (lookVatSrzedazy.EditValue ?? 0) + ", "
-                + (t.us)48 + " = " + (lookVatZakupu.EditValue ?? 0) + ", "
-                + (t.us)50 + " = " + (lookWyplaty.EditValue ?? 0) + ", "
-                + (t.us)52 + " = " + (lookRachUbPelne.EditValue ?? 0) + ", "
-                + (t.us)51 + " = " + (lookRachUbZdrow.EditValue ?? 0) + ", "
-                + (t.us)53 + " = " + (lookUmCp.EditValue ?? 0) + ", "
-                + (t.us)54 + " = " + (lookUmPrace.EditValue ?? 0) + ", "
+                + t.us.SubiektIdDekret + " = " + (lookDekret.EditValue ?? 0) + ", "
+                + t.us.SubiektIdKpir + " = " + (lookKpir.EditValue ?? 0) + ", "
+                + t.us.SubiektIdRachunki + " = " + (lookRachunki.EditValue ?? 0) + ", "
+                + t.us.SubiektIdVatSprz + " = " + (lookVatSrzedazy.EditValue ?? 0) + ", "
+                + t.us.SubiektIdVatZak + " = " + (lookVatZakupu.EditValue ?? 0) + ", "
+                + t.us.SubiektIdWyplaty + " = " + (lookWyplaty.EditValue ?? 0) + ", "
+                + t.us.SubiektIdRachUbespPelne + " = " + (lookRachUbPelne.EditValue ?? 0) + ", "
+                + t.us.SubiektIdRachUbespZdrow + " = " + (lookRachUbZdrow.EditValue ?? 0) + ", "
+                + t.us.SubiektIdCompPit + " = " + (lookUmCp.EditValue ?? 0) + ", "
+                + t.us.SubiektIdUmowaNoPracy + " = " + (lookUmPrace.EditValue ?? 0) + ", "
 
-                + (t.us)37 + " = " + kU.s(txtFraNazwaUslugi.Text) + ", "
-                + (t.us)44 + " = " + kU.s(txtFraKatalogDruku.Text) + ", "
-                + (t.us)43 + " = " + radioGroupFraSposobDruku.EditValue + ", "
-                + (t.us)42 + " = " + kU.b(checkFraDrukujSzczeg.Checked) + ", "
-                + (t.us)55 + " = " + kU.b(checkFraSzczegoly.Checked) + ", "
-                + (t.us)56 + " = " + kU.b(checkBezOkresu.Checked) + ", "
-                + (t.us)57 + " = " + kU.b(checkOplataZgory.Checked) + ", "
-                + (t.us)99 + " = " + kU.m(calcOdsetki.Value) + ", "
-                + (t.us)100 + " = " + (comboOdsetki.SelectedIndex + 1) // z jakiegos powodu na bazie indeks ("Indeks układu ulegnie zmianie") przez to w kodzie poniżej musi być dodane 1 (zamiast indeksu 2 jest 3 w SelectUstawenia)
-                + " WHERE " + (t.us)0 + " = 1";
+                + t.us.FraWpisywany + " = " + kU.s(txtFraNazwaUslugi.Text) + ", "
+                + t.us.FraKatalogDruku + " = " + kU.s(txtFraKatalogDruku.Text) + ", "
+                + t.us.FraWidokKatalogDruku + " = " + radioGroupFraSposobDruku.EditValue + ", "
+                + t.us.FraDrukujSzczegoly + " = " + kU.b(checkFraDrukujSzczeg.Checked) + ", "
+                + t.us.FraZapisywanieMaSzczegoly + " = " + kU.b(checkFraSzczegoly.Checked) + ", "
+                + t.us.FraBezUmieszczaniaOkresu + " = " + kU.b(checkBezOkresu.Checked) + ", "
+                + t.us.FraPlatnoscZgory + " = " + kU.b(checkOplataZgory.Checked) + ", "
+                + t.us.OdsetkiLimitDni + " = " + kU.m(calcOdsetki.Value) + ", "
+                + t.us.OdsetkiRodzajWyliczaniaId + " = " + (comboOdsetki.SelectedIndex + 1) // z jakiegos powodu na bazie indeks ("Indeks układu ulegnie zmianie") przez to w kodzie poniżej musi być dodane 1 (zamiast indeksu 2 jest 3 w SelectUstawenia)
+                + " WHERE " + t.us.id + " = 1";
                 // This runs only after both validations passed; if either fails the close is
                 // cancelled and nothing reaches the database.
-                MsSql.ExeCom(upd, (t.ena)6, eOperacje.Aktualizacja, "1");
+                MsSql.ExeCom(upd, t.ena.QPBRUstawienia, eOperacje.Aktualizacja, "1");
             }
         }
 
@@ -175,7 +175,7 @@ namespace Pelmeto
                     {
                         // An enabled lookup must hold a positive id; disabled lookups are skipped
                         // because their value is not needed.
-                        if ((int)txt.EditValue < 1)
+                        if (txt.EditValue == null || (int)txt.EditValue < 1)
                         {
                             ret = false;
                             errorProv.SetError(txt, "Należy wybrać nazwę usługi");
@@ -215,7 +215,7 @@ namespace Pelmeto
                     LookUpEdit txt = (LookUpEdit)c;
                     if (txt.Enabled)
                     {
-                        if ((int)txt.EditValue < 1)
+                        if (txt.EditValue == null || (int)txt.EditValue < 1)
                         {
                             ret = false;
                             errorProv.SetError(txt, "Należy wybrać nazwę usługi");
@@ -257,7 +257,7 @@ namespace Pelmeto
                     if (c is LookUpEdit)
                     {
                         LookUpEdit txt = (LookUpEdit)c;
-                        if ((int)txt.EditValue < 1)
+                        if (txt.EditValue == null || (int)txt.EditValue < 1)
                         {
                             ret = false;
                             errorProv.SetError(txt, "Należy wybrać nazwę usługi");
