@@ -505,7 +505,7 @@ namespace Pelmeto
                             else if ((okresOd.Year == 2013 && okresOd.Month > 3) || okresOd.Year == 2014 || (okresOd.Year == 2015 && okresOd.Month <= 6)) com = com + (kwartalny ? "135" : numMiesiacaOdd == 0 ? "135" : "77") + ") AND (dekl_Pole.dp_NrPola = 51)";
                             else if ((okresOd.Year == 2015 && okresOd.Month > 6) || (okresOd.Year == 2015 && okresOd.Month <= 12)) com = com + (kwartalny ? "177" : numMiesiacaOdd == 0 ? "177" : "77") + ") AND (dekl_Pole.dp_NrPola = 54)";
                             else if (okresOd.Year == 2016 && (okresOd.Month >= 1) && (okresOd.Month <= 6)) com = com + (kwartalny ? "210" : numMiesiacaOdd == 0 ? "211" : "77") + ") AND (dekl_Pole.dp_NrPola = 55)";
-                            else if (okresOd.Year == 2016 && okresOd.Month >= 7 && (okresOd.Year == 2016 && okresOd.Month <= 12)) com = com + (kwartalny ? "216" : numMiesiacaOdd == 0 ? "217" : "77") + ") AND (dekl_Pole.dp_NrPola = 57)";
+                            else if ((okresOd.Year == 2016 && okresOd.Month >= 7) || okresOd.Year >= 2017) com = com + (kwartalny ? "216" : numMiesiacaOdd == 0 ? "217" : "77") + ") AND (dekl_Pole.dp_NrPola = 57)";
 
                             DataTable tabelkaVat = MsSqlU.ExeComToDataTable(com, connect);
                             if (tabelkaVat.Rows.Count > 0)

@@ -176,6 +176,15 @@ namespace Pelmeto.Tests
             Assert.Equal(new[] { 4276.60m, 4276.60m }, new[] { zusR, zusRd });
             Assert.Equal(new[] { zusR, zusRd }, new[] { (decimal)Kolumna(id, t.wr.KwotaZusR), (decimal)Kolumna(id, t.wr.KwotaZusRDoZaplaty) });
             Assert.Equal("", string.Join("|", Uzytkownik.Komunikaty));
+            // A VAT-7D client in 2017-2020 is read from the VAT-7D template as in the second half of
+            // 2016; FK_Beta keeps no such declaration, so that VAT alone is reported missing.
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRPodmioty SET VatType = " + (int)eRodzVat.Vat7D + " WHERE PdId = " + beta));
+            try
+            {
+                InsertWyniki fk = DaneFromFK.WartosciFromInsert(beta, eTypPodmiotu.Podmiot, new DateTime(2020, 3, 1), new DateTime(2020, 3, 31));
+                Assert.StartsWith("W bazie FK nie znaleziono wartości VAT-7D dla danego okresu", fk.msgSzczeg);
+            }
+            finally { MsSqlU.ExeCom("UPDATE QPBRPodmioty SET VatType = " + (int)eRodzVat.Vat7K + " WHERE PdId = " + beta); }
         }
 
         [Fact]
