@@ -62,6 +62,16 @@ namespace Pelmeto
             Validator.SetValidationRule(lookPodmiot, validationRuleNotValidChars);
         }
         /// <summary>
+        /// On edit, the row's own entity or partner stays on the lookup list even when it is no
+        /// longer active or current, or is suspended in the list's period. Gives " OR id IN (the
+        /// row's id)" when the row is of type typ, and nothing otherwise.
+        /// </summary>
+        private string WpisEdytowany(string kolumnaId, int typ)
+        {
+            return akcja != eAction.Edytuj ? "" : " OR " + kolumnaId + " IN (SELECT " + wr.IdPodmOrazCit2 + " FROM " + t.ena.WspolnicyRozliczenia
+                + " WHERE " + wr.Id + " = " + idWartosci + " AND " + wr.PzTypPodatnika + " = " + typ + ")";
+        }
+        /// <summary>
         /// Validation rule on the entity lookup that makes the dialog refuse to save a second
         /// settlement for the same entity, type and period. It reads the period dates and type
         /// combo live at validation time, not when the rule is created.
@@ -148,8 +158,11 @@ namespace Pelmeto
                         DataRow dr = sql.ExeComToDataRow();
 
                         // The type is set before the entity because changing the type rebuilds the
-                        // lookup list and resets the selection to 0.
+                        // lookup list and resets the selection to 0. The list is built once more,
+                        // now that the row is known, so that on edit it holds the row's own entity
+                        // or partner.
                         comboTyp.SelectedIndex = (int)dr[wr.PzTypPodatnika.ToString()];
+                        comboTyp_SelectedIndexChanged(comboTyp, EventArgs.Empty);
                         lookPodmiot.EditValue = dr[wr.IdPodmOrazCit2.ToString()];
 
                         spinRok.EditValue = ((DateTime)dr[wr.Okres_od.ToString()]).Year;
@@ -278,6 +291,7 @@ namespace Pelmeto
                     + pd.CzyPodLubSpk + " = 1 AND "
                     + glo.WarunekOkresowZawieszeniaPd(pd.Id.ToString(), this.dateOkresOd.DateTime, this.dateOkresDo.DateTime)
                     + (glo.IdZalogowany == 1 ? "" : " AND " + pd.Id + " IN (SELECT * FROM " + eFunkcje.PodmZalogowanegoUzytkownika + "(" + glo.IdZalogowany + ", " + 0 + "))")
+                    + WpisEdytowany(pd.Id.ToString(), 0)
                     + " ORDER BY " + pd.PdNazwa;
 
                 DataTable dtl = sql.ExeComToDataTable();
@@ -317,12 +331,13 @@ namespace Pelmeto
             {              
                 // The partner display name is surname, first name and the owning entity's name in
                 // brackets, e.g. "Nowak Jan (Firma)". The list shows only current partners whose
-                // entity is not suspended in the period.
+                // entity is not suspended in the period, and on edit the row's own partner.
                 string sql = "SELECT " + ws.Id + " AS 'Id', "
                      + ws.PzPit + ", " + ws.PzTyp + ", " + ws.Nazwisko + " + ' ' + " + ws.Imie + " + ' (' + (SELECT " + pd.PdNazwa + " FROM " + t.ena.PodmiotDane + " WHERE " + ws.IdPodmAutor + " = " + pd.Id + ") + ')' AS WsNazwiskoImiePodmiot FROM " + t.ena.Wspolnicy + " WHERE "
                     + ws.Aktualny + " = 1 AND "
                     + glo.WarunekOkresowZawieszeniaPd(ws.IdPodmAutor.ToString(), this.dateOkresOd.DateTime, this.dateOkresDo.DateTime)
                     + (glo.IdZalogowany == 1 ? "" : " AND " + ws.Id + " IN (SELECT * FROM " + eFunkcje.PodmZalogowanegoUzytkownika + "(" + glo.IdZalogowany + ", " + 1 + "))")
+                    + WpisEdytowany(ws.Id.ToString(), 1)
                     + " ORDER BY WsNazwiskoImiePodmiot";
 
                 DataTable dtl = sql.ExeComToDataTable();

@@ -118,13 +118,20 @@ namespace Pelmeto.Tests
             Assert.Equal(alfa * 1000 + 20, (decimal)Kolumna(marzec, t.wr.KwotaVatDoZaplaty));
             Assert.Equal(502m, (decimal)Kolumna(marzec, t.wr.KwotaZus));
 
-            // Edit: Beta's January gets a new amount, the row stays the same one.
+            // Edit: Beta's January gets a new amount, the row stays the same one. Beta is no longer
+            // active, which does not stop the edit of its past row.
             int styczen = IdWartosci(beta, 2025, 1);
-            Assert.Equal(DialogResult.OK, Wartosc(eAction.Edytuj, styczen, f =>
+            Assert.True(MsSqlU.ExeCom("UPDATE QPBRPodmioty SET PdAktywny = 0 WHERE PdId = " + beta));
+            try
             {
-                Pole(f, "txtVatw").Value = 777m;
-                Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
-            }));
+                Assert.Equal(DialogResult.OK, Wartosc(eAction.Edytuj, styczen, f =>
+                {
+                    Pole(f, "txtVatw").Value = 777m;
+                    Uzytkownik.Pole<SimpleButton>(f, "btnOk").PerformClick();
+                    if (f.DialogResult != DialogResult.OK) Uzytkownik.Pole<SimpleButton>(f, "btnCancel").PerformClick();
+                }));
+            }
+            finally { MsSqlU.ExeCom("UPDATE QPBRPodmioty SET PdAktywny = 1 WHERE PdId = " + beta); }
             Assert.Equal(777m, (decimal)Kolumna(styczen, t.wr.KwotaVatDoZaplaty));
             Assert.Equal(5, MsSqlU.ExeComToInt("SELECT COUNT(*) FROM " + t.ena.WspolnicyRozliczenia + " WHERE " + t.wr.Okres_od + " >= " + ConvertUtils.d(new DateTime(2025, 1, 1))
                 + " AND " + t.wr.Okres_od + " <= " + ConvertUtils.d(new DateTime(2025, 3, 1))));
