@@ -158,11 +158,11 @@ namespace Pelmeto
                         DataRow dr = sql.ExeComToDataRow();
 
                         // The type is set before the entity because changing the type rebuilds the
-                        // lookup list and resets the selection to 0. The list is built once more,
-                        // now that the row is known, so that on edit it holds the row's own entity
+                        // lookup list and resets the selection to 0. On edit the list is built once
+                        // more, now that the row is known, so that it holds the row's own entity
                         // or partner.
                         comboTyp.SelectedIndex = (int)dr[wr.PzTypPodatnika.ToString()];
-                        comboTyp_SelectedIndexChanged(comboTyp, EventArgs.Empty);
+                        if (akcja == eAction.Edytuj) comboTyp_SelectedIndexChanged(comboTyp, EventArgs.Empty);
                         lookPodmiot.EditValue = dr[wr.IdPodmOrazCit2.ToString()];
 
                         spinRok.EditValue = ((DateTime)dr[wr.Okres_od.ToString()]).Year;
